@@ -1,0 +1,1036 @@
+using System;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using Norvelia;
+using System.Drawing;
+using System.IO;
+
+namespace Norvelia
+{
+    /// <summary>
+    /// Draws sales documents onto a background picture. The text is laid out in fixed columns,
+    /// which only line up because every call uses the monospaced "Courier New".
+    /// </summary>
+    class EvrakResim
+    {
+        /// <summary>
+        /// Left-aligns gelenYazi in a field of kacKarakterOlucak characters. Short input is padded
+        /// on the right and long input is cut on the right. For example, ("AB", 5) gives "AB   ",
+        /// and ("ABCDEFG", 5) gives "ABCDE".
+        /// </summary>
+        public static string soldanOkuSolaDayali(string gelenYazi, int kacKarakterOlucak)
+        {
+              string veli="";
+              // The '*' filler makes the Substring below safe up to the filler length. A gelenYazi
+              // that already contains '*' has it turned into a space as well.
+              gelenYazi = gelenYazi + "*******************************************************************************************************************************************************************************************************************************";
+              if (gelenYazi.Length < kacKarakterOlucak)
+              {
+                  veli = gelenYazi.Substring(0, gelenYazi.Length);
+              }
+              else
+              {
+                  veli = gelenYazi.Substring(0,kacKarakterOlucak);
+              }
+              veli = veli.Replace("*", " ");
+            
+              return veli;
+        }
+        
+        /// <summary>
+        /// Right-aligns param in a field of length characters. Short input is padded on the left.
+        /// Long input loses its leading characters, so ("7", 4) gives "   7" and ("12345,67", 6)
+        /// gives "345,67".
+        /// </summary>
+        public static string sagdanOkuSagaDayali(string param, int length)
+        {
+            
+            // The '*' prefix lets Substring pick the last length characters of a short param.
+            // length may not exceed param's length plus the prefix, or Substring throws.
+            param = "**********************************************************************************" + param;
+
+            string result = param.Substring(param.Length - length, length);
+            result = result.Replace("*", " ");
+           
+            return result;
+        }
+      
+        /// <summary>
+        /// Returns the last length characters. There is no padding, so length must not exceed
+        /// param.Length or Substring throws.
+        /// </summary>
+        public static string sagdanOku(string param, int length)
+        {
+            string result = param.Substring(param.Length - length, length);
+            return result;
+        }
+        /// <summary>
+        /// Rewrites a numeric string with uzunluk digits after the separator
+        /// frmGiris.clsParseDegeri. With "," as the separator, ("12,5", 2) gives "12,50" and
+        /// ("12,5", 0) gives "12". A value without the separator gets "00" appended, so ("7", 2)
+        /// gives "7,00".
+        /// </summary>
+        public static string sayiCevir(String sayi,int uzunluk)
+        {
+            string virgulOncesi = "0";
+            string virgulSonrasi = "0";
+            string gelen = "0";
+            decimal sayiRakam;
+            try 
+	        {
+                // Convert.ToDecimal parses with the current culture. Text it cannot parse becomes
+                // 0, and the integer part below is then cut from "0".
+                sayiRakam = Convert.ToDecimal(sayi);	
+	        }
+            catch
+	        {
+		        sayiRakam = 0;
+	        }
+            int indexOku = sayi.IndexOf(frmGiris.clsParseDegeri);
+            int virgulSonrasiAdet = 0;
+            
+            if (indexOku != -1)
+            {
+                try
+                {
+                    // The "0000" suffix supplies missing fractional digits. For example, "12,5"
+                    // becomes "12,50000", so two digits can always be taken after the separator.
+                    sayi = sayi + "0000";
+                    // The integer part is cut from the decimal's own text at the separator
+                    // position found in the input. If that text is shorter, Substring throws and
+                    // the catch below returns "0" + separator + "00".
+                    virgulOncesi = sayiRakam.ToString().Substring(0, indexOku);
+                    // This counts the digits after the separator in the padded string. For
+                    // "12,50000", 8 - 2 - 1 = 5, which is more than 2, so "50" is taken.
+                    virgulSonrasiAdet = sayi.Length - virgulOncesi.Length - 1;
+                    if (virgulSonrasiAdet > uzunluk)
+                    {
+                        virgulSonrasi = sayi.Substring(indexOku + 1, uzunluk);
+                    }
+                    else
+                    {
+                        virgulSonrasi = sayi.Substring(indexOku + 1, virgulSonrasiAdet);
+                    }
+                    gelen = virgulOncesi + frmGiris.clsParseDegeri + virgulSonrasi;
+                }
+                catch
+                {
+                    gelen = "0" + frmGiris.clsParseDegeri + "00";
+                }
+                // A width of 0 means an integer-only result, even after the catch branch.
+                if (uzunluk == 0)
+                {
+                    gelen = virgulOncesi;
+                }
+                return gelen;
+            }
+            else
+            {
+                if(indexOku ==-1)
+                {
+                    if(uzunluk!=0)
+                    {
+                        return sayi + frmGiris.clsParseDegeri + "00";
+                    }
+                    else
+                    {
+                        return sayi;
+                    }
+                }
+                else
+                {
+                    return sayi;
+                }
+            }
+               
+        }
+        /// <summary>
+        /// Returns a string of spaces. A negative count uses its absolute value, so -3 gives three
+        /// spaces, and 0 gives "".
+        /// </summary>
+        public static string BoslukVer(int boslukSayisi)
+        {
+            try
+	        {
+                int boslukAdedi = Math.Abs(boslukSayisi); // Sadece pozitif bir sayı olmasını sağlamak için
+                string gelen = "";
+                string bosluk = " ";
+                for (int i = 0; i < boslukAdedi; i++)
+                {
+                    gelen= gelen + bosluk;
+                }
+                return gelen;	
+	        }
+	        catch
+	        {
+                return " ";
+	        }
+        }
+        /// <summary>
+        /// Returns the column kolon from the first row of the query. It returns "" when there is no
+        /// row, or after showing a message on SqlException. kolon, tabloAdi and whereCumlesi are
+        /// pasted into the statement text as they are, so callers here pass only fixed literals.
+        /// </summary>
+        public static string tablodanKolonOku(string kolon, string tabloAdi,string whereCumlesi)
+        {
+            string veli = "";
+            SqlConnection con = new SqlConnection(frmGiris.connString);
+            try
+            {
+                con.Open();
+                string sorgu = "SET DATEFORMAT ymd SELECT " + kolon + " FROM " + tabloAdi + " " + whereCumlesi;
+                SqlCommand com = new SqlCommand(sorgu, con);
+                SqlDataReader dr = com.ExecuteReader();
+                if (dr.Read())
+                {
+                    veli = dr[kolon].ToString();
+                }
+                dr.Close();
+                con.Close();
+            }
+            catch (SqlException err)
+            {
+                con.Close();
+                veli = "";
+                MessageBox.Show("tablodanKolonOku KODU Hatası" + err.Message.ToString());
+            }
+            return veli;
+        }
+        /// <summary>
+        /// Reads one column of the address row with the given customer code and SIRA number. Only
+        /// the column name is pasted into the text; the key values go in as parameters. It returns
+        /// "" when no row matches.
+        /// </summary>
+        private static string musteriAdresKolonOku(string kolon, string musteriKodu, string sira)
+        {
+            string veli = "";
+            SqlConnection con = new SqlConnection(frmGiris.connString);
+            try
+            {
+                con.Open();
+                string sorgu = "SET DATEFORMAT ymd SELECT " + kolon + " FROM MUSTERIADRESLERI WHERE MUSTERIKODU=@MUSTERIKODU AND SIRA=@SIRA";
+                SqlCommand com = new SqlCommand(sorgu, con);
+                com.Parameters.AddWithValue("@MUSTERIKODU", musteriKodu ?? "");
+                com.Parameters.AddWithValue("@SIRA", sira ?? "");
+                SqlDataReader dr = com.ExecuteReader();
+                if (dr.Read())
+                {
+                    veli = dr[kolon].ToString();
+                }
+                dr.Close();
+                con.Close();
+            }
+            catch (SqlException err)
+            {
+                con.Close();
+                veli = "";
+                MessageBox.Show("tablodanKolonOku KODU Hatası" + err.Message.ToString());
+            }
+            return veli;
+        }
+        /// <summary>
+        /// Wraps each dot-separated part of a table name in brackets and doubles any ']'. For
+        /// example, "dbo.SATIS" gives "[dbo].[SATIS]", and "a]b" gives "[a]]b]". This lets the
+        /// detail table name be placed in the SQL text.
+        /// </summary>
+        private static string tabloAdiYaz(string tabloAdi)
+        {
+            string[] parcalar = (tabloAdi ?? "").Split('.');
+            for (int i = 0; i < parcalar.Length; i++)
+            {
+                parcalar[i] = "[" + parcalar[i].Replace("]", "]]") + "]";
+            }
+            return string.Join(".", parcalar);
+        }
+        /// <summary>
+        /// Returns degerBosIseDonecekDeger when deger is null or "", and otherwise returns deger.
+        /// </summary>
+        public string degerSifirIse(string deger, string degerBosIseDonecekDeger)
+		{
+            string geridonenDeger = deger;
+            if (deger == "" || deger == null)
+            {
+                geridonenDeger = degerBosIseDonecekDeger;
+
+            }
+            return geridonenDeger;
+		}
+        /// <summary>
+        /// Used below to print "REKENING" when the document's OZELKOD is empty.
+        /// </summary>
+        public static string degerBosIse(string deger, string degerBosIseDonecekDeger)
+        {
+            string geridonenDeger = deger;
+            if (deger == "" || deger == null)
+            {
+                geridonenDeger = degerBosIseDonecekDeger;
+
+            }
+            return geridonenDeger;
+        }
+      
+        public static bool degerBosIse(bool deger, bool degerBosIseDonecekDeger)
+        {
+            bool geridonenDeger = deger;
+            if (deger.ToString() == "")
+            {
+                geridonenDeger = degerBosIseDonecekDeger;
+
+            }
+            return geridonenDeger;
+        }
+        public static float degerBosIse(float deger, float degerBosIseDonecekDeger)
+        {
+            float geridonenDeger = deger;
+            if (deger.ToString() == "")
+            {
+                geridonenDeger = degerBosIseDonecekDeger;
+
+            }
+            return geridonenDeger;
+        }
+        /// <summary>
+        /// Draws the document at four times the base layout, with all coordinates and font sizes
+        /// multiplied by ccc. It saves the result as &lt;exe dir&gt;\Evraklar\&lt;detail
+        /// table&gt;\&lt;title&gt;_&lt;series&gt;_&lt;number&gt;.jpg. Any exception after the
+        /// connection opens ends drawing early, and the bitmap is then returned without being
+        /// saved.
+        /// </summary>
+        public static System.Drawing.Bitmap faturadanResimYazdir3000(string musteriKodu_, string evrakSeri_, string evrakSira_, string tabloMaster_, string tabloDetay_, string evrakTipi_, string alisSatisTipi_, string adresNo_, string normalIade_)
+        {
+
+            string tabloMaster = tabloMaster_;
+            string evrakSeri = evrakSeri_;
+            string evrakSira = evrakSira_;
+            string alisSatisTipi = alisSatisTipi_;
+            string normalIade = normalIade_;
+            string evrakTipi = evrakTipi_;
+            FaturaIslemleriTek iskontoTipi = new FaturaIslemleriTek();
+            string dosyaAdi = "";
+            string dosyaKagitBasligi = "INVOICE";
+            // The file title depends on evrakTipi: "SIPARIS" gives ORDER, "IRSALIYE" gives FICHE,
+            // and anything else gives INVOICE. Two document types with the same series and number
+            // share a file only if their titles match.
+            if (evrakTipi == "SIPARIS")
+            {
+                dosyaKagitBasligi = "ORDER";
+            }
+            else if (evrakTipi == "IRSALIYE")
+            {
+                dosyaKagitBasligi = "FICHE";
+            }
+            // The Evraklar\<tabloDetay_> folder must already exist, because Save below does not
+            // create it.
+            dosyaAdi = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\Evraklar\\" + tabloDetay_ + "\\" + dosyaKagitBasligi + "_" + evrakSeri_ + "_" + evrakSira_ + ".jpg";
+
+
+            // The background file path comes from the settings row ARKAPLAN and is relative to the
+            // executable's folder.
+            string s = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ARKAPLAN'");
+            string dpr_yolu = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\" + s;
+            if (!System.IO.File.Exists(dpr_yolu))
+            {
+                MyMessageBox.ShowBoxOkCancel("Arka Plan Resmi Bulunamadı", "Bilgi", 3);
+            }
+            string arailikFont = "Courier New";
+
+            // Scale factor for the whole layout. For example, the customer code x of 500 lands at
+            // pixel 2000, and a 9-point font becomes 36.
+            int ccc = 4;
+            int fontboyutu = 9 * ccc;
+            int fontboyutu2 = 12 * ccc;
+         
+
+            // Vertical offset of the header block. Header rows sit at boraAtla + 20 to + 160
+            // before scaling.
+            int boraAtla = 70;
+            Bitmap artPlanResmi = new Bitmap(dpr_yolu);
+            //Bu yöntem ile grafik zemini oluşturuyoruz.
+
+            Graphics grafik_yaz = Graphics.FromImage(artPlanResmi);
+            //Üst satırın kalemini tanımlıyoruz.
+            Pen ustSatVurgulu = new Pen(Color.LightGray, 25 * ccc);
+            Pen kalem = new Pen(Color.LightGray, 10 * ccc);//Alt satırın kalemini tanımlıyoruz.
+            SqlConnection conn = new SqlConnection(frmGiris.connString);
+
+            //********************************************************************************************************************
+            //SATIR ÜSTÜ*
+
+            try
+            {
+
+                conn.Open();
+                string komut = "SET DATEFORMAT ymd SELECT * FROM MUSTERI WHERE MUSTERIKODU=@MUSTERIKODU";
+                SqlCommand comm = new SqlCommand(komut, conn);
+                comm.Parameters.AddWithValue("@MUSTERIKODU", musteriKodu_ ?? "");
+                SqlDataReader dtr = comm.ExecuteReader();
+                string mUNVAN = "";
+                string mUNVAN2 = "";
+                string mADRES1 = "";
+                string mIL = "";
+                string mILCE = "";
+                string mPOSTAKODU = "";
+                string mVDAIRESI = "";
+                string mVERGINUMARASI = "";
+                if (dtr.Read())
+                {
+                    mUNVAN = dtr["UNVAN"].ToString();
+                    mUNVAN2 = dtr["UNVAN2"].ToString();
+                    mADRES1 = dtr["ADRES"].ToString();
+                    mIL = dtr["IL"].ToString();
+                    mILCE = dtr["ILCE"].ToString();
+                    mPOSTAKODU = dtr["POSTAKODU"].ToString();
+                    mVDAIRESI = dtr["VERGIDAIRESI"].ToString();
+                    mVERGINUMARASI = dtr["VERGINUMARASI"].ToString();
+                }
+                dtr.Close();
+
+                // Each printed label (customer code, payment, invoice number, date, column heads,
+                // total captions) is read from OZELKODLAR, so wording changes need no code change.
+                string musteriKodu = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='MUSTERIKODU'");
+                grafik_yaz.DrawString(musteriKodu + musteriKodu_, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(500 * ccc, (boraAtla + 70) * ccc));
+                grafik_yaz.DrawString(mUNVAN, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * ccc , (boraAtla + 20) * ccc));
+                grafik_yaz.DrawString(mUNVAN2, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * ccc, (boraAtla + 40) * ccc));
+                grafik_yaz.DrawString(mADRES1, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * ccc , (boraAtla + 60) * ccc));
+                grafik_yaz.DrawString(mPOSTAKODU, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * ccc , (boraAtla + 80) * ccc));
+                grafik_yaz.DrawString(mIL, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(85 * ccc , (boraAtla + 80) * ccc));
+                grafik_yaz.DrawString(mVDAIRESI, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * ccc , (boraAtla + 100) * ccc));
+                grafik_yaz.DrawString(mVERGINUMARASI, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(120 * ccc , (boraAtla + 100) * ccc));
+
+
+                string sevkAdresiA1 = "";
+                string sevkAdresiA2 = "";
+                string sevkAdresiA3 = "";
+                string sevkAdresiA4 = "";
+                string sevkAdresiSira = adresNo_;
+                sevkAdresiA1 = musteriAdresKolonOku("ADRES", musteriKodu_, sevkAdresiSira);
+                sevkAdresiA2 = musteriAdresKolonOku("IL", musteriKodu_, sevkAdresiSira);
+                sevkAdresiA3 = musteriAdresKolonOku("ILCE", musteriKodu_, sevkAdresiSira);
+
+
+
+                grafik_yaz.DrawString(mVERGINUMARASI, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * ccc , (boraAtla + 120) * ccc));
+
+
+
+
+                // An address number of "0" means no delivery address, so only an empty string is
+                // drawn on that row.
+                if (sevkAdresiSira != "0")
+                {
+                    sevkAdresiA4 = sevkAdresiA1.Trim() + " " + sevkAdresiA2 + " " + sevkAdresiA3;
+                    grafik_yaz.DrawString(sevkAdresiA4, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * ccc , (boraAtla + 140) * ccc));
+
+                }
+                else
+                {
+                    grafik_yaz.DrawString("", new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * ccc , (boraAtla + 140) * ccc));
+                }
+
+                string sevkYeriAdres5 = "";
+                sevkYeriAdres5 = musteriAdresKolonOku("SEMT", musteriKodu_, sevkAdresiSira);
+                grafik_yaz.DrawString(sevkYeriAdres5, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(500 * ccc , (boraAtla + 160) * ccc));
+
+
+
+                string OZELKOD = iskontoTipi.faturaMasterKolonDegerOkuString(tabloMaster_, evrakSeri_, evrakSira_, alisSatisTipi_, evrakTipi_, normalIade_, "OZELKOD");
+                string odemeShr = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ODEMEKODU'");
+                grafik_yaz.DrawString(odemeShr + degerBosIse(OZELKOD, "REKENING"), new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(500 * ccc , (boraAtla + 130) * ccc));
+
+                // The thick gray band is drawn before the two header texts, so they print on top
+                // of it.
+                grafik_yaz.DrawLine(ustSatVurgulu, new Point(5 * ccc, (boraAtla + 192) * ccc), new Point(741 * ccc, (boraAtla + 192) * ccc));
+
+                string ustSatirBosluk = "";
+                ustSatirBosluk = "                                                Normaal Inc.     Normal  Bedrag        ";
+                string ustSatirSatir1 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='USTSATIR1'");
+                grafik_yaz.DrawString(ustSatirSatir1, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(5 * ccc, (boraAtla + 180) * ccc));
+                ustSatirBosluk = "Art.nr.   Artikel                     %Krt Aant bedr.  kort. BTW bedrag incl.korting           ";
+                string ustSatirSatir2 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='USTSATIR2'");
+                grafik_yaz.DrawString(ustSatirSatir2, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(5 * ccc, (boraAtla + 190) * ccc));
+                // Only STOK rows that are not cancelled (IPTAL=0) are read, joined to STOK for the
+                // item name. The table name is bracket-quoted by tabloAdiYaz, and all other
+                // filters are parameters.
+                string komut1 = "SET DATEFORMAT ymd SELECT SH.*,S.STOKADI FROM " + tabloAdiYaz(tabloDetay_) + " SH,STOK S WHERE SH.STOKKODU=S.STOKKODU AND SH.EVRAKSERI=@EVRAKSERI"
+                + " AND SH.EVRAKSIRA=@EVRAKSIRA AND SH.EVRAKTIPI=@EVRAKTIPI AND SH.TIPI=@TIPI AND SH.MUSTERIKODU=@MUSTERIKODU"
+                + " AND SH.SATIRTIPI='STOK' AND SH.NORMALIADE=@NORMALIADE AND SH.IPTAL=0";
+                SqlCommand comm1 = new SqlCommand(komut1, conn);
+                comm1.Parameters.AddWithValue("@EVRAKSERI", evrakSeri_ ?? "");
+                comm1.Parameters.AddWithValue("@EVRAKSIRA", evrakSira_ ?? "");
+                comm1.Parameters.AddWithValue("@EVRAKTIPI", evrakTipi_ ?? "");
+                comm1.Parameters.AddWithValue("@TIPI", alisSatisTipi_ ?? "");
+                comm1.Parameters.AddWithValue("@MUSTERIKODU", musteriKodu_ ?? "");
+                comm1.Parameters.AddWithValue("@NORMALIADE", normalIade ?? "");
+                SqlDataReader dtr1 = comm1.ExecuteReader();
+                string sTARIH = "";
+                string sPLASIYERKODU = "";
+                string sSTOKKODU = "";
+                string sSTOKADI = "";
+                string sBIRIMKODU = "";
+                string sMIKTAR = "";
+                string sFIYAT = "";
+                string sBIRIMFIYAT = "";
+                string sKDVORANI = "";
+                string sISKONTO1 = "";
+                string sISKONTO2 = "";
+                string sISKONTO3 = "";
+                string sISKONTO4 = "";
+                string sISKONTOM = "";
+                string sISKONTO1TUTAR = "";
+                string sISKONTO2TUTAR = "";
+                string sISKONTO3TUTAR = "";
+                string sISKONTO4TUTAR = "";
+                string sISKONTOMTUTAR = "";
+                // Each item row advances the y position by 13 units. The first row lands at 260 +
+                // 13 = 273, which is 1092 pixels after scaling.
+                int satirFontu = 13;
+                int satirlarinBaslayacagiPixel = 260;
+                int satirSayisi = 0;
+                while (dtr1.Read())
+                {
+
+                    sTARIH = dtr1["TARIH"].ToString();
+                    sPLASIYERKODU = dtr1["PLASIYERKODU"].ToString();
+                    sSTOKKODU = dtr1["STOKKODU"].ToString();
+                    sSTOKADI = dtr1["STOKADI"].ToString();
+                    sBIRIMKODU = dtr1["BIRIMKODU"].ToString();
+                    sMIKTAR = dtr1["MIKTAR"].ToString();
+                    sFIYAT = dtr1["FIYAT"].ToString();
+                    sBIRIMFIYAT = dtr1["BIRIMFIYAT"].ToString();
+                    sKDVORANI = dtr1["KDVORANI"].ToString();
+                    sISKONTO1 = dtr1["ISKONTO1"].ToString();
+                    sISKONTO2 = dtr1["ISKONTO2"].ToString();
+                    sISKONTO3 = dtr1["ISKONTO3"].ToString();
+                    sISKONTO4 = dtr1["ISKONTO4"].ToString();
+                    sISKONTOM = dtr1["ISKONTOM"].ToString();
+                    sISKONTO1TUTAR = dtr1["ISKONTO1TUTAR"].ToString();
+                    sISKONTO2TUTAR = dtr1["ISKONTO2TUTAR"].ToString();
+                    sISKONTO3TUTAR = dtr1["ISKONTO3TUTAR"].ToString();
+                    sISKONTO4TUTAR = dtr1["ISKONTO4TUTAR"].ToString();
+                    sISKONTOMTUTAR = dtr1["ISKONTOMTUTAR"].ToString();
+                    // Gross line amount, meaning the net ARATOPLAM plus all five discount amounts.
+                    // For example, 90 + 10 + 0 + 0 + 0 + 0 gives 100. float.Parse uses the current
+                    // culture and throws on an empty value, which stops the whole drawing.
+                    float aratoplam2 = float.Parse(dtr1["ARATOPLAM"].ToString()) + float.Parse(sISKONTO1TUTAR) + float.Parse(sISKONTO2TUTAR) + float.Parse(sISKONTO3TUTAR) + float.Parse(sISKONTO4TUTAR) + float.Parse(sISKONTOMTUTAR);
+
+                    string ARATOPLAM2 = aratoplam2.ToString();
+                    string ARATOPLAM1 = dtr1["ARATOPLAM"].ToString();
+
+
+                    satirlarinBaslayacagiPixel = satirlarinBaslayacagiPixel + satirFontu;
+
+                    // This is a 95-character fixed row: code 8, name 38, discount % 3, quantity 4,
+                    // price 7, VAT 2, gross 9, net 9, plus spaces. Right-aligned amounts longer
+                    // than their field lose their leading digits.
+                    string asd = soldanOkuSolaDayali(sSTOKKODU, 8) + BoslukVer(1) + soldanOkuSolaDayali(sSTOKADI, 38) + BoslukVer(1) + soldanOkuSolaDayali(sayiCevir(sISKONTO1, 0), 3) + BoslukVer(2) + sagdanOkuSagaDayali(sayiCevir(sMIKTAR, 0), 4) + BoslukVer(2) + sagdanOkuSagaDayali(sayiCevir(sFIYAT, 2), 7) + BoslukVer(3) + sagdanOkuSagaDayali(sayiCevir(sKDVORANI, 0), 2) + BoslukVer(3) + sagdanOkuSagaDayali(sayiCevir(ARATOPLAM2, 2), 9) + BoslukVer(3) + sagdanOkuSagaDayali(sayiCevir(ARATOPLAM1, 2), 9);
+
+                    grafik_yaz.DrawString(asd , new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(10 * ccc , satirlarinBaslayacagiPixel * ccc));
+                    satirSayisi = satirSayisi + 1;
+                    string acikl = dtr1["ACIKLAMA"].ToString();
+                    // A line description is printed 10 units lower and indented nine spaces. It
+                    // counts as an extra row toward the 40-row minimum.
+                    if (acikl != "")
+                    {
+
+                        grafik_yaz.DrawString(BoslukVer(9) + acikl, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(10 * ccc, (satirlarinBaslayacagiPixel + 10) * ccc));
+                        satirlarinBaslayacagiPixel = satirlarinBaslayacagiPixel + 10;
+                        satirSayisi = satirSayisi + 1;
+                    }
+
+
+                }
+                dtr1.Close();
+                conn.Close();
+
+                // Rows are padded up to 40 so the closing line and totals start no higher than a
+                // fixed point. With no items, y = 260 + 40 × 13 = 780. Once the +20 below is
+                // added, the line sits at 820, which is 3280 pixels.
+                if (satirSayisi < 40)
+                {
+                    for (int i = 0; i < 40 - satirSayisi; i++)
+                    {
+                        satirlarinBaslayacagiPixel = satirlarinBaslayacagiPixel + satirFontu;
+                        grafik_yaz.DrawString(" ", new Font(arailikFont, fontboyutu), Brushes.Black, new PointF(20 * ccc, (satirlarinBaslayacagiPixel + 20) * ccc));
+                    }
+
+                }
+                satirlarinBaslayacagiPixel = satirlarinBaslayacagiPixel + 20;
+                grafik_yaz.DrawLine(kalem, new Point(5 * ccc, (satirlarinBaslayacagiPixel + 20) * ccc), new Point(741 * ccc, (satirlarinBaslayacagiPixel + 20) * ccc));
+
+
+
+
+
+
+
+                string fisacik = iskontoTipi.faturaMasterKolonDegerOkuString(tabloMaster_, evrakSeri_, evrakSira_, alisSatisTipi_, evrakTipi_, normalIade_, "ACIKLAMA");
+                grafik_yaz.DrawString(fisacik, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * ccc , (satirlarinBaslayacagiPixel + 20) * ccc));
+
+                satirlarinBaslayacagiPixel = satirlarinBaslayacagiPixel + 20;
+
+                //***********************************ALT**********************************
+                float topAratoplam = 0;
+                float topiskonto = 0;
+                float topAraraToplam = 0;
+                float topKdv = 0;
+                float topGenelToplam = 0;
+                float topaltiiskonto = 0;
+
+
+
+                string evraKTURU = tabloDetay_;
+
+                topAratoplam = iskontoTipi.iskontosuzAraToplam(evraKTURU, evrakSeri_, evrakSira_, alisSatisTipi, normalIade, evrakTipi);
+                topiskonto = iskontoTipi.satirIskontosuToplami(evraKTURU, evrakSeri_, evrakSira_, alisSatisTipi, normalIade, evrakTipi);
+                // Subtotal after line discounts, for example 100 - 10 = 90. The grand total then
+                // adds VAT, so 90 + 18 = 108.
+                topAraraToplam = topAratoplam - topiskonto;
+
+                topKdv = iskontoTipi.kdvToplami(evraKTURU, evrakSeri_, evrakSira_, alisSatisTipi, normalIade, evrakTipi);
+                topGenelToplam = topAraraToplam + topKdv;
+
+
+
+                string fisTARIH = iskontoTipi.faturaMasterKolonDegerOkuString(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "TARIH");
+                // String.Format applies the pattern only to IFormattable values. fisTARIH is a
+                // string, so both results are its text as read.
+                String gatew1u = String.Format("{0:HH:mm}", fisTARIH);
+                String gatew2u = String.Format("{0:dd-MM-yyyy}", fisTARIH);
+
+                string faturaNumarasiKisaTXT = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='FATURANUMARASI'");
+                // The number text is cut to 27 characters so it stays within the right-hand header
+                // column.
+                grafik_yaz.DrawString(soldanOkuSolaDayali(faturaNumarasiKisaTXT.Trim() + evrakSeri_.Trim() + "-" + evrakSira_.Trim(), 27), new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(500 * ccc , (boraAtla + 90) * ccc));
+
+                string tarihKisaTXT = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='TARIH'");
+                grafik_yaz.DrawString(soldanOkuSolaDayali(tarihKisaTXT + gatew2u, 27), new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(500 * ccc , (boraAtla + 110) * ccc));
+
+
+
+                float ikdvay = 0;
+                ikdvay = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV1TOPLAM");
+                String sonuc23 = String.Format("{0:#,##0.00}", ikdvay);
+                float ikdvay2 = 0;
+                ikdvay2 = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV2TOPLAM");
+                String sonuc24 = String.Format("{0:#,##0.00}", ikdvay2);
+                float ikdvay3 = 0;
+                ikdvay3 = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV3TOPLAM");
+                String sonuc232 = String.Format("{0:#,##0.00}", ikdvay3);
+                float ikdvay4 = 0;
+                ikdvay4 = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV4TOPLAM");
+                String sonuc234 = String.Format("{0:#,##0.00}", ikdvay4);
+                float ikdvay5 = 0;
+                ikdvay5 = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV5TOPLAM");
+                String sonuc2345 = String.Format("{0:#,##0.00}", ikdvay5);
+
+                string sonuc1;
+                string sonuc2;
+                String sonuc121;
+                String sonuc122;
+                String sonuc123;
+                String sonuc1234;
+
+                float kdvyuzdesi = 0;
+                float kdvyuzdesi2 = 0;
+
+
+                kdvyuzdesi = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV1");
+                kdvyuzdesi2 = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV2");
+                topaltiiskonto = iskontoTipi.faturaAltiiskontoToplam(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade);
+
+                // This is the grand total minus the under-invoice discounts.
+                float fonTvRksn = topGenelToplam - topaltiiskonto;
+                sonuc1 = String.Format("{0:#,##0.00}", topAratoplam);
+                sonuc2 = String.Format("{0:#,##0.00}", topiskonto);
+                sonuc121 = String.Format("{0:#,##0.00}", topAraraToplam);
+                sonuc122 = String.Format("{0:#,##0.00}", topKdv);
+                sonuc123 = String.Format("{0:#,##0.00}", topGenelToplam);
+                sonuc1234 = String.Format("{0:#,##0.00}", topaltiiskonto);
+
+                string sTK1 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ALTSATIR1'");
+                string sTK2 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ALTSATIR2'");
+                string sTK3 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ALTSATIR3'");
+                string sTK4 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ALTSATIR4'");
+                string sTK5 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ALTSATIR5'");
+                string sTK6 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ALTSATIR6'");
+                string sTK7 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ALTSATIR7'");
+                string asds = sTK1 + BoslukVer(2) + sagdanOkuSagaDayali(sonuc1, 15);
+                string asda = sTK2 + BoslukVer(2) + sagdanOkuSagaDayali(sonuc2, 15);
+                string asd1 = sTK3 + BoslukVer(2) + sagdanOkuSagaDayali(sonuc121, 15);
+                string asd2 = "";
+                // A VAT rate whose text is two characters (for example "21") and any other rate
+                // are given the same spacing on this row.
+                if(kdvyuzdesi.ToString().Length==2)
+                {
+                    asd2 = sTK4+ kdvyuzdesi + sTK5 + BoslukVer(2) + sagdanOkuSagaDayali(sonuc23, 15);
+                }
+                else
+                {
+                      asd2 = sTK4 + kdvyuzdesi + sTK5 + BoslukVer(2) + sagdanOkuSagaDayali(sonuc23, 15);
+                }
+                string asd3 = "";
+                // A rate whose text is not two characters gets one extra space, which keeps the
+                // amount field of this row in line with the others.
+                if (kdvyuzdesi2.ToString().Length == 2)
+                {
+                    asd3 = sTK4 + kdvyuzdesi2 + sTK6 + BoslukVer(2) + sagdanOkuSagaDayali(sonuc24, 15);
+                }
+                else
+                {
+                    asd3 = sTK4 + kdvyuzdesi2 + sTK6 + BoslukVer(3) + sagdanOkuSagaDayali(sonuc24, 15);
+                }
+                string asd4 = sTK7 + BoslukVer(2) + sagdanOkuSagaDayali(sonuc123, 15);
+                grafik_yaz.DrawString(asds, new Font(arailikFont, fontboyutu2, FontStyle.Bold), Brushes.Black, new PointF(200 * ccc, (satirlarinBaslayacagiPixel + 20) * ccc));
+                grafik_yaz.DrawString(asda, new Font(arailikFont, fontboyutu2, FontStyle.Bold), Brushes.Black, new PointF(200 * ccc, (satirlarinBaslayacagiPixel + 40) * ccc));
+                grafik_yaz.DrawString(asd1, new Font(arailikFont, fontboyutu2, FontStyle.Bold), Brushes.Black, new PointF(200 * ccc, (satirlarinBaslayacagiPixel + 60) * ccc));
+                grafik_yaz.DrawString(asd2, new Font(arailikFont, fontboyutu2, FontStyle.Bold), Brushes.Black, new PointF(200 * ccc, (satirlarinBaslayacagiPixel + 80) * ccc));
+                grafik_yaz.DrawString(asd3, new Font(arailikFont, fontboyutu2, FontStyle.Bold), Brushes.Black, new PointF(200 * ccc, (satirlarinBaslayacagiPixel + 100) * ccc));
+                grafik_yaz.DrawString(asd4, new Font(arailikFont, fontboyutu2, FontStyle.Bold), Brushes.Black, new PointF(200 * ccc, (satirlarinBaslayacagiPixel + 120) * ccc));
+
+
+
+                // An older picture of the same document is removed before saving, so the file
+                // always reflects this run.
+                if (File.Exists(dosyaAdi))
+                {
+                    File.Delete(dosyaAdi);
+                }
+                artPlanResmi.Save(dosyaAdi.ToString());
+            }
+            catch
+            {
+                conn.Close();
+            }
+
+            return artPlanResmi;
+        }
+        /// <summary>
+        /// Unscaled version of the drawing at 1:1 coordinates, with a right edge of 670. The file
+        /// name uses frmGiris.dbSirket instead of a document title, so invoices, orders and notes
+        /// with the same series and number share one file.
+        /// </summary>
+        public static System.Drawing.Bitmap faturadanResimYazdir650PixelCalisan(string musteriKodu_, string evrakSeri_, string evrakSira_, string tabloMaster_, string tabloDetay_, string evrakTipi_, string alisSatisTipi_, string adresNo_, string normalIade_)
+        {
+
+            string tabloMaster = tabloMaster_;
+            string evrakSeri = evrakSeri_;
+            string evrakSira = evrakSira_;
+            string alisSatisTipi = alisSatisTipi_;
+            string normalIade = normalIade_;
+            string evrakTipi = evrakTipi_;
+            FaturaIslemleriTek iskontoTipi = new FaturaIslemleriTek();
+
+            string dosyaAdi = "";
+            dosyaAdi = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\Evraklar\\" + tabloDetay_ + "\\" + frmGiris.dbSirket + "_" + evrakSeri_ + "_" + evrakSira_ + ".jpg";
+            
+            string s = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ARKAPLAN'");
+            string dpr_yolu = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\" + s;
+            string arailikFont = "Courier New";
+            int fontboyutu = 9;
+            int boraAtla = 70;
+            // The background path is not checked here. The Bitmap constructor sits outside the
+            // try, so its failure reaches the caller.
+            Bitmap artPlanResmi = new Bitmap(dpr_yolu);
+            //Bu yöntem ile grafik zemini oluşturuyoruz.
+
+            Graphics grafik_yaz = Graphics.FromImage(artPlanResmi);
+            //Üst satırın kalemini tanımlıyoruz.
+            Pen ustSatVurgulu = new Pen(Color.LightGray, 25);
+            Pen kalem = new Pen(Color.LightGray, 10);//Alt satırın kalemini tanımlıyoruz.
+            SqlConnection conn = new SqlConnection(frmGiris.connString);
+
+            //********************************************************************************************************************
+            //SATIR ÜSTÜ*
+            try
+            {
+                conn.Open();
+                string komut = "SET DATEFORMAT ymd SELECT * FROM MUSTERI WHERE MUSTERIKODU=@MUSTERIKODU";
+
+                SqlCommand comm = new SqlCommand(komut, conn);
+                comm.Parameters.AddWithValue("@MUSTERIKODU", musteriKodu_ ?? "");
+                SqlDataReader dtr = comm.ExecuteReader();
+                string mUNVAN = "";
+                string mUNVAN2 = "";
+                string mADRES1 = "";
+                string mIL = "";
+                string mILCE = "";
+                string mPOSTAKODU = "";
+                string mVDAIRESI = "";
+                string mVERGINUMARASI = "";
+                if (dtr.Read())
+                {
+                    mUNVAN = dtr["UNVAN"].ToString();
+                    mUNVAN2 = dtr["UNVAN2"].ToString();
+                    mADRES1 = dtr["ADRES"].ToString();
+                    mIL = dtr["IL"].ToString();
+                    mILCE = dtr["ILCE"].ToString();
+                    mPOSTAKODU = dtr["POSTAKODU"].ToString();
+                    mVDAIRESI = dtr["VERGIDAIRESI"].ToString();
+                    mVERGINUMARASI = dtr["VERGINUMARASI"].ToString();
+                }
+                dtr.Close();
+                string musteriKodu = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='MUSTERIKODU'");
+                grafik_yaz.DrawString(musteriKodu + musteriKodu_, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(400, boraAtla + 70));
+                grafik_yaz.DrawString(mUNVAN, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, boraAtla + 20));
+                grafik_yaz.DrawString(mUNVAN2, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, boraAtla + 40));
+                grafik_yaz.DrawString(mADRES1, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, boraAtla + 60));
+                grafik_yaz.DrawString(mPOSTAKODU, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, boraAtla + 80));
+                grafik_yaz.DrawString(mIL, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(85, boraAtla + 80));
+                grafik_yaz.DrawString(mVDAIRESI, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, boraAtla + 100));
+                grafik_yaz.DrawString(mVERGINUMARASI, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(120, boraAtla + 100));
+
+
+                string sevkAdresiA1 = "";
+                string sevkAdresiA2 = "";
+                string sevkAdresiA3 = "";
+                string sevkAdresiA4 = "";
+                string sevkAdresiSira = adresNo_;
+                sevkAdresiA1 = musteriAdresKolonOku("ADRES", musteriKodu_, sevkAdresiSira);
+                sevkAdresiA2 = musteriAdresKolonOku("IL", musteriKodu_, sevkAdresiSira);
+                sevkAdresiA3 = musteriAdresKolonOku("ILCE", musteriKodu_, sevkAdresiSira);
+
+
+
+                grafik_yaz.DrawString(mVERGINUMARASI, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, boraAtla + 120));
+
+
+
+
+                // The delivery address row is always drawn, including when the address number is
+                // "0".
+                sevkAdresiA4 = sevkAdresiA1.Trim() + " " + sevkAdresiA2 + " " + sevkAdresiA3;
+                grafik_yaz.DrawString(sevkAdresiA4, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, boraAtla + 140));
+                string sevkYeriAdres5 = "";
+                sevkYeriAdres5 = musteriAdresKolonOku("SEMT", musteriKodu_, sevkAdresiSira);
+                grafik_yaz.DrawString(sevkYeriAdres5, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(400, boraAtla + 160));
+
+
+
+                string OZELKOD = iskontoTipi.faturaMasterKolonDegerOkuString(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade_, "OZELKOD");
+                string odemeShr = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ODEMEKODU'");
+                grafik_yaz.DrawString(odemeShr + degerBosIse(OZELKOD, "REKENING"), new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(400, boraAtla + 130));
+
+                grafik_yaz.DrawLine(ustSatVurgulu, new Point(5, boraAtla + 192), new Point(670, boraAtla + 192));
+
+                string ustSatirBosluk = "";
+                ustSatirBosluk = "                                                Normaal Inc.     Normal  Bedrag        ";
+                string ustSatirSatir1 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='USTSATIR1'");
+                grafik_yaz.DrawString(ustSatirSatir1, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(5, boraAtla + 180));
+                ustSatirBosluk = "Art.nr.   Artikel                     %Krt Aant bedr.  kort. BTW bedrag incl.korting           ";
+                string ustSatirSatir2 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='USTSATIR2'");
+                grafik_yaz.DrawString(ustSatirSatir2, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(5, boraAtla + 190));
+                // Unlike the scaled version, this reads STOK rows regardless of IPTAL.
+                string komut1 = "SET DATEFORMAT ymd SELECT SH.*,S.STOKADI FROM " + tabloAdiYaz(tabloDetay_) + " SH,STOK S WHERE SH.STOKKODU=S.STOKKODU AND SH.EVRAKSERI=@EVRAKSERI"
+                + " AND SH.EVRAKSIRA=@EVRAKSIRA AND SH.EVRAKTIPI=@EVRAKTIPI AND SH.TIPI=@TIPI AND SH.MUSTERIKODU=@MUSTERIKODU"
+                + " AND SH.SATIRTIPI='STOK' AND SH.NORMALIADE=@NORMALIADE";
+                SqlCommand comm1 = new SqlCommand(komut1, conn);
+                comm1.Parameters.AddWithValue("@EVRAKSERI", evrakSeri_ ?? "");
+                comm1.Parameters.AddWithValue("@EVRAKSIRA", evrakSira_ ?? "");
+                comm1.Parameters.AddWithValue("@EVRAKTIPI", evrakTipi_ ?? "");
+                comm1.Parameters.AddWithValue("@TIPI", alisSatisTipi_ ?? "");
+                comm1.Parameters.AddWithValue("@MUSTERIKODU", musteriKodu_ ?? "");
+                comm1.Parameters.AddWithValue("@NORMALIADE", normalIade ?? "");
+                SqlDataReader dtr1 = comm1.ExecuteReader();
+                string sTARIH = "";
+                string sPLASIYERKODU = "";
+                string sSTOKKODU = "";
+                string sSTOKADI = "";
+                string sBIRIMKODU = "";
+                string sMIKTAR = "";
+                string sFIYAT = "";
+                string sBIRIMFIYAT = "";
+                string sKDVORANI = "";
+                string sISKONTO1 = "";
+                string sISKONTO2 = "";
+                string sISKONTO3 = "";
+                string sISKONTO4 = "";
+                string sISKONTOM = "";
+                string sISKONTO1TUTAR = "";
+                string sISKONTO2TUTAR = "";
+                string sISKONTO3TUTAR = "";
+                string sISKONTO4TUTAR = "";
+                string sISKONTOMTUTAR = "";
+                // Rows here are 15 units apart, with no description rows.
+                int satirFontu = 15;
+                int satirlarinBaslayacagiPixel = 260;
+                int satirSayisi = 0;
+                while (dtr1.Read())
+                {
+
+                    sTARIH = dtr1["TARIH"].ToString();
+                    sPLASIYERKODU = dtr1["PLASIYERKODU"].ToString();
+                    sSTOKKODU = dtr1["STOKKODU"].ToString();
+                    sSTOKADI = dtr1["STOKADI"].ToString();
+                    sBIRIMKODU = dtr1["BIRIMKODU"].ToString();
+                    sMIKTAR = dtr1["MIKTAR"].ToString();
+                    sFIYAT = dtr1["FIYAT"].ToString();
+                    sBIRIMFIYAT = dtr1["BIRIMFIYAT"].ToString();
+                    sKDVORANI = dtr1["KDVORANI"].ToString();
+                    sISKONTO1 = dtr1["ISKONTO1"].ToString();
+                    sISKONTO2 = dtr1["ISKONTO2"].ToString();
+                    sISKONTO3 = dtr1["ISKONTO3"].ToString();
+                    sISKONTO4 = dtr1["ISKONTO4"].ToString();
+                    sISKONTOM = dtr1["ISKONTOM"].ToString();
+                    sISKONTO1TUTAR = dtr1["ISKONTO1TUTAR"].ToString();
+                    sISKONTO2TUTAR = dtr1["ISKONTO2TUTAR"].ToString();
+                    sISKONTO3TUTAR = dtr1["ISKONTO3TUTAR"].ToString();
+                    sISKONTO4TUTAR = dtr1["ISKONTO4TUTAR"].ToString();
+                    sISKONTOMTUTAR = dtr1["ISKONTOMTUTAR"].ToString();
+                    float aratoplam2 = float.Parse(dtr1["ARATOPLAM"].ToString()) + float.Parse(sISKONTO1TUTAR) + float.Parse(sISKONTO2TUTAR) + float.Parse(sISKONTO3TUTAR) + float.Parse(sISKONTO4TUTAR) + float.Parse(sISKONTOMTUTAR);
+
+                    string ARATOPLAM2 = aratoplam2.ToString();
+                    string ARATOPLAM1 = dtr1["ARATOPLAM"].ToString();
+
+
+                    satirlarinBaslayacagiPixel = satirlarinBaslayacagiPixel + satirFontu;
+
+                    // This is an 81-character row with narrower fields: name 32, price 6 and
+                    // amounts 6. Net or gross values over six characters, such as "1234,56", lose
+                    // their leading digits.
+                    string asd = soldanOkuSolaDayali(sSTOKKODU, 8) + BoslukVer(1) + soldanOkuSolaDayali(sSTOKADI, 32) + BoslukVer(1) + soldanOkuSolaDayali(sayiCevir(sISKONTO1, 0), 3) + sagdanOkuSagaDayali(sayiCevir(sMIKTAR, 0), 4) + BoslukVer(3) + sagdanOkuSagaDayali(sayiCevir(sFIYAT, 2), 6) + BoslukVer(3) + sagdanOkuSagaDayali(sayiCevir(sKDVORANI, 0), 2) + BoslukVer(3) + sagdanOkuSagaDayali(sayiCevir(ARATOPLAM2, 2), 6) + BoslukVer(3) + sagdanOkuSagaDayali(sayiCevir(ARATOPLAM1, 2), 6);
+
+                    grafik_yaz.DrawString(asd, new Font(arailikFont, fontboyutu), Brushes.Black, new PointF(10, satirlarinBaslayacagiPixel));
+                    satirSayisi = satirSayisi + 1;
+
+
+                }
+                dtr1.Close();
+                conn.Close();
+
+                // Rows are padded to 22, so with no items the closing line sits at 260 + 22 × 15 +
+                // 20 = 610.
+                if (satirSayisi < 22)
+                {
+                    for (int i = 0; i < 22 - satirSayisi; i++)
+                    {
+                        satirlarinBaslayacagiPixel = satirlarinBaslayacagiPixel + satirFontu;
+                        grafik_yaz.DrawString(" ", new Font(arailikFont, fontboyutu), Brushes.Black, new PointF(20, satirlarinBaslayacagiPixel + 20));
+                    }
+
+                }
+
+                grafik_yaz.DrawLine(kalem, new Point(5, satirlarinBaslayacagiPixel + 20), new Point(670, satirlarinBaslayacagiPixel + 20));
+
+
+
+                satirlarinBaslayacagiPixel = satirlarinBaslayacagiPixel + 20;
+                string fisacik = iskontoTipi.faturaMasterKolonDegerOkuString(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "ACIKLAMA");
+                grafik_yaz.DrawString(fisacik, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, satirlarinBaslayacagiPixel + 20));
+                //***********************************ALT**********************************
+                float topAratoplam = 0;
+                float topiskonto = 0;
+                float topAraraToplam = 0;
+                float topKdv = 0;
+                float topGenelToplam = 0;
+                float topaltiiskonto = 0;
+
+                satirlarinBaslayacagiPixel = satirlarinBaslayacagiPixel + 20;
+                string evraKTURU = tabloDetay_;
+
+                topAratoplam = iskontoTipi.iskontosuzAraToplam(evraKTURU, evrakSeri_, evrakSira_, alisSatisTipi, normalIade, evrakTipi);
+                topiskonto = iskontoTipi.satirIskontosuToplami(evraKTURU, evrakSeri_, evrakSira_, alisSatisTipi, normalIade, evrakTipi);
+                topAraraToplam = topAratoplam - topiskonto;
+
+                topKdv = iskontoTipi.kdvToplami(evraKTURU, evrakSeri_, evrakSira_, alisSatisTipi, normalIade, evrakTipi);
+                topGenelToplam = topAraraToplam + topKdv;
+
+
+
+                string fisTARIH = iskontoTipi.faturaMasterKolonDegerOkuString(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "TARIH");
+                String gatew1u = String.Format("{0:HH:mm}", fisTARIH);
+                String gatew2u = String.Format("{0:dd-MM-yyyy}", fisTARIH);
+
+                string faturaNumarasiKisaTXT = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='FATURANUMARASI'");
+                grafik_yaz.DrawString(soldanOkuSolaDayali(faturaNumarasiKisaTXT.Trim() + evrakSeri_.Trim() + "-" + evrakSira_.Trim(), 27), new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(400, boraAtla + 90));
+
+                string tarihKisaTXT = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='TARIH'");
+                grafik_yaz.DrawString(soldanOkuSolaDayali(tarihKisaTXT + gatew2u, 27), new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(400, boraAtla + 110));
+
+
+
+                float ikdvay = 0;
+                ikdvay = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV1TOPLAM");
+                String sonuc23 = String.Format("{0:#,##0.00}", ikdvay);
+                float ikdvay2 = 0;
+                ikdvay2 = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV2TOPLAM");
+                String sonuc24 = String.Format("{0:#,##0.00}", ikdvay2);
+                float ikdvay3 = 0;
+                ikdvay3 = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV3TOPLAM");
+                String sonuc232 = String.Format("{0:#,##0.00}", ikdvay3);
+                float ikdvay4 = 0;
+                ikdvay4 = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV4TOPLAM");
+                String sonuc234 = String.Format("{0:#,##0.00}", ikdvay4);
+                float ikdvay5 = 0;
+                ikdvay5 = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV5TOPLAM");
+                String sonuc2345 = String.Format("{0:#,##0.00}", ikdvay5);
+
+                string sonuc1;
+                string sonuc2;
+                String sonuc121;
+                String sonuc122;
+                String sonuc123;
+                String sonuc1234;
+
+                float kdvyuzdesi = 0;
+                float kdvyuzdesi2 = 0;
+
+
+
+                kdvyuzdesi = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV1");
+                kdvyuzdesi2 = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV2");
+
+                topaltiiskonto = iskontoTipi.faturaAltiiskontoToplam(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade);
+
+                float fonTvRksn = topGenelToplam - topaltiiskonto;
+                sonuc1 = String.Format("{0:#,##0.00}", topAratoplam);
+                sonuc2 = String.Format("{0:#,##0.00}", topiskonto);
+                sonuc121 = String.Format("{0:#,##0.00}", topAraraToplam);
+                sonuc122 = String.Format("{0:#,##0.00}", topKdv);
+                sonuc123 = String.Format("{0:#,##0.00}", topGenelToplam);
+                sonuc1234 = String.Format("{0:#,##0.00}", topaltiiskonto);
+
+                string sTK1 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ALTSATIR1'");
+                string sTK2 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ALTSATIR2'");
+                string sTK3 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ALTSATIR3'");
+                string sTK4 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ALTSATIR4'");
+                string sTK5 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ALTSATIR5'");
+                string sTK6 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ALTSATIR6'");
+                string sTK7 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ALTSATIR7'");
+                // Captions and amounts are joined without spaces between them. Any gap must come
+                // from the caption text in OZELKODLAR.
+                string asds = sTK1 + sagdanOkuSagaDayali(sonuc1, 15);
+                string asda = sTK2 + sagdanOkuSagaDayali(sonuc2, 15);
+                string asd1 = sTK3 + sagdanOkuSagaDayali(sonuc121, 15);
+                string asd2 = sTK4 + kdvyuzdesi + sTK5 + sagdanOkuSagaDayali(sonuc23, 15);
+                string asd3 = sTK4 + kdvyuzdesi2 + sTK6 + sagdanOkuSagaDayali(sonuc24, 15);
+                string asd4 = sTK7 + sagdanOkuSagaDayali(sonuc123, 15);
+                grafik_yaz.DrawString(asds, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(210, satirlarinBaslayacagiPixel + 20));
+                grafik_yaz.DrawString(asda, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(210, satirlarinBaslayacagiPixel + 40));
+                grafik_yaz.DrawString(asd1, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(210, satirlarinBaslayacagiPixel + 60));
+                grafik_yaz.DrawString(asd2, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(210, satirlarinBaslayacagiPixel + 80));
+                grafik_yaz.DrawString(asd3, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(210, satirlarinBaslayacagiPixel + 100));
+                grafik_yaz.DrawString(asd4, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(210, satirlarinBaslayacagiPixel + 120));
+
+
+
+
+                if (File.Exists(dosyaAdi))
+                {
+                    File.Delete(dosyaAdi);
+                }
+                artPlanResmi.Save(dosyaAdi.ToString());
+            }
+            catch
+            {
+                conn.Close();
+            }
+
+            return artPlanResmi;
+        }
+
+
+
+    }
+
+
+}

@@ -1,0 +1,83 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Net;
+using System.IO;
+
+namespace Norvelia
+{
+    class clsWebSahibiSMS
+    {
+        public static bool smsGonder(string WebSahibiKullaniciAdi, string webSahibiSifre, string Originator, string cepTelefonu, string mesaj)
+        {
+            bool bDurum = false;
+
+            mesaj = clsDiger.temizleTR(mesaj);
+
+            try
+            {
+
+                string barkodServerAdresi = "http://www.sms-gateway.example/webot/sms.aspx";
+                // Null arguments become empty strings, since Uri.EscapeDataString throws on null;
+                // escaping turns "a b&c" into "a%20b%26c" so values cannot split the query.
+                string gonderilenDegerler = "?kullanici=" + Uri.EscapeDataString(WebSahibiKullaniciAdi ?? string.Empty) +
+                          "&sifre=" + Uri.EscapeDataString(webSahibiSifre ?? string.Empty) +
+                          "&orginator=" + Uri.EscapeDataString(Originator ?? string.Empty) +
+                          "&kime=" + Uri.EscapeDataString(cepTelefonu ?? string.Empty) +
+                          "&mesaj=" + Uri.EscapeDataString(mesaj ?? string.Empty);
+
+                HttpWebRequest oWReblerest = (HttpWebRequest)WebRequest.Create(barkodServerAdresi + gonderilenDegerler);
+
+                // Set POST method 
+                oWReblerest.Method = "POST";
+
+                String oWebRequestUrl = barkodServerAdresi + gonderilenDegerler;
+
+                byte[] oRequestParamsAsBytes = ASCIIEncoding.UTF8.GetBytes(oWebRequestUrl);
+
+                // Set ContentType property of WebRequest 
+                oWReblerest.ContentType = "application/x-www-form-urlencoded";
+
+                // Set ContentLength property of WebRequest 
+                oWReblerest.ContentLength = oRequestParamsAsBytes.Length;
+
+                // Get StreamWriter object. Write data to stream 
+                Stream requestWriter = oWReblerest.GetRequestStream();
+                requestWriter.Write(oRequestParamsAsBytes, 0, oRequestParamsAsBytes.Length);
+                requestWriter.Close();
+
+                // GetResponse throws a WebException for an HTTP error status, so such replies
+                // reach the catch.
+                WebResponse oWebResponse = oWReblerest.GetResponse();
+                String sc = ((HttpWebResponse)oWebResponse).StatusDescription;
+
+                // Get Stream object 
+                Stream oResponseStream = oWebResponse.GetResponseStream();
+
+                // Get StreamReader instance. 
+                StreamReader oStreamReader = new StreamReader(oResponseStream);
+
+                // Call Read method of StreamReader 
+                // to read data from stream. 
+                string sResult = oStreamReader.ReadToEnd();
+
+                string oResponse = sResult;
+
+                // Close all stream objects 
+                oStreamReader.Close();
+                oResponseStream.Close();
+                oWebResponse.Close();
+
+                // True means only that the exchange completed without an exception.
+                bDurum = true;
+            }
+            catch
+            {
+                // Any failure, network or server, returns false and is not rethrown.
+                bDurum = false;
+            }
+
+            return bDurum;
+        }
+    }
+}
