@@ -1,5 +1,4 @@
 using System.Net.Mail;
-using NetOpenX50;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Web;

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using TABLOLARIMIZ;
+using static Norvelia.TABLOLARIMIZ;
 
 namespace Norvelia
 {

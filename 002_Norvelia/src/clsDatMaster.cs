@@ -1,5 +1,4 @@
 using System;
-using ZenroVan;
 namespace Norvelia
 {
     class clsDatMaster

@@ -1,10 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Excel=Microsoft.Office.Interop.Excel;
 using System.Management;
-using DevExpress.XtraReports.UI;
-using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraPrinting;
 using System.ServiceModel.Description;
 using System.ServiceModel;
 using System.ComponentModel.Design;

@@ -1,0 +1,24 @@
+using System;
+using System.Windows.Forms;
+
+namespace Norvelia
+{
+    static class Program
+    {
+        /// <summary>
+        /// Masaüstü programın başlangıcı: giriş ekranı açılır, giriş başarılıysa ana pencere açılır.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            frmGiris giris = new frmGiris();
+            Application.Run(giris);
+            if (giris.girisBasarili)
+            {
+                Application.Run(new frmAna());
+            }
+        }
+    }
+}
