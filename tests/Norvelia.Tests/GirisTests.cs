@@ -20,6 +20,7 @@ namespace Norvelia.Tests
                 Assert.True(f.Visible);
                 f.Close();
                 Ekran.Ayarla("Sunucu", eskiAdres);
+                frmGiris.ayarlariOku();
             });
             Assert.StartsWith("Sunucuya bağlanılamadı", acilis);
             Assert.StartsWith("Sunucuya bağlanılamadı", giris);
