@@ -15,7 +15,6 @@ using SourceGrid.Cells.Models;
 using SourceGrid.Cells.Editors;
 
 using DevAge.Drawing;
-using DevAge.Drawing.HeaderStates;
 using DevAge.Drawing.VisualElements;
 using DevAge.ComponentModel;
 using DevAge.ComponentModel.Validator;
