@@ -50,23 +50,23 @@ namespace Norvelia
 			// 
 			this.btnBul.Location = new System.Drawing.Point(176, 2);
 			this.btnBul.Name = "btnBul";
-			this.btnBul.Size = new System.Drawing.Size(60, 20);
+			this.btnBul.Size = new System.Drawing.Size(60, 23);
 			this.btnBul.TabIndex = 1;
 			this.btnBul.Text = "Bul";
 			this.btnBul.Click += new System.EventHandler(this.btnBul_Click);
 			// 
 			// dgStok
 			// 
-			this.dgStok.Location = new System.Drawing.Point(2, 26);
+			this.dgStok.Location = new System.Drawing.Point(2, 28);
 			this.dgStok.Name = "dgStok";
 			this.dgStok.ReadOnly = true;
-			this.dgStok.Size = new System.Drawing.Size(234, 240);
+			this.dgStok.Size = new System.Drawing.Size(234, 236);
 			// 
 			// btnKapat
 			// 
-			this.btnKapat.Location = new System.Drawing.Point(156, 270);
+			this.btnKapat.Location = new System.Drawing.Point(156, 268);
 			this.btnKapat.Name = "btnKapat";
-			this.btnKapat.Size = new System.Drawing.Size(80, 20);
+			this.btnKapat.Size = new System.Drawing.Size(80, 23);
 			this.btnKapat.TabIndex = 2;
 			this.btnKapat.Text = "Kapat";
 			this.btnKapat.Click += new System.EventHandler(this.btnKapat_Click);
