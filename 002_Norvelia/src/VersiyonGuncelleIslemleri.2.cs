@@ -1,4 +1,3 @@
-using DevExpress.Utils.Menu;
 using System;
 using System.Windows.Forms;
 namespace Norvelia

@@ -1,11 +1,8 @@
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Repository;
 using System.Web;
 using System.Web.Services;
-using Norvelia.Source;
 using System.Xml.Serialization;
 
 

@@ -17,7 +17,7 @@ using Microsoft.Win32;
 
 namespace Norvelia
 {
-    public class clsEFaturaIslemleri
+    public class clsEFaturaIslemleri : clsGuncelle
     {
 
         public long sonGibKaldigiSira(string evrakSeri, eIslemBelgeSenaryoTipi faturaIrsaliye)
@@ -207,32 +207,6 @@ namespace Norvelia
 
         }
 
-        public void sqlCalistir(string sql, Boolean mesajCiksinmi)
-        {
-            string transactionType = "GUNCELLEME";
-            SqlConnection myConnection = new SqlConnection(frmGiris.connString);
-            
-            try
-            {
-                myConnection.Open();
-                SqlCommand myCommand = new SqlCommand(sql, myConnection);
-                myCommand.ExecuteNonQuery();
-                if (mesajCiksinmi)
-                {
-                    System.Windows.Forms.MessageBox.Show("İşlem Yapıldı.", "...:::Bilgi:::...", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
-                }
-                myConnection.Close();
-                DigerIslemler.logKaydet(sql, transactionType);
-
-            }
-            catch (SqlException ex)
-            {
-                myConnection.Close();
-                DigerIslemler.sqlExceptionGoster(ex, sql, transactionType, "clsTicariSistem");
-            }
-
-        }
-
         public void sqlCalistir(string sql, Boolean mesajCiksinmi, string mesajBasarili, string mesajBasarisiz)
         {
 
@@ -326,139 +300,6 @@ namespace Norvelia
             }
             return instance;
         }
-
-        public Boolean kolonVarmi(string TabloAdi, string KolonAdi)
-        {
-            SqlConnection myConnection = new SqlConnection(frmGiris.connString);
-            Boolean instance = false;
-            try
-            {
-                myConnection.Open();
-                string sql = "SELECT COUNT(*) AS SAYI FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = @TABLE_NAME AND COLUMN_NAME=@COLUMN_NAME";
-                SqlCommand myCommand = new SqlCommand(sql, myConnection);
-                myCommand.Parameters.AddWithValue("@TABLE_NAME", TabloAdi ?? "");
-                myCommand.Parameters.AddWithValue("@COLUMN_NAME", KolonAdi ?? "");
-                SqlDataReader myReader = myCommand.ExecuteReader();
-                int sayi = 0;
-                if (myReader.Read())
-                {
-                    sayi = int.Parse(myReader["SAYI"].ToString());
-                    if (sayi > 0)
-                    {
-                        instance = true;
-                    }
-                }
-
-                myReader.Close();
-                myConnection.Close();
-
-            }
-            catch
-            {
-                myConnection.Close();
-            }
-            return instance;
-        }
-
-        public Boolean fonksiyonVarmi(string fonsiyonAdi)
-        {
-            SqlConnection myConnection = new SqlConnection(frmGiris.connString);
-            try
-            {
-                myConnection.Open();
-                string sql = "SELECT * FROM INFORMATION_SCHEMA.ROUTINES WHERE ROUTINE_TYPE = 'FUNCTION' AND SPECIFIC_NAME=@SPECIFIC_NAME";
-                SqlCommand myCommand = new SqlCommand(sql, myConnection);
-                myCommand.Parameters.AddWithValue("@SPECIFIC_NAME", fonsiyonAdi ?? "");
-                SqlDataReader myReader = myCommand.ExecuteReader();
-                Boolean ret = false;
-                if (myReader.Read())
-                {
-                    ret = true;
-                }
-                else
-                {
-                    ret = false;
-                }
-                myReader.Close();
-                myConnection.Close();
-
-                return ret;
-
-            }
-            catch
-            {
-                myConnection.Close();
-                return false;
-            }
-        }
-
-        public Boolean tabloVarmi(string TabloAdi)
-        {
-            SqlConnection myConnection = new SqlConnection(frmGiris.connString);
-            Boolean instance = false;
-            try
-            {
-                myConnection.Open();
-                string sql = "SELECT COUNT(*) AS SAYI FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = @TABLE_NAME";
-
-
-
-                SqlCommand myCommand = new SqlCommand(sql, myConnection);
-                myCommand.Parameters.AddWithValue("@TABLE_NAME", TabloAdi ?? "");
-                SqlDataReader myReader = myCommand.ExecuteReader();
-                int sayi = 0;
-                if (myReader.Read())
-                {
-                    sayi = int.Parse(myReader["SAYI"].ToString());
-                    if (sayi > 0)
-                    {
-                        instance = true;
-                    }
-                }
-
-                myReader.Close();
-                myConnection.Close();
-
-            }
-            catch
-            {
-                myConnection.Close();
-            }
-            return instance;
-        }
-
-        public Boolean triggerVarmi(string triggderAdi)
-        {
-            SqlConnection myConnection = new SqlConnection(frmGiris.connString);
-            try
-            {
-                myConnection.Open();
-                string sql = "SELECT * FROM dbo.sysobjects WHERE Name = @Name AND type = 'TR'";
-                SqlCommand myCommand = new SqlCommand(sql, myConnection);
-                myCommand.Parameters.AddWithValue("@Name", triggderAdi ?? "");
-                SqlDataReader myReader = myCommand.ExecuteReader();
-                Boolean ret = false;
-                if (myReader.Read())
-                {
-                    ret = true;
-                }
-                else
-                {
-                    ret = false;
-                }
-                myReader.Close();
-                myConnection.Close();
-
-                return ret;
-
-            }
-            catch
-            {
-                myConnection.Close();
-                return false;
-            }
-        }
-
 
         internal static Boolean cariVarmi(string vergiNumarasi)
         {

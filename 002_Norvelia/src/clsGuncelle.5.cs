@@ -1,6 +1,5 @@
 using System;
 using Microsoft.Win32;
-using NetOpenX50;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Windows.Forms;
@@ -17,7 +16,7 @@ namespace Norvelia
         /// both exchange rates are set to 1. The procedure returns the inserted row's identity as
         /// KeyFieldValue, together with the series, the sequence number and line number 1.
         /// </summary>
-        private void guncelleme4544()
+        protected void guncelleme4544()
         {
             // The script uses ALTER PROCEDURE, which only succeeds on a procedure that already
             // exists. When the check reports it missing, the whole step is skipped, and the

@@ -1,13 +1,12 @@
 using System;
 using System.Linq;
-using DevExpress.Data.Linq.Helpers;
 using System.Windows.Forms;
 
 namespace Norvelia
 {
     partial class clsGuncelle
     {
-        private void guncelleme4543()
+        protected void guncelleme4543()
         {
             if(procedureVarmi("sp_SMN_SaveClientFiche"))
             {
@@ -308,7 +307,7 @@ END";
 		/// This step widens document sequence columns to BIGINT across the current-account,
 		/// invoice, delivery note, order, quote and stock tables, including their 2 and 3 variants.
 		/// </summary>
-		private void guncelleme4542()
+		protected void guncelleme4542()
 		{
 			// Only the presence of EVRAKSIRANO in CARIHAREKETLER is checked. The other tables and
 			// columns are assumed to exist alongside it.

@@ -21,6 +21,15 @@ namespace Norvelia
         /// </summary>
         public static Dictionary<string, Func<Form>> menuFormlari = new Dictionary<string, Func<Form>>();
 
+        /// <summary>
+        /// Form açmayan, bir iş yapan menü yaprakları: yaprağın metni -> iş.
+        /// </summary>
+        public static Dictionary<string, Action> menuIslemleri = new Dictionary<string, Action>
+        {
+            { "Sistem Güncelle", () => new VersiyonGuncelleIslemleri().sistemGuncelle() },
+            { "Sürüm Güncelleme", () => new VersiyonGuncelleIslemleri().sistemGuncelle() },
+        };
+
         public frmAnaMenu()
         {
             InitializeComponent();
@@ -67,7 +76,7 @@ namespace Norvelia
         }
 
         /// <summary>
-        /// Seçili düğümün metnine göre formu açar; formu programda olmayan yaprak bir şey açmaz.
+        /// Seçili düğümün metnine göre formu açar ya da işi yapar; formu programda olmayan yaprak bir şey açmaz.
         /// </summary>
         private void AnaMenuAc(object sender, EventArgs e)
         {
@@ -78,6 +87,11 @@ namespace Norvelia
             {
                 Form f = yeniForm();
                 f.Show();
+            }
+            Action is_;
+            if (menuIslemleri.TryGetValue(secili.Text, out is_))
+            {
+                is_();
             }
         }
 

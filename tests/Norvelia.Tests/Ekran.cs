@@ -49,6 +49,16 @@ namespace Norvelia.Tests
         /// </summary>
         public static void Ayarla(string anahtar, string deger)
         {
+            // Mono her AppSettings okumasında yeni bir kopya verir: ayar, önbellekteki yapılandırmada değiştirilir.
+            object sistem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)?.GetValue(null);
+            System.Reflection.PropertyInfo yapilandirma = sistem?.GetType().GetProperty("Configuration", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            if (yapilandirma != null)
+            {
+                System.Configuration.KeyValueConfigurationCollection monoAyarlar = ((System.Configuration.Configuration)yapilandirma.GetValue(sistem, null)).AppSettings.Settings;
+                monoAyarlar.Remove(anahtar);
+                if (deger != null) monoAyarlar.Add(anahtar, deger);
+                return;
+            }
             System.Collections.Specialized.NameValueCollection ayarlar = System.Configuration.ConfigurationManager.AppSettings;
             typeof(System.Collections.Specialized.NameObjectCollectionBase).GetField("_readOnly", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(ayarlar, false);
             ayarlar[anahtar] = deger;

@@ -47,12 +47,12 @@ namespace VallaRo
                if (!YetkilendirmeIslemleri.YetkiVarmi(kullaniciAdi, modulKodu))
                {
                    string insertQuery = "INSERT INTO MBTYETKILER (KULLANICIADI,MODULKODU,IZIN) VALUES ('" + sqlMetin(kullaniciAdi) + "','" + sqlMetin(modulKodu) + "','" + izin.ToString() + "')";
-                   Norvelia.Islemler.sqlCalistir(insertQuery, false, "", "");
+                   Islemler.sqlCalistir(insertQuery, false, "", "");
                }
                else
                {
                    string updateQuery = "UPDATE MBTYETKILER SET KULLANICIADI='"+sqlMetin(kullaniciAdi)+"',MODULKODU='"+sqlMetin(modulKodu)+"',IZIN='"+izin+"' WHERE KULLANICIADI='"+sqlMetin(kullaniciAdi)+"' AND MODULKODU='"+sqlMetin(modulKodu)+"'";
-                   Norvelia.Islemler.sqlCalistir(updateQuery, false, "", "");
+                   Islemler.sqlCalistir(updateQuery, false, "", "");
                }
            }
            catch
@@ -69,7 +69,7 @@ namespace VallaRo
                 if (YetkilendirmeIslemleri.YetkiVarmi(kullaniciAdi, modulKodu))
                 {
                     string deleteQuery = "DELETE FROM MBTYETKILER WHERE KULLANICIADI='" + sqlMetin(kullaniciAdi) + "' AND MODULKODU='" + sqlMetin(modulKodu) + "'";
-                    Norvelia.Islemler.sqlCalistir(deleteQuery, false, "", "");
+                    Islemler.sqlCalistir(deleteQuery, false, "", "");
                 }
             }
             catch

@@ -1,0 +1,193 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Norvelia.Tests
+{
+    /// <summary>
+    /// Sistem ve sürüm güncellemesi (menü "Sistem Güncelle" / "Sürüm Güncelleme") ve VallaRo'nun MBT güncellemesi.
+    /// </summary>
+    [Collection("Sunucu")]
+    public class GuncelleTests : IDisposable
+    {
+        // tabloGuncelle mesajlar.ini ve parametreler.ini'yi programın klasöründen okur (testte test sürecinin exe'si).
+        readonly string mesajlarIni = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "mesajlar.ini");
+        readonly string parametrelerIni = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "parametreler.ini");
+
+        public GuncelleTests(Sunucu sunucu)
+        {
+            File.WriteAllText(mesajlarIni, "HOSGELDINIZ\nIYI GUNLER\nTESEKKURLER\n\n\n\n\n");
+            File.WriteAllText(parametrelerIni, "2\n0\nFIRMA\n0\n0\n0\n4\n");
+        }
+
+        public void Dispose()
+        {
+            File.Delete(mesajlarIni);
+            File.Delete(parametrelerIni);
+        }
+
+        static void calistir(string db, string sql)
+        {
+            using (SqlConnection c = new SqlConnection(frmGiris.baglantiCumlesi(db))) { c.Open(); new SqlCommand(sql, c).ExecuteNonQuery(); }
+        }
+
+        static object deger(string sql)
+        {
+            using (SqlConnection c = new SqlConnection(frmGiris.connString)) { c.Open(); return new SqlCommand(sql, c).ExecuteScalar(); }
+        }
+
+        static string surum(string sirket)
+        {
+            using (SqlConnection c = new SqlConnection(frmGiris.connStringNorvelia))
+            { c.Open(); return new SqlCommand("SELECT VERSIYON FROM SIRKETLER WHERE SIRKETADI='" + sirket + "'", c).ExecuteScalar().ToString(); }
+        }
+
+        /// <summary>
+        /// Yeni kurulmuş bir şirket: veritabanı, NORVELIA..SIRKETLER satırı, güncellemenin okuduğu temel tablolar
+        /// (PLASIYERLER, STOK, STOKHAR) ve SMN sisteminin yordamları (stubs/SMN); giriş yapılmış gibi.
+        /// </summary>
+        static string sirketKur(string versiyon)
+        {
+            string sirket = "GUNCELLE" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+            calistir("master", "IF DB_ID('NORVELIA') IS NULL CREATE DATABASE NORVELIA");
+            calistir("NORVELIA", "IF OBJECT_ID('SIRKETLER') IS NULL CREATE TABLE SIRKETLER (SIRKETADI NVARCHAR(50), DOVIZTIPI NVARCHAR(10), VERSIYON NVARCHAR(10))");
+            calistir("NORVELIA", "INSERT INTO SIRKETLER (SIRKETADI,DOVIZTIPI,VERSIYON) VALUES ('" + sirket + "','TL','" + versiyon + "')");
+            calistir("master", "CREATE DATABASE " + sirket);
+            calistir(sirket, "CREATE TABLE PLASIYERLER (PLASIYERKODU NVARCHAR(50) PRIMARY KEY NOT NULL)");
+            calistir(sirket, "INSERT INTO PLASIYERLER (PLASIYERKODU) VALUES ('P1')");
+            calistir(sirket, "CREATE TABLE STOK (STOKKODU NVARCHAR(50) PRIMARY KEY NOT NULL, STOKADI NVARCHAR(100))");
+            calistir(sirket, "CREATE TABLE STOKHAR (ID INT IDENTITY(1,1) PRIMARY KEY, STOKKODU NVARCHAR(50), MUSTERIKODU NVARCHAR(50), TARIH DATETIME, " +
+                "EVRAKSERI NVARCHAR(50), EVRAKSIRA NVARCHAR(50), FISNO NVARCHAR(50), TIPI NVARCHAR(50), EVRAKTIPI NVARCHAR(50), MIKTAR FLOAT, BIRIMKODU NVARCHAR(50), " +
+                "FIYAT FLOAT, ARATOPLAM FLOAT, KDVTOPLAMI FLOAT, GENELTOPLAM FLOAT, DOVIZKURU FLOAT, PARTIKODU NVARCHAR(50), LOTNO INT)");
+            string kok = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(kok, "Norvelia.sln"))) { kok = Path.GetDirectoryName(kok.TrimEnd('/', '\\')); }
+            foreach (string yordam in Directory.GetFiles(Path.Combine(kok, "stubs", "SMN"), "*.sql")) calistir(sirket, File.ReadAllText(yordam));
+            frmGiris.connString = frmGiris.baglantiCumlesi(sirket);
+            frmGiris.dbSirket = sirket;
+            frmGiris.sirketKodu = sirket;
+            frmGiris.kullaniciKodu = "TEST";
+            return sirket;
+        }
+
+        static TreeNode dugum(TreeNodeCollection dugumler, string metin)
+        {
+            foreach (TreeNode n in dugumler)
+            {
+                if (n.Text == metin) return n;
+                TreeNode alt = dugum(n.Nodes, metin);
+                if (alt != null) return alt;
+            }
+            return null;
+        }
+
+        static void tikla(Form f, string isleyici)
+        {
+            f.GetType().GetMethod(isleyici, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Ana menüde yaprağı seçip çift tıklar (AnaMenuAc); güncellemenin açtığı mesaj kutuları kapatılır.
+        /// </summary>
+        static void menudenSec(frmAnaMenu menu, string yaprak)
+        {
+            menu.tvAnaMenu.SelectedNode = dugum(menu.tvAnaMenu.Nodes, yaprak);
+            Ekran.MesajKutusunuKapat(() => tikla(menu, "AnaMenuAc"));
+        }
+
+        static string sayilar()
+        {
+            string s = "";
+            foreach (string tablo in new[] { "MENUSABLON", "MENU", "SISTEMGUNCELLEME", "ANABIRIMLER", "KDVORANLARI", "binlist", "SMSPARAMETRELERI", "MESAJLAR", "PARAMETRELERIMIZ", "MIKROPARAMETRELERI", "ROTA" })
+                s += tablo + "=" + deger("SELECT COUNT(*) FROM " + tablo) + " ";
+            return s + "nesne=" + deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS") + "/" + deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.ROUTINES");
+        }
+
+        [Fact]
+        public void SistemGuncelleSirketiSurumeGetirirYordamlarCalisirIkinciGuncellemeBirSeyDegistirmez()
+        {
+            string sirket = sirketKur("");
+            string ilk = null, ikinci = null, favori = null;
+            Ekran.Calistir(() =>
+            {
+                frmAnaMenu menu = new frmAnaMenu();
+                menu.Show();
+                menudenSec(menu, "Sistem Güncelle");
+                ilk = sayilar();
+                menudenSec(menu, "Sürüm Güncelleme");
+                ikinci = sayilar();
+                // Güncellemenin kurduğu KULLANICIMENULERI'ne programın favori işi yazar.
+                menu.tvAnaMenu.SelectedNode = dugum(menu.tvAnaMenu.Nodes, "Cari Listesi");
+                tikla(menu, "favoriMenülerimeEkleToolStripMenuItem_Click");
+                favori = dugum(menu.tvAnaMenu.Nodes, "Favori Menülerim").Nodes[0].Text;
+                menu.Close();
+            });
+
+            Assert.Equal("4551", surum(sirket));
+            Assert.Contains("MENUSABLON=34 MENU=24 SISTEMGUNCELLEME=", ilk);
+            Assert.Contains("ANABIRIMLER=11 KDVORANLARI=1 binlist=410 SMSPARAMETRELERI=1 MESAJLAR=1 PARAMETRELERIMIZ=1 MIKROPARAMETRELERI=4", ilk);
+            Assert.Equal(ilk, ikinci);
+            Assert.Equal("HOSGELDINIZ", deger("SELECT MESAJ1 FROM MESAJLAR"));
+            Assert.Equal(1, deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.ROUTINES WHERE ROUTINE_NAME='cariA'"));
+            Assert.Equal(1, deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME='PLASIYERLER' AND COLUMN_NAME='PLAKA'"));
+            Assert.Equal(1, deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME='STOKHAR' AND COLUMN_NAME='DEGISIMMIKTAR'"));
+            Assert.Equal("Cari Listesi", favori);
+
+            // 4541'in kurduğu yordam, testin yazdığı hareketler üzerinde.
+            calistir(sirket, "INSERT INTO STOK (STOKKODU,STOKADI) VALUES ('S1','KALEM')");
+            calistir(sirket, "INSERT INTO STOKHAR (STOKKODU,MUSTERIKODU,TARIH,EVRAKSERI,EVRAKSIRA,TIPI,EVRAKTIPI,MIKTAR,FIYAT,GENELTOPLAM,DOVIZKURU) " +
+                "VALUES ('S1','C1','2024-03-02','A','2','SATIS','FATURA',3,12.346,10,35), ('S1','C1','2024-03-01','A','1','SATIS','IRSALIYE',1,2,4,1), ('S1','C2','2024-03-01','B','1','SATIS','FATURA',9,9,9,1)");
+            using (SqlConnection c = new SqlConnection(frmGiris.connString))
+            {
+                c.Open();
+                SqlCommand yordam = new SqlCommand("sp_SMN_ProductEkstreDetail", c);
+                yordam.CommandType = System.Data.CommandType.StoredProcedure;
+                yordam.Parameters.AddWithValue("@FirmID", 1);
+                yordam.Parameters.AddWithValue("@cari_kod", "C1");
+                yordam.Parameters.AddWithValue("@sto_kod", "S1");
+                SqlDataReader oku = yordam.ExecuteReader();
+                Assert.True(oku.Read());
+                Assert.Equal("SATIS.IRSALIYE", oku["FicheType"]);
+                Assert.True(oku.Read());
+                Assert.Equal("KALEM", oku["ProductName"]);
+                Assert.Equal(12.35, Convert.ToDouble(oku["Price"]), 6);
+                Assert.Equal(350.0, Convert.ToDouble(oku["CurrencyTotal"]));
+                Assert.False(oku.Read());
+            }
+        }
+
+        [Fact]
+        public void SurumuGecilmisAdimlarCalismazSonrakilerCalisir()
+        {
+            string sirket = sirketKur("4549");
+            Ekran.Calistir(() =>
+            {
+                frmAnaMenu menu = new frmAnaMenu();
+                menu.Show();
+                menudenSec(menu, "Sürüm Güncelleme");
+                menu.Close();
+            });
+
+            Assert.Equal("4551", surum(sirket));
+            Assert.Equal(1, deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME='STOKHAR' AND COLUMN_NAME='DEGISIMMIKTAR'"));
+            Assert.Equal(1, deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME='TEKLIFDETAY' AND COLUMN_NAME='LOTNO'"));
+            Assert.Equal(0, deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME='PLASIYERLER' AND COLUMN_NAME='PLAKA'"));
+            Assert.Equal(0, deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.ROUTINES WHERE ROUTINE_NAME='sp_SMN_ProductEkstreDetail'"));
+        }
+
+        [Fact]
+        public void VallaRoSurumGuncellemesiMbtTablolariniKurarSurumuBirKezYazar()
+        {
+            sirketKur("");
+            VallaRo.Islemler.VersiyonGuncelle(true);
+            VallaRo.Islemler.VersiyonGuncelle(true);
+
+            Assert.Equal(1, deger("SELECT COUNT(*) FROM MBTVERSIYON"));
+            Assert.Equal(1016, deger("SELECT VERSIYON FROM MBTVERSIYON"));
+            Assert.Equal(3, deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME IN ('MBTSISTEMPARAMETRELERI','MBTACIKOTURUMLAR','MBTDOVIZKURLARI')"));
+            Assert.Equal(1, deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.ROUTINES WHERE ROUTINE_NAME='mbt_adrestekiSiparisMiktari'"));
+        }
+    }
+}
