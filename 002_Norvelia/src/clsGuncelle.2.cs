@@ -644,10 +644,10 @@ namespace Norvelia
                     // Four default rows (KDV0, KDV1, KDV8, KDV18) are written right after the
                     // CREATE. They are added only on this first start, so values edited later are
                     // never overwritten here.
-                    Norvelia.clsDiger.mikroParametreKaydet("KDV0", "0");
-                    Norvelia.clsDiger.mikroParametreKaydet("KDV1", "2");
-                    Norvelia.clsDiger.mikroParametreKaydet("KDV8", "3");
-                    Norvelia.clsDiger.mikroParametreKaydet("KDV18", "4");
+                    clsDiger.mikroParametreKaydet("KDV0", "0");
+                    clsDiger.mikroParametreKaydet("KDV1", "2");
+                    clsDiger.mikroParametreKaydet("KDV8", "3");
+                    clsDiger.mikroParametreKaydet("KDV18", "4");
                 }
 
                 tabloVarmiGuncelle = tabloVarmi("NETSISPARAMETRELERI");
