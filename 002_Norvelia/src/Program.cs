@@ -6,7 +6,8 @@ namespace Norvelia
     static class Program
     {
         /// <summary>
-        /// Masaüstü programın başlangıcı: giriş ekranı açılır, giriş başarılıysa ana pencere açılır.
+        /// Masaüstü programın başlangıcı: giriş ekranı açılır, giriş başarılıysa şirket veritabanı programın
+        /// sürümüne getirilir (her açılışta) ve ana pencere açılır.
         /// </summary>
         [STAThread]
         static void Main()
@@ -17,6 +18,7 @@ namespace Norvelia
             Application.Run(giris);
             if (giris.girisBasarili)
             {
+                new VersiyonGuncelleIslemleri().sistemGuncelle();
                 Application.Run(new frmAna());
             }
         }
