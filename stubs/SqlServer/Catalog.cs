@@ -214,7 +214,7 @@ public class Catalog
         using var tx = s.Conn.CreateCommand();
         string Decl(int i)
         {
-            if (cols[i].EndsWith("DEFINITION")) return "nvarchar(max) COLLATE TRCI";
+            if (cols[i].EndsWith("DEFINITION")) return "nvarchar(2147483647) COLLATE TRCI";
             if (cols[i].EndsWith("_date") || cols[i].EndsWith("date") && cols[i].Length <= 8 || cols[i] is "CREATED" or "LAST_ALTERED") return "datetime";
             foreach (var r in rows) if (r[i] != null) return r[i] is long ? "int" : "nvarchar(256) COLLATE TRCI";
             return "nvarchar(256) COLLATE TRCI";

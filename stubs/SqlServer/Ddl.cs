@@ -109,7 +109,7 @@ public partial class Session
         {
             var sb = new StringBuilder(Translator.Q(c.Name) + " ");
             if (c.Identity) { parts.Add(sb.Append("integer PRIMARY KEY AUTOINCREMENT NOT NULL").ToString()); continue; }
-            sb.Append(c.T.ToString());
+            sb.Append(Types.ToSqliteDecl(c.T));
             if (IsText(c.T)) sb.Append(" COLLATE TRCI");
             if (c.NotNull) sb.Append(" NOT NULL");
             if (c.DefaultSql != null) sb.Append(" DEFAULT ").Append(c.DefaultSql.StartsWith("(") || !c.DefaultSql.Contains(' ') ? c.DefaultSql : "(" + c.DefaultSql + ")");

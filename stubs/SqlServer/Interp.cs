@@ -610,11 +610,11 @@ public partial class Session
         WithCapture(capture, () =>
         {
             var outs = CallProc(name, args.Select(a => (a.Name, a.Val, a.Output, a.Default)).ToList(), c.InProc || true, out ret);
-            foreach (var a in args.Where(a => a.VarName != null))
+            for (int i = 0; i < args.Count; i++)
             {
-                var key = outs.Keys.FirstOrDefault(k => a.Name != null ? k.Equals(a.Name, StringComparison.OrdinalIgnoreCase) : false);
-                if (a.Name == null) key = outs.Keys.ElementAtOrDefault(args.IndexOf(a));
-                if (key != null && outs.TryGetValue(key, out var ov)) { var slot = c.GetVar(a.VarName); slot.V = Coerce(ov.Value, slot.T); }
+                var a = args[i]; if (a.VarName == null) continue;
+                var key = a.Name ?? "#" + i;
+                if (outs.TryGetValue(key, out var ov)) { var slot = c.GetVar(a.VarName); slot.V = Coerce(ov.Value, slot.T); }
             }
         });
         if (ex.RetVar != null) c.GetVar(ex.RetVar).V = (long)ret;
@@ -703,11 +703,12 @@ public partial class Session
         var rt = FindRoutine(name.Contains('.') ? name.Substring(name.LastIndexOf('.') + 1) : name, "PROCEDURE");
         if (rt == null) throw new SqlError($"Could not find stored procedure '{name}'.", 2812, 16);
         var ctx = new Ctx { InProc = true };
+        var posOut = new Dictionary<int, string>();
         for (int i = 0; i < rt.Params.Count; i++)
         {
             var p = rt.Params[i];
             int idx = args.FindIndex(a => a.Name != null && a.Name.Equals(p.Name, StringComparison.OrdinalIgnoreCase));
-            if (idx < 0 && i < args.Count && args[i].Name == null) idx = i;
+            if (idx < 0 && i < args.Count && args[i].Name == null) { idx = i; if (p.Output) posOut[i] = p.Name; }
             object v;
             if (idx >= 0 && !args[idx].Default) v = args[idx].Val;
             else if (p.Default != null) v = EvalConst(p.Default);
@@ -719,6 +720,7 @@ public partial class Session
         finally { DropTableVars(ctx); }
         ret = ctx.ReturnValue == null ? 0 : (int)Types.ToLong(ctx.ReturnValue);
         foreach (var p in rt.Params.Where(p => p.Output)) outs[p.Name] = (p.T, ctx.Vars[p.Name].V);
+        foreach (var kv in posOut) outs["#" + kv.Key] = (rt.Params[kv.Key].T, ctx.Vars[kv.Value].V);
         return outs;
     }
 

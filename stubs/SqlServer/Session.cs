@@ -404,6 +404,7 @@ public partial class Session
             }
             rs.Rows.Add(o);
         }
+        for (int i = 0; i < n; i++) if (!rs.Cols[i].Nullable && raw.Any(rw => rw[i] == null)) rs.Cols[i].Nullable = true;
         if (browse) rs.BrowseTables = tables;
         return rs;
     }

@@ -50,7 +50,24 @@ public class TdsOut
     }
 
     // wire type: tds type code + sizes
-    public class WT { public byte Code; public int Len; public byte Prec, Scale; public bool Plp; public TypeSpec T; }
+    public class WT { public byte Code; public int Len; public byte Prec, Scale; public bool Plp, Fixed; public TypeSpec T; }
+
+    // Non-nullable columns must use the fixed-length type codes: the client derives the row format from the nullable flag.
+    public static WT WireType(TypeSpec t, bool nullable)
+    {
+        var w = WireType(t);
+        if (!nullable)
+        {
+            byte f = w.Code switch
+            {
+                0x26 => w.Len switch { 1 => (byte)0x30, 2 => (byte)0x34, 4 => (byte)0x38, _ => (byte)0x7F },
+                0x68 => 0x32, 0x6D => w.Len == 4 ? (byte)0x3B : (byte)0x3E, 0x6E => w.Len == 4 ? (byte)0x7A : (byte)0x3C,
+                0x6F => w.Len == 4 ? (byte)0x3A : (byte)0x3D, _ => 0
+            };
+            if (f != 0) { w.Code = f; w.Fixed = true; }
+        }
+        return w;
+    }
 
     public static WT WireType(TypeSpec t)
     {
@@ -86,6 +103,7 @@ public class TdsOut
     public void TypeInfo(WT w)
     {
         W.Write(w.Code);
+        if (w.Fixed) return;
         switch (w.Code)
         {
             case 0x28: break;
@@ -173,6 +191,25 @@ public class TdsOut
                     var data = (byte[])v; if (data.Length > w.Len) data = data.AsSpan(0, w.Len).ToArray();
                     W.Write((ushort)data.Length); W.Write(data); return;
                 }
+        }
+        if (w.Fixed)
+        {
+            switch (w.Code)
+            {
+                case 0x30: W.Write((byte)Convert.ToInt64(v)); return;
+                case 0x34: W.Write((short)Convert.ToInt64(v)); return;
+                case 0x38: W.Write((int)Convert.ToInt64(v)); return;
+                case 0x7F: W.Write(Convert.ToInt64(v)); return;
+                case 0x32: W.Write((byte)((bool)v ? 1 : 0)); return;
+                case 0x3E: W.Write((double)v); return;
+                case 0x3B: W.Write((float)(double)v); return;
+            }
+            // money and datetime: write as the nullable form and drop the length byte
+            var save = Buf.Position; var nw = new WT { Code = w.Code switch { 0x3C or 0x7A => (byte)0x6E, _ => (byte)0x6F }, Len = w.Len };
+            Value(nw, v);
+            var bytes = Buf.ToArray().AsSpan((int)save + 1).ToArray();
+            Buf.SetLength(save); Buf.Position = save; W.Write(bytes);
+            return;
         }
         if (v == null) { W.Write((byte)0); return; }
         switch (w.Code)

@@ -113,7 +113,7 @@ public class TdsSession : ISink
     // ---- sink ----
     public void Result(List<ColMeta> cols, List<object[]> rows, List<string> browseTables)
     {
-        var wts = cols.Select(c => TdsOut.WireType(c.T)).ToList();
+        var wts = cols.Select(c => TdsOut.WireType(c.T, c.Nullable)).ToList();
         o.ColMetadata(cols, wts);
         if (browseTables != null) o.TabNameColInfo(cols, browseTables);
         foreach (var r in rows) o.Row(wts, r);

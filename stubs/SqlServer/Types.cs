@@ -20,7 +20,7 @@ public static class Types
         if (string.IsNullOrWhiteSpace(decl)) return null;
         var d = decl.Trim().ToLowerInvariant();
         if (d == "integer") return new TypeSpec { Name = "int" };
-        try { var p = new Parser(d); return p.TypeP(); } catch { return null; }
+        try { var p = new Parser(d); var t = p.TypeP(); if (t.Len >= 1000000) t.Len = -1; return t; } catch { return null; }
     }
 
     public static string Category(TypeSpec t)
@@ -41,6 +41,8 @@ public static class Types
 
     public static string ToSqliteDecl(TypeSpec t)
     {
+        // SQLite type names take numbers only, so "max" is stored as a huge length
+        if (t.Len < 0) return t.Name + "(2147483647)";
         return t.ToString();
     }
 
