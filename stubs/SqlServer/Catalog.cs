@@ -35,7 +35,7 @@ public class Catalog
             {
                 var ci = new ColInfo { Ord = r.GetInt32(0), Name = r.GetString(1), Decl = r.IsDBNull(2) ? "" : r.GetString(2), NotNull = r.GetInt32(3) != 0, DefaultSql = r.IsDBNull(4) ? null : r.GetString(4), Pk = r.GetInt32(5) != 0 };
                 ci.T = Types.Parse(ci.Decl) ?? new TypeSpec { Name = "nvarchar", Len = 4000 };
-                if (ci.Decl == "integer" && ci.Pk) { ci.Identity = true; ci.NotNull = true; }
+                if (ci.Decl.Equals("integer", StringComparison.OrdinalIgnoreCase) && ci.Pk) { ci.Identity = true; ci.NotNull = true; }
                 l.Add(ci);
             }
         }

@@ -273,11 +273,10 @@ public partial class Session
     {
         foreach (var rt in trs)
         {
-            var saveRc = RowCount;
+            var saveRc = RowCount; var opts = SaveOptions();
             var c = new Ctx { InProc = true };
-            var save = Sink; // trigger output still goes to the client
             try { RunBlock(rt.Body, c); }
-            finally { RowCount = saveRc; }
+            finally { RowCount = saveRc; RestoreOptions(opts); DropTableVars(c); }
         }
     }
 
@@ -639,7 +638,18 @@ public partial class Session
     }
 
     // Calls a stored or system procedure. Returns output parameter values keyed by parameter name (in declaration order).
+    // SET options changed inside a procedure, trigger or sp_executesql revert when it ends.
+    public (bool, bool, bool, string) SaveOptions() => (NoCount, FmtOnly, NoBrowse, DateFormat);
+    public void RestoreOptions((bool, bool, bool, string) o) => (NoCount, FmtOnly, NoBrowse, DateFormat) = o;
+
     public Dictionary<string, (TypeSpec T, object Value)> CallProc(string name, List<(string Name, object Val, bool Output, bool Default)> args, bool inProc, out int ret)
+    {
+        var opts = SaveOptions();
+        try { return CallProc0(name, args, inProc, out ret); }
+        finally { RestoreOptions(opts); }
+    }
+
+    Dictionary<string, (TypeSpec T, object Value)> CallProc0(string name, List<(string Name, object Val, bool Output, bool Default)> args, bool inProc, out int ret)
     {
         ret = 0;
         var outs = new Dictionary<string, (TypeSpec, object)>(StringComparer.OrdinalIgnoreCase);

@@ -377,7 +377,7 @@ public class Parser
     }
 
     // ---------------- DDL ----------------
-    public TypeSpec TypeP()
+    public TypeSpec TypeP(bool inCast = false)
     {
         var tn = TableNameP();
         var ts = new TypeSpec { Name = tn.Name.ToLowerInvariant() };
@@ -399,7 +399,7 @@ public class Parser
             ExpectOp(")");
         }
         if ((ts.Name is "decimal" or "numeric") && ts.Prec == 0) ts.Prec = 18;
-        if ((ts.Name.Contains("char") || ts.Name.Contains("binary")) && ts.Len == 0) ts.Len = 1;
+        if ((ts.Name.Contains("char") || ts.Name.Contains("binary")) && ts.Len == 0) ts.Len = inCast ? 30 : 1;
         return ts;
     }
 
@@ -823,12 +823,12 @@ public class Parser
         if (up == "CASE") return Case();
         if (up == "CAST" && Peek().Text == "(")
         {
-            p += 2; var e = Expr(); ExpectKw("AS"); var ts = TypeP(); ExpectOp(")");
+            p += 2; var e = Expr(); ExpectKw("AS"); var ts = TypeP(true); ExpectOp(")");
             return new ECast { E = e, T = ts };
         }
         if ((up == "CONVERT" || up == "TRY_CONVERT") && Peek().Text == "(")
         {
-            p += 2; var ts = TypeP(); ExpectOp(","); var e = Expr(); Expr style = null;
+            p += 2; var ts = TypeP(true); ExpectOp(","); var e = Expr(); Expr style = null;
             if (AcceptOp(",")) style = Expr(); ExpectOp(")");
             return new ECast { E = e, T = ts, Style = style };
         }

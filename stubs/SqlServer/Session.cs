@@ -213,9 +213,9 @@ public partial class Session
             c.Vars[p.Name] = new VarSlot { Name = p.Name, T = p.T, V = Coerce(v, p.T) };
         }
         var saveSink = Sink; Sink = null;
-        var saveRc = RowCount;
+        var saveRc = RowCount; var opts = SaveOptions();
         try { RunBlock(rt.Body, c); }
-        finally { Sink = saveSink; RowCount = saveRc; }
+        finally { Sink = saveSink; RowCount = saveRc; RestoreOptions(opts); }
         return Coerce(c.ReturnValue, rt.Returns);
     }
 

@@ -123,7 +123,7 @@ public class TdsOut
             W.Write(0u);
             ushort flags = 0;
             if (c.Nullable) flags |= 1;
-            flags |= (ushort)((c.Expression ? 0 : 1) << 2);
+            if (!c.Expression && !c.Identity) flags |= 0x08; // updateable (the client masks with 0x0B)
             if (c.Identity) flags |= 0x10;
             if (c.Expression) flags |= 0x20;
             if (c.Hidden) flags |= 0x2000;

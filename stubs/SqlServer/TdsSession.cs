@@ -20,6 +20,7 @@ public class TdsSession : ISink
     int packetSize = 4096;
     Session S;
 
+    static readonly bool Debug = Environment.GetEnvironmentVariable("STANDIN_DEBUG") != null;
     public TdsSession(Server srv, TcpClient c) { this.srv = srv; client = c; }
 
     public void Run()
@@ -114,6 +115,7 @@ public class TdsSession : ISink
     public void Result(List<ColMeta> cols, List<object[]> rows, List<string> browseTables)
     {
         var wts = cols.Select(c => TdsOut.WireType(c.T, c.Nullable)).ToList();
+        if (Debug) Console.Error.WriteLine("COLMETA " + string.Join(", ", cols.Select((c, i) => $"{c.Name}:{c.T}:0x{wts[i].Code:X2} null={c.Nullable} id={c.Identity} expr={c.Expression} key={c.Key} tn={c.TableNum}")));
         o.ColMetadata(cols, wts);
         if (browseTables != null) o.TabNameColInfo(cols, browseTables);
         foreach (var r in rows) o.Row(wts, r);
@@ -134,6 +136,7 @@ public class TdsSession : ISink
     {
         var pr = new PayloadReader(msg); pr.SkipAllHeaders();
         var sql = Encoding.Unicode.GetString(msg, pr.P, msg.Length - pr.P);
+        if (Debug) Console.Error.WriteLine("BATCH " + sql);
         bool err = false;
         try { S.RunBatch(sql); }
         catch (SqlError e) { Error(e, false); err = true; }
@@ -160,6 +163,7 @@ public class TdsSession : ISink
                 var ps = new List<RpcParam>();
                 while (!pr.Eof && pr.B[pr.P] != 0x80 && pr.B[pr.P] != 0xFF && pr.B[pr.P] != 0xFE) ps.Add(pr.Param());
                 if (!pr.Eof) pr.P++;
+                if (Debug) Console.Error.WriteLine("RPC " + name + " " + string.Join(" | ", ps.Select(p => p.Name + "=" + p.Value)));
                 var (status, outs) = S.RunRpc(name, ps);
                 o.ReturnStatus(status);
                 ushort ord = 0;
