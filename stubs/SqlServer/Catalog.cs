@@ -14,7 +14,8 @@ public class Catalog
 
     public static string MetaDdl =
         "CREATE TABLE IF NOT EXISTS __tsql_routines(name TEXT PRIMARY KEY COLLATE NOCASE, kind TEXT, tbl TEXT, body TEXT, created TEXT);" +
-        "CREATE TABLE IF NOT EXISTS __tsql_cons(name TEXT PRIMARY KEY COLLATE NOCASE, tbl TEXT COLLATE NOCASE, kind TEXT, col TEXT);";
+        "CREATE TABLE IF NOT EXISTS __tsql_cons(name TEXT PRIMARY KEY COLLATE NOCASE, tbl TEXT COLLATE NOCASE, kind TEXT, col TEXT);" +
+        "CREATE TABLE IF NOT EXISTS __tsql_dbinfo(name TEXT);";
 
     public static int StableId(string s)
     {

@@ -184,7 +184,7 @@ public partial class Session
         switch (t.Kind)
         {
             case "BEGIN":
-                if (TranCount == 0) { Exec("BEGIN"); tranId = Spid * 1000L + 7; Sink?.EnvTran(8, tranId, 0); }
+                if (TranCount == 0) { Exec("BEGIN IMMEDIATE"); tranId = Spid * 1000L + 7; Sink?.EnvTran(8, tranId, 0); }
                 TranCount++; break;
             case "COMMIT":
                 if (TranCount == 0) throw new SqlError("The COMMIT TRANSACTION request has no corresponding BEGIN TRANSACTION.", 3902, 16);
@@ -361,12 +361,14 @@ public partial class Session
             return (long)cmd.ExecuteNonQuery();
         });
         RowCount = count;
+        if (count > 0 && cols.Any(x => x.Identity)) LastIdentity = Scalar("SELECT last_insert_rowid()");
         if (trigs != null)
         {
+            var saveId = LastIdentity;
             Snapshot("inserted", t, "rowid > " + maxRowid);
             Snapshot("deleted", t, "0");
             FireTriggers(trigs);
-            RowCount = count;
+            RowCount = count; LastIdentity = saveId;
         }
         Done(c, 0xC3, count);
     }

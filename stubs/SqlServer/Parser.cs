@@ -12,7 +12,7 @@ public class Parser
         "SELECT","FROM","WHERE","GROUP","ORDER","HAVING","UNION","EXCEPT","INTERSECT","INSERT","UPDATE","DELETE","SET","DECLARE","IF","ELSE","BEGIN","END",
         "WHILE","RETURN","PRINT","EXEC","EXECUTE","CREATE","ALTER","DROP","USE","ON","JOIN","INNER","LEFT","RIGHT","FULL","CROSS","OUTER","AND","OR","NOT",
         "AS","INTO","VALUES","BREAK","CONTINUE","OPEN","CLOSE","FETCH","DEALLOCATE","WHEN","THEN","CASE","IS","NULL","IN","LIKE","BETWEEN","EXISTS","BY",
-        "COMMIT","ROLLBACK","TRUNCATE","RAISERROR","WITH","FOR","OPTION","GO","APPLY","TRAN","TRANSACTION","THROW","DISTINCT","TOP","ALL","PIVOT","OUTPUT","GOTO"};
+        "COMMIT","ROLLBACK","TRUNCATE","RAISERROR","WITH","FOR","OPTION","GO","APPLY","TRAN","TRANSACTION","THROW","DISTINCT","TOP","ALL","PIVOT","UNPIVOT","OUTPUT","GOTO","OFFSET","MERGE","WAITFOR","TABLESAMPLE"};
 
     Token Cur => t[p];
     Token Peek(int k = 1) => t[Math.Min(p + k, t.Count - 1)];
@@ -185,7 +185,9 @@ public class Parser
             p += 2;
             do { var oi = new OrderItem { E = Expr() }; if (AcceptKw("DESC")) oi.Desc = true; else AcceptKw("ASC"); q.OrderBy.Add(oi); } while (AcceptOp(","));
         }
+        if (IsKw("OFFSET")) throw new SqlError("Stand-in does not support: OFFSET ... FETCH", 50000, 16);
         if (IsKw("FOR") && IsKwAt(1, "BROWSE")) { p += 2; q.ForBrowse = true; }
+        if (IsKw("FOR") && IsKwAt(1, "JSON")) throw new SqlError("Stand-in does not support: FOR JSON", 50000, 16);
         if (IsKw("FOR") && IsKwAt(1, "XML")) throw new SqlError("Stand-in does not support: FOR XML", 50000, 16);
         if (IsKw("OPTION") && Peek().Kind == TK.Op && Peek().Text == "(") { p++; SkipParens(); }
         return q;
@@ -292,6 +294,8 @@ public class Parser
         var ft = new FTable { Name = tn };
         ft.Alias = AliasOpt();
         Hints();
+        if (IsKw("PIVOT") || IsKw("UNPIVOT")) throw new SqlError("Stand-in does not support: " + Cur.Up, 50000, 16);
+        if (IsKw("TABLESAMPLE")) throw new SqlError("Stand-in does not support: TABLESAMPLE", 50000, 16);
         return ft;
     }
 
@@ -346,6 +350,7 @@ public class Parser
         if (AcceptKw("TOP")) { ExpectOp("("); s.Top = Expr(); ExpectOp(")"); }
         s.T = TableNameP(); Hints();
         ExpectKw("SET");
+        if (false) { }
         do
         {
             Expr target;
@@ -358,6 +363,7 @@ public class Parser
             if (op != "=") v = new EBin(op.Substring(0, 1), target, v);
             s.Sets.Add((target, v));
         } while (AcceptOp(","));
+        if (IsKw("OUTPUT")) throw new SqlError("Stand-in does not support: UPDATE ... OUTPUT", 50000, 16);
         if (AcceptKw("FROM")) s.From = FromList();
         if (AcceptKw("WHERE")) { if (IsKw("CURRENT")) throw new SqlError("Stand-in does not support: WHERE CURRENT OF", 50000, 16); s.Where = Expr(); }
         if (IsKw("OPTION")) { p++; SkipParens(); }
@@ -371,6 +377,7 @@ public class Parser
         if (AcceptKw("TOP")) { ExpectOp("("); s.Top = Expr(); ExpectOp(")"); }
         AcceptKw("FROM");
         s.T = TableNameP(); Hints();
+        if (IsKw("OUTPUT")) throw new SqlError("Stand-in does not support: DELETE ... OUTPUT", 50000, 16);
         if (AcceptKw("FROM")) s.From = FromList();
         if (AcceptKw("WHERE")) { if (IsKw("CURRENT")) throw new SqlError("Stand-in does not support: WHERE CURRENT OF", 50000, 16); s.Where = Expr(); }
         return s;

@@ -20,10 +20,26 @@ public class Server
         var r = new List<string> { "master", "tempdb", "model", "msdb" };
         foreach (var f in Directory.GetFiles(Dir, "*.db").OrderBy(x => x))
         {
-            var n = Path.GetFileNameWithoutExtension(f);
+            var n = DisplayName(Path.GetFileNameWithoutExtension(f));
             if (!r.Contains(n, StringComparer.OrdinalIgnoreCase)) r.Add(n);
         }
         return r;
+    }
+
+    // The database name as it was written in CREATE DATABASE (files are upper-cased).
+    public string DisplayName(string name)
+    {
+        var path = DbPath(name);
+        if (!File.Exists(path)) return name;
+        try
+        {
+            using var c = new SqliteConnection("Data Source=" + path + ";Mode=ReadOnly;Pooling=False");
+            c.Open();
+            using var cmd = c.CreateCommand();
+            cmd.CommandText = "SELECT name FROM __tsql_dbinfo LIMIT 1";
+            return cmd.ExecuteScalar() as string ?? name;
+        }
+        catch { return name; }
     }
     public object DbId(string name) { var l = ListDatabases(); int i = l.FindIndex(x => x.Equals(name, StringComparison.OrdinalIgnoreCase)); return i < 0 ? null : (long)i + 1; }
     public object DbName(long id) { var l = ListDatabases(); return id >= 1 && id <= l.Count ? l[(int)id - 1] : null; }
@@ -34,17 +50,23 @@ public class Server
         {
             if (DbExists(name) && File.Exists(DbPath(name)) || name.Equals("master", StringComparison.OrdinalIgnoreCase))
                 throw new SqlError($"Database '{name}' already exists. Choose a different database name.", 1801, 16);
-            InitFile(DbPath(name));
+            InitFile(DbPath(name), name);
         }
     }
 
-    public static void InitFile(string path)
+    public static void InitFile(string path, string displayName = null)
     {
         using var c = new SqliteConnection("Data Source=" + path + ";Pooling=False");
         c.Open();
         using var cmd = c.CreateCommand();
         cmd.CommandText = "PRAGMA journal_mode=WAL;" + Catalog.MetaDdl;
         cmd.ExecuteNonQuery();
+        if (displayName != null)
+        {
+            cmd.CommandText = "DELETE FROM __tsql_dbinfo; INSERT INTO __tsql_dbinfo(name) VALUES ($n)";
+            cmd.Parameters.AddWithValue("$n", displayName);
+            cmd.ExecuteNonQuery();
+        }
     }
 
     public void DropDatabase(string name)

@@ -25,6 +25,7 @@ public partial class Session
     public Server Srv; public string Db, LoginDb, Login, AppName; public SqliteConnection Conn; public int Spid;
     public ISink Sink;
     public bool NoCount, FmtOnly, NoBrowse; public string DateFormat = "mdy";
+    public object LastIdentity;
     public long RowCount; public int FetchStatus = -1, LastError, TranCount; public string ErrMessage; public int ErrNumber;
     public Catalog Cat = new();
     public SqlError PendingError;
@@ -56,8 +57,8 @@ public partial class Session
 
     string RealDbName(string db)
     {
-        var f = Directory.GetFiles(Srv.Dir, "*.db").Select(Path.GetFileNameWithoutExtension).FirstOrDefault(x => x.Equals(db, StringComparison.OrdinalIgnoreCase));
-        return f ?? db;
+        var n = Scalar("SELECT name FROM __tsql_dbinfo LIMIT 1") as string;
+        return n ?? db;
     }
 
     public void Close() { Conn?.Dispose(); Conn = null; }
@@ -450,7 +451,7 @@ public partial class Session
     // ---------------- transactions via TM requests ----------------
     public void TmBegin()
     {
-        Exec("BEGIN"); TranCount = 1; tranId = Spid * 1000L + Environment.TickCount % 1000 + 1;
+        Exec("BEGIN IMMEDIATE"); TranCount = 1; tranId = Spid * 1000L + Environment.TickCount % 1000 + 1;
         Sink?.EnvTran(8, tranId, 0);
     }
     public void TmEnd(bool commit)

@@ -39,7 +39,7 @@ public class Translator
         var up = name.ToUpperInvariant();
         switch (up)
         {
-            case "@@IDENTITY": return "last_insert_rowid()";
+            case "@@IDENTITY": return LitSql(S.LastIdentity);
             case "@@ROWCOUNT": return S.RowCount.ToString(CultureInfo.InvariantCulture);
             case "@@FETCH_STATUS": return S.FetchStatus.ToString(CultureInfo.InvariantCulture);
             case "@@ERROR": return S.LastError.ToString(CultureInfo.InvariantCulture);
@@ -505,7 +505,7 @@ public class Translator
             case "IIF": return "(CASE WHEN " + A(0) + " THEN " + A(1) + " ELSE " + A(2) + " END)";
             case "GETDATE": case "SYSDATETIME": case "CURRENT_TIMESTAMP": return "tsql_getdate()";
             case "GETUTCDATE": case "SYSUTCDATETIME": return "tsql_getutcdate()";
-            case "SCOPE_IDENTITY": return "last_insert_rowid()";
+            case "SCOPE_IDENTITY": return LitSql(S.LastIdentity);
             case "LTRIM": return "ltrim(" + A(0) + ")";
             case "RTRIM": return "rtrim(" + A(0) + ")";
             case "TRIM": return "trim(" + A(0) + ")";
