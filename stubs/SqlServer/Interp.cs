@@ -23,11 +23,21 @@ public partial class Session
         foreach (var t in c.TableVars) { try { Exec("DROP TABLE IF EXISTS temp." + Translator.Q(t)); } catch { } }
     }
 
+    int tryDepth;
+    // Errors that end only the statement in SQL Server (the batch goes on).
+    static bool StatementLevel(SqlError e) => e.Number is 2627 or 2601 or 515 or 547 or 8152 || e.Statement;
+
     public Flow RunList(List<Stmt> list, Ctx c)
     {
         foreach (var s in list)
         {
-            var f = RunStmt(s, c);
+            Flow f;
+            try { f = RunStmt(s, c); }
+            catch (SqlError e) when (tryDepth == 0 && Sink != null && StatementLevel(e))
+            {
+                Sink.Error(e); LastError = e.Number; continue;
+            }
+            if (s is not (SIf or SBlock or SWhile or STry)) LastError = 0;
             if (f != Flow.Normal) return f;
         }
         return Flow.Normal;
@@ -103,7 +113,7 @@ public partial class Session
             case STran t: DoTran(t); return Flow.Normal;
             case STry tc:
                 {
-                    try { return RunBlock(tc.Try, c); }
+                    try { tryDepth++; try { return RunBlock(tc.Try, c); } finally { tryDepth--; } }
                     catch (SqlError e)
                     {
                         ErrMessage = e.Message; ErrNumber = e.Number; LastError = e.Number;
@@ -126,7 +136,7 @@ public partial class Session
                     var args = ra.Args.Skip(3).Select(a => Eval(a, c)).ToList();
                     int ai = 0;
                     msg = System.Text.RegularExpressions.Regex.Replace(msg, @"%[-+ 0#]*\d*(?:\.\d+)?[lhI]*[sdiuxXo]", m => ai < args.Count ? Funcs.Str(args[ai++]) ?? "(null)" : m.Value);
-                    if (sev > 10) throw new SqlError(msg, 50000, (byte)Math.Min(sev, 16));
+                    if (sev > 10) throw new SqlError(msg, 50000, (byte)Math.Min(sev, 16)) { Statement = true };
                     Sink?.Info(msg, 50000);
                     return Flow.Normal;
                 }
@@ -637,6 +647,7 @@ public partial class Session
         public void Info(string msg, int number) => inner?.Info(msg, number);
         public void EnvDb(string o, string n) => inner?.EnvDb(o, n);
         public void EnvTran(byte type, long a, long b) => inner?.EnvTran(type, a, b);
+        public void Error(SqlError e) => inner?.Error(e);
     }
 
     // Calls a stored or system procedure. Returns output parameter values keyed by parameter name (in declaration order).
@@ -655,6 +666,7 @@ public partial class Session
     {
         ret = 0;
         var outs = new Dictionary<string, (TypeSpec, object)>(StringComparer.OrdinalIgnoreCase);
+        name = string.Join(".", name.Split('.').Select(x => x.Trim().Trim('[', ']', '"')));
         var lname = name.ToLowerInvariant();
         if (lname.StartsWith("dbo.")) lname = lname.Substring(4);
         switch (lname)

@@ -14,7 +14,7 @@ public class Token
 
 public class SqlError : Exception
 {
-    public int Number; public byte Class; public byte State;
+    public int Number; public byte Class; public byte State; public bool Statement;
     public SqlError(string msg, int number = 50000, byte cls = 16, byte state = 1) : base(msg) { Number = number; Class = cls; State = state; }
 }
 

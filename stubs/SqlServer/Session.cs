@@ -107,7 +107,11 @@ public partial class Session
         if (msg.StartsWith("no such table: ")) { var t = msg.Substring(15); if (t.StartsWith("main.")) t = t.Substring(5); return new SqlError($"Invalid object name '{t}'.", 208, 16); }
         if (msg.StartsWith("no such column: ")) return new SqlError($"Invalid column name '{msg.Substring(16)}'.", 207, 16);
         if (msg.StartsWith("ambiguous column name: ")) return new SqlError($"Ambiguous column name '{msg.Substring(23)}'.", 209, 16);
-        if (msg.StartsWith("UNIQUE constraint failed")) return new SqlError("Violation of PRIMARY KEY or UNIQUE KEY constraint. Cannot insert duplicate key (" + msg.Substring(25) + ").", 2627, 14);
+        if (msg.StartsWith("UNIQUE constraint failed"))
+        {
+            var tbl = msg.Substring(25).Trim().Split('.')[0];
+            return new SqlError($"Violation of PRIMARY KEY constraint 'PK_{tbl}'. Cannot insert duplicate key in object 'dbo.{tbl}'.", 2627, 14);
+        }
         if (msg.StartsWith("NOT NULL constraint failed: ")) { var c = msg.Substring(28).Split('.'); return new SqlError($"Cannot insert the value NULL into column '{c[^1]}', table '{c[0]}'; column does not allow nulls. INSERT fails.", 515, 16); }
         if (msg.StartsWith("no such function: ")) return new SqlError($"'{msg.Substring(18)}' is not a recognized built-in function name.", 195, 15);
         if (msg.Contains("database is locked")) return new SqlError("Lock request time out period exceeded.", 1222, 16);

@@ -11,6 +11,7 @@ public interface ISink
     void Info(string msg, int number);
     void EnvDb(string oldDb, string newDb);
     void EnvTran(byte type, long newId, long oldId);
+    void Error(SqlError e);
 }
 
 public class TdsSession : ISink
@@ -131,6 +132,7 @@ public class TdsSession : ISink
     {
         o.Message(true, e.Number, e.State, e.Class, e.Message);
     }
+    public void Error(SqlError e) { o.Message(true, e.Number, e.State, e.Class, e.Message); o.Done(0xFD, 0x03, 0, 0); }
 
     void Batch(byte[] msg)
     {
