@@ -389,7 +389,8 @@ public partial class Session
         var x = tr.Expr(e, sc);
         var cat = Types.Category(col.T);
         var et = tr.TypeOf(e, sc);
-        if (cat == "date" && !Types.IsDate(et)) return "tsql_todate(" + x + ")";
+        if (col.T.Name is "smalldatetime" or "date") return "tsql_convert('" + col.T.Name + "', " + x + ", NULL, '')";
+        if (cat == "date") return "tsql_todate(" + x + ")";
         if (col.T.Name == "bit" && Types.Category(et) == "str") return "tsql_convert('bit', " + x + ", NULL, '')";
         if (cat == "num" && Types.Category(et) == "str" && col.T.Name != "bit") return "tsql_num(" + x + ")";
         return x;

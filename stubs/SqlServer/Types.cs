@@ -46,7 +46,14 @@ public static class Types
         return t.ToString();
     }
 
-    public static string FormatDate(DateTime d) => d.ToString(DateFmt, Inv);
+    // Rounded to the 1/300 s steps of SQL Server's datetime so values survive a round trip.
+    public static string FormatDate(DateTime d)
+    {
+        long ms = d.Ticks % TimeSpan.TicksPerSecond;
+        long steps = (long)Math.Round(ms / (TimeSpan.TicksPerSecond / 300.0), MidpointRounding.AwayFromZero);
+        var r = new DateTime(d.Ticks - ms).AddTicks((long)Math.Round(steps * TimeSpan.TicksPerSecond / 300.0 / TimeSpan.TicksPerMillisecond) * TimeSpan.TicksPerMillisecond);
+        return r.ToString(DateFmt, Inv);
+    }
 
     // Parse a date string the way SQL Server does under the given DATEFORMAT.
     public static bool TryParseDate(string s, string dateFormat, out DateTime d)
