@@ -150,12 +150,12 @@ public static class Funcs
                 var p => throw new SqlError("Stand-in does not support: DATEDIFF part " + p, 50000, 16)
             };
         });
-        F("tsql_datepart", a => a[1] == null ? null : DatePart((string)a[0], Types.ToDateTime(a[1], s.DateFormat)));
+        F("tsql_datepart", a => a[1] == null ? null : DatePart((string)a[0], Types.ToDateTime(a[1], s.DateFormat), s.DateFirst));
         F("tsql_datename", a =>
         {
             if (a[1] == null) return null; var d = Types.ToDateTime(a[1], s.DateFormat);
             var p = Part((string)a[0]);
-            return p == "month" ? d.ToString("MMMM", Inv) : p == "weekday" ? d.DayOfWeek.ToString() : Convert.ToString(DatePart(p, d), Inv);
+            return p == "month" ? d.ToString("MMMM", Inv) : p == "weekday" ? d.DayOfWeek.ToString() : Convert.ToString(DatePart(p, d, s.DateFirst), Inv);
         });
         F("tsql_year", a => a[0] == null ? null : (long)Types.ToDateTime(a[0], s.DateFormat).Year);
         F("tsql_month", a => a[0] == null ? null : (long)Types.ToDateTime(a[0], s.DateFormat).Month);
@@ -203,10 +203,10 @@ public static class Funcs
         "SECOND" or "SS" or "S" => "second", "MILLISECOND" or "MS" => "millisecond", var x => x.ToLowerInvariant()
     };
 
-    static object DatePart(string part, DateTime d) => Part(part) switch
+    static object DatePart(string part, DateTime d, int dateFirst) => Part(part) switch
     {
         "year" => (long)d.Year, "quarter" => (long)((d.Month - 1) / 3 + 1), "month" => (long)d.Month, "dayofyear" => (long)d.DayOfYear,
-        "day" => (long)d.Day, "week" => (long)((d.DayOfYear - 1 + (int)new DateTime(d.Year, 1, 1).DayOfWeek) / 7 + 1), "weekday" => (long)d.DayOfWeek + 1,
+        "day" => (long)d.Day, "week" => (long)((d.DayOfYear - 1 + (int)new DateTime(d.Year, 1, 1).DayOfWeek) / 7 + 1), "weekday" => (long)(((int)d.DayOfWeek - dateFirst % 7 + 7) % 7 + 1),
         "hour" => (long)d.Hour, "minute" => (long)d.Minute, "second" => (long)d.Second, "millisecond" => (long)d.Millisecond,
         var p => throw new SqlError("Stand-in does not support: DATEPART " + p, 50000, 16)
     };

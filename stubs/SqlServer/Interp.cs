@@ -182,7 +182,14 @@ public partial class Session
                 case "IDENTITY_INSERT": break;
                 case "ANSI_NULLS": case "ANSI_PADDING": case "ANSI_WARNINGS": case "ARITHABORT": case "CONCAT_NULL_YIELDS_NULL": case "QUOTED_IDENTIFIER": case "NUMERIC_ROUNDABORT":
                 case "XACT_ABORT": case "ANSI_NULL_DFLT_ON": case "ANSI_DEFAULTS": case "IMPLICIT_TRANSACTIONS": case "CURSOR_CLOSE_ON_COMMIT": case "TEXTSIZE": case "LOCK_TIMEOUT":
-                case "DEADLOCK_PRIORITY": case "DATEFIRST": case "STATISTICS": case "SHOWPLAN_ALL": case "ARITHIGNORE": case "NOEXEC": case "PARSEONLY": case "CONTEXT_INFO": case "ANSI_NULL_DFLT_OFF": case "REMOTE_PROC_TRANSACTIONS": case "QUERY_GOVERNOR_COST_LIMIT":
+                case "DATEFIRST":
+                    {
+                        var v = so.Value.StartsWith("@") ? c.GetVar(so.Value).V : so.Value;
+                        int df = (int)Types.ToLong(v);
+                        if (df < 1 || df > 7) throw new SqlError("The DATEFIRST value must be between 1 and 7.", 1005, 16);
+                        DateFirst = df; break;
+                    }
+                case "DEADLOCK_PRIORITY": case "STATISTICS": case "SHOWPLAN_ALL": case "ARITHIGNORE": case "NOEXEC": case "PARSEONLY": case "CONTEXT_INFO": case "ANSI_NULL_DFLT_OFF": case "REMOTE_PROC_TRANSACTIONS": case "QUERY_GOVERNOR_COST_LIMIT":
                     break;
                 default: throw new SqlError("Stand-in does not support: SET " + opt, 50000, 16);
             }

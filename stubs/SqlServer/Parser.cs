@@ -92,7 +92,7 @@ public class Parser
                 }
             case "COMMIT": case "ROLLBACK":
                 { p++; if (AcceptKw("TRAN") || AcceptKw("TRANSACTION") || AcceptKw("WORK")) { if (IsIdentTok && !IsStmtStart()) p++; } return new STran { Kind = c.Up }; }
-            case "SAVE": p++; AcceptKw("TRAN"); AcceptKw("TRANSACTION"); Ident(); return new SNoop();
+            case "SAVE": throw new SqlError("Stand-in does not support: SAVE TRANSACTION (savepoints)", 50000, 16);
             case "BREAK": p++; return new SBreak();
             case "CONTINUE": p++; return new SContinue();
             case "RETURN":
@@ -108,7 +108,9 @@ public class Parser
                 { p++; AcceptKw("GLOBAL"); return new SCursorOp { Op = c.Up, Cursor = CursorName() }; }
             case "FETCH":
                 {
-                    p++; AcceptKw("NEXT"); AcceptKw("FROM"); AcceptKw("GLOBAL");
+                    p++;
+                    if (IsKw("PRIOR") || IsKw("FIRST") || IsKw("LAST") || IsKw("ABSOLUTE") || IsKw("RELATIVE")) throw new SqlError("Stand-in does not support: FETCH " + Cur.Up, 50000, 16);
+                    AcceptKw("NEXT"); AcceptKw("FROM"); AcceptKw("GLOBAL");
                     var op = new SCursorOp { Op = "FETCH", Cursor = CursorName() };
                     if (AcceptKw("INTO")) { do { op.Into.Add(Cur.Text); if (Cur.Kind != TK.Var) throw Err(); p++; } while (AcceptOp(",")); }
                     return op;
@@ -691,6 +693,7 @@ public class Parser
         }
         var opt = Ident().ToUpperInvariant();
         if (opt == "TRANSACTION") { while (Cur.Kind != TK.EOF && !IsOp(";") && !IsStmtStart()) p++; return new SNoop(); }
+        if (opt == "IDENTITY_INSERT") { TableNameP(); var v = Ident().ToUpperInvariant(); return new SSetOption { Option = opt, Value = v }; }
         var names = new List<string> { opt };
         while (AcceptOp(",")) names.Add(Ident().ToUpperInvariant());
         string val;

@@ -24,7 +24,7 @@ public partial class Session
 {
     public Server Srv; public string Db, LoginDb, Login, AppName; public SqliteConnection Conn; public int Spid;
     public ISink Sink;
-    public bool NoCount, FmtOnly, NoBrowse; public string DateFormat = "mdy";
+    public bool NoCount, FmtOnly, NoBrowse; public string DateFormat = "mdy"; public int DateFirst = 7;
     public object LastIdentity;
     public long RowCount; public int FetchStatus = -1, LastError, TranCount; public string ErrMessage; public int ErrNumber;
     public Catalog Cat = new();
@@ -66,7 +66,7 @@ public partial class Session
     public void Reset()
     {
         if (TranCount > 0) { try { Exec("ROLLBACK"); } catch { } TranCount = 0; }
-        NoCount = false; FmtOnly = false; NoBrowse = false; DateFormat = "mdy"; Cursors.Clear(); Prepared.Clear();
+        NoCount = false; FmtOnly = false; NoBrowse = false; DateFormat = "mdy"; DateFirst = 7; Cursors.Clear(); Prepared.Clear();
         Open(LoginDb);
     }
 

@@ -48,7 +48,7 @@ public class Translator
             case "@@VERSION": return Lit("Microsoft SQL Server 2012 (stand-in for this project)");
             case "@@SERVERNAME": case "@@SERVICENAME": return Lit("STANDIN");
             case "@@LANGUAGE": return Lit("us_english");
-            case "@@DATEFIRST": return "7";
+            case "@@DATEFIRST": return S.DateFirst.ToString(CultureInfo.InvariantCulture);
             case "@@MAX_PRECISION": return "38";
             case "@@PROCID": return "0";
             case "@@NESTLEVEL": return "0";
@@ -230,7 +230,7 @@ public class Translator
                 sb.Append(q.OrderBy[i].Desc ? " DESC" : " ASC");
             }
         }
-        if (q.Top != null && !compound)
+        if (q.Top != null && !compound && !(q.Percent && q.Top is ELit { V: long lp } && lp >= 100))
         {
             if (q.Percent) throw NotSup("TOP ... PERCENT");
             sb.Append(" LIMIT ").Append(Expr(q.Top, new Scope(outer)));
