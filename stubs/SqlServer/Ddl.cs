@@ -257,6 +257,7 @@ public partial class Session
                         if (cnt == 0) { if (d.IfExists) continue; throw new SqlError($"Cannot drop the {d.Kind.ToLowerInvariant()} '{n.Name}', because it does not exist or you do not have permission.", 3701, 11); }
                         Exec("DELETE FROM __tsql_routines WHERE name=$n AND kind=$k", new() { ["$n"] = n.Name, ["$k"] = d.Kind });
                         if (d.Kind == "VIEW") Exec("DROP VIEW IF EXISTS " + Translator.Q(n.Name));
+                        Interlocked.Increment(ref Srv.RoutineVersion);
                         if (d.Kind == "FUNCTION") LoadUdfs();
                         break;
                     }
@@ -313,6 +314,7 @@ public partial class Session
         var now = Types.FormatDate(DateTime.Now);
         Exec("INSERT OR REPLACE INTO __tsql_routines(name, kind, tbl, body, created) VALUES ($n, $k, $t, $b, coalesce((SELECT created FROM __tsql_routines WHERE name=$n), $c))",
             new() { ["$n"] = name, ["$k"] = rt.Kind, ["$t"] = rt.TriggerTable?.Name, ["$b"] = rt.Text, ["$c"] = now });
+        Interlocked.Increment(ref Srv.RoutineVersion);
         if (rt.Kind == "FUNCTION") LoadUdfs();
     }
 

@@ -11,7 +11,7 @@ public partial class Session
 {
     public void RunBatch(string sql)
     {
-        Cat.Invalidate();
+        Cat.Invalidate(); CheckUdfs();
         var stmts = new Parser(sql).ParseBatch();
         var c = new Ctx();
         try { RunList(stmts, c); }
@@ -347,15 +347,13 @@ public partial class Session
                 var inner = tr.Select(s.Select, null);
                 var tcols = names.Select(n => cols.First(x => x.Name.Equals(n, StringComparison.OrdinalIgnoreCase))).ToList();
                 if (tcols.Any(x => Types.IsDate(x.T)))
-                    sb.Append("SELECT " + string.Join(", ", tcols.Select((x, i) => Types.IsDate(x.T) ? $"tsql_todate(column{i + 1})" : $"column{i + 1}")) + " FROM (SELECT * FROM (" + inner + ") LIMIT -1) AS __src(" + "" + ")");
-                else sb.Append(inner);
-                if (tcols.Any(x => Types.IsDate(x.T)))
                 {
-                    // re-express with a CTE so the select's columns can be renamed positionally
+                    // date columns are normalised: the select's columns are renamed positionally through a CTE
                     sb.Clear();
-                    sb.Append("WITH __src(" + string.Join(",", tcols.Select((x, i) => "column" + (i + 1))) + ") AS (" + inner + ") INSERT INTO " + t.Sql + " (" + string.Join(", ", names.Select(Translator.Q)) + ") SELECT " +
-                        string.Join(", ", tcols.Select((x, i) => Types.IsDate(x.T) ? $"tsql_todate(column{i + 1})" : $"column{i + 1}")) + " FROM __src");
+                    sb.Append("WITH __src(" + string.Join(",", tcols.Select((x, i) => "c" + (i + 1))) + ") AS (" + inner + ") INSERT INTO " + t.Sql + " (" + string.Join(", ", names.Select(Translator.Q)) + ") SELECT " +
+                        string.Join(", ", tcols.Select((x, i) => Types.IsDate(x.T) ? $"tsql_convert('{x.T.Name}', c{i + 1}, NULL, '')" : $"c{i + 1}")) + " FROM __src");
                 }
+                else sb.Append(inner);
             }
             else if (s.Exec != null)
             {
@@ -767,7 +765,7 @@ public partial class Session
     // RPC entry: returns status and output parameters in request order.
     public (int, List<RpcParam>) RunRpc(string name, List<RpcParam> ps)
     {
-        Cat.Invalidate();
+        Cat.Invalidate(); CheckUdfs();
         var args = ps.Select(p => (string.IsNullOrEmpty(p.Name) ? null : p.Name, Types.ToStore(p.Value), p.Output, false)).ToList();
         var outs = CallProc(name, args, true, out int ret);
         var result = new List<RpcParam>();

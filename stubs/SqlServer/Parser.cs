@@ -165,6 +165,7 @@ public class Parser
         if (n >= 2) tn.Schema = parts[n - 2];
         if (n >= 3) tn.Db = parts[n - 3];
         if (n >= 4) tn.Server = parts[n - 4];
+        if (tn.Server != null && tn.Db == null) { tn.Db = tn.Server; tn.Server = null; } // [db]..dbo.T written for db.dbo.T
         return tn;
     }
 

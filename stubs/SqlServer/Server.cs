@@ -11,6 +11,8 @@ public class Server
     int spid = 50;
     public int NextSpid() => Interlocked.Increment(ref spid);
     public readonly object DdlLock = new();
+    public int RoutineVersion; // bumped whenever a function/procedure changes, so other sessions reload
+
 
     public string DbPath(string name) => Path.Combine(Dir, name.ToUpperInvariant() + ".db");
     public bool DbExists(string name) => name.Equals("master", StringComparison.OrdinalIgnoreCase) || File.Exists(DbPath(name));

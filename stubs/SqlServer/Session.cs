@@ -161,8 +161,12 @@ public partial class Session
         return sb.ToString();
     }
 
+    int udfVersion = -1;
+    public void CheckUdfs() { if (udfVersion != Volatile.Read(ref Srv.RoutineVersion)) LoadUdfs(); }
+
     public void LoadUdfs()
     {
+        udfVersion = Volatile.Read(ref Srv.RoutineVersion);
         udfs.Clear();
         using var cmd = Conn.CreateCommand();
         cmd.CommandText = "SELECT name, body FROM __tsql_routines WHERE kind='FUNCTION'";
