@@ -19,6 +19,7 @@ public static class Funcs
         if (o is string s)
         {
             s = s.Trim();
+            if (s.Length == 0) return 0L; // '' converts to 0 in T-SQL
             if (long.TryParse(s, NumberStyles.Integer, Inv, out var l)) return l;
             if (double.TryParse(s, NumberStyles.Float, Inv, out var d)) return d;
             throw new SqlError($"Conversion failed when converting the nvarchar value '{s}' to data type int.", 245, 16);

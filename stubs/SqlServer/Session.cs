@@ -67,7 +67,18 @@ public partial class Session
     {
         if (TranCount > 0) { try { Exec("ROLLBACK"); } catch { } TranCount = 0; }
         NoCount = false; FmtOnly = false; NoBrowse = false; DateFormat = "mdy"; DateFirst = 7; Cursors.Clear(); Prepared.Clear();
-        Open(LoginDb);
+        LastIdentity = null; RowCount = 0; LastError = 0;
+        if (!string.Equals(Db, LoginDb, StringComparison.OrdinalIgnoreCase) && !(LoginDb.Equals("master", StringComparison.OrdinalIgnoreCase) && Db == "master")) { Open(LoginDb); return; }
+        // same database: drop temp tables and detach other databases instead of reopening
+        var temps = new List<string>();
+        using (var cmd = Conn.CreateCommand())
+        {
+            cmd.CommandText = "SELECT name FROM temp.sqlite_master WHERE type='table'";
+            using var r = cmd.ExecuteReader(); while (r.Read()) temps.Add(r.GetString(0));
+        }
+        foreach (var t in temps) Exec("DROP TABLE IF EXISTS temp." + Translator.Q(t));
+        foreach (var a in attached.ToList()) { try { Exec("DETACH DATABASE " + Translator.Q(a)); } catch (SqlError) { } }
+        attached.Clear(); Cat.Invalidate();
     }
 
     public void Exec(string sql, Dictionary<string, object> ps = null)

@@ -133,6 +133,7 @@ public static class Types
             case decimal m: return (double)m;
             case bool b: return b ? 1 : 0;
             case string s:
+                if (s.Trim().Length == 0) return 0;
                 if (double.TryParse(s.Trim(), NumberStyles.Float, Inv, out var r)) return r;
                 throw new SqlError("Error converting data type nvarchar to float.", 8114, 16);
         }
@@ -149,6 +150,7 @@ public static class Types
             case bool b: return b ? 1 : 0;
             case string s:
                 s = s.Trim();
+                if (s.Length == 0) return 0;
                 if (long.TryParse(s, NumberStyles.Integer, Inv, out var r)) return r;
                 throw new SqlError($"Conversion failed when converting the nvarchar value '{s}' to data type {tname}.", 245, 16);
         }
