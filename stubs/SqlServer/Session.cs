@@ -446,6 +446,7 @@ public partial class Session
         if (hint != null)
         {
             var cat = Types.Category(hint);
+            if (hint.Name == "uniqueidentifier" && !anyLong && !anyDbl && !anyBlob) return hint;
             if (cat == "str" && hint.Name != "uniqueidentifier")
             {
                 if (maxLen > 4000) return new TypeSpec { Name = "nvarchar", Len = -1 };
