@@ -77,7 +77,7 @@ public class SRoutine : Stmt
 public class SDeclare : Stmt { public List<(string Name, TypeSpec T, Expr Init)> Vars = new(); public List<ColDef> TableCols; }
 public class SDeclareCursor : Stmt { public string Name; public SelectStmt Q; }
 public class SSet : Stmt { public string Var; public string Op; public Expr E; public string Cursor; }
-public class SSetOption : Stmt { public string Option; public string Value; }
+public class SSetOption : Stmt { public string Option; public string Value; public string Target; }
 public class SIf : Stmt { public Expr Cond; public Stmt Then, Else; }
 public class SBlock : Stmt { public List<Stmt> Body = new(); }
 public class SWhile : Stmt { public Expr Cond; public Stmt Body; }

@@ -15,6 +15,13 @@ public partial class Session
         var stmts = new Parser(sql).ParseBatch();
         var c = new Ctx();
         try { RunList(stmts, c); }
+        catch (SqlError) when (XactAbort && TranCount > 0)
+        {
+            // SET XACT_ABORT ON: an error rolls the transaction back
+            try { Exec("ROLLBACK"); } catch (SqlError) { }
+            TranCount = 0; Sink?.EnvTran(10, 0, tranId);
+            throw;
+        }
         finally { DropTableVars(c); }
     }
 
@@ -179,9 +186,13 @@ public partial class Session
                         break;
                     }
                 case "ROWCOUNT": if (so.Value != "0") throw new SqlError("Stand-in does not support: SET ROWCOUNT n", 50000, 16); break;
-                case "IDENTITY_INSERT": break;
-                case "ANSI_NULLS": case "ANSI_PADDING": case "ANSI_WARNINGS": case "ARITHABORT": case "CONCAT_NULL_YIELDS_NULL": case "QUOTED_IDENTIFIER": case "NUMERIC_ROUNDABORT":
-                case "XACT_ABORT": case "ANSI_NULL_DFLT_ON": case "ANSI_DEFAULTS": case "IMPLICIT_TRANSACTIONS": case "CURSOR_CLOSE_ON_COMMIT": case "TEXTSIZE": case "LOCK_TIMEOUT":
+                case "IDENTITY_INSERT": if (on) IdentityInsert.Add(so.Target); else IdentityInsert.Remove(so.Target); break;
+                case "ANSI_NULLS": case "CONCAT_NULL_YIELDS_NULL": case "QUOTED_IDENTIFIER":
+                    if (!on) throw new SqlError("Stand-in does not support: SET " + opt + " OFF", 50000, 16);
+                    break;
+                case "XACT_ABORT": XactAbort = on; break;
+                case "ANSI_PADDING": case "ANSI_WARNINGS": case "ARITHABORT": case "NUMERIC_ROUNDABORT":
+                case "ANSI_NULL_DFLT_ON": case "ANSI_DEFAULTS": case "IMPLICIT_TRANSACTIONS": case "CURSOR_CLOSE_ON_COMMIT": case "TEXTSIZE": case "LOCK_TIMEOUT":
                 case "DATEFIRST":
                     {
                         var v = so.Value.StartsWith("@") ? c.GetVar(so.Value).V : so.Value;
@@ -313,6 +324,8 @@ public partial class Session
         if (cols.Count == 0) throw new SqlError($"Invalid object name '{s.T.Name}'.", 208, 16);
         List<string> names = s.Cols ?? cols.Where(x => !x.Identity).Select(x => x.Name).ToList();
         foreach (var n in names) if (!cols.Any(x => x.Name.Equals(n, StringComparison.OrdinalIgnoreCase))) throw new SqlError($"Invalid column name '{n}'.", 207, 16);
+        if (s.Cols != null && cols.Any(x => x.Identity && names.Contains(x.Name, StringComparer.OrdinalIgnoreCase)) && !IdentityInsert.Contains(t.Table))
+            throw new SqlError($"Cannot insert explicit value for identity column in table '{t.Table}' when IDENTITY_INSERT is set to OFF.", 544, 16) { Statement = true };
         var trigs = Triggers(t, "INSERT");
         long maxRowid = 0;
         if (trigs != null) maxRowid = Convert.ToInt64(Scalar($"SELECT ifnull(max(rowid),0) FROM {t.Sql}") ?? 0L);

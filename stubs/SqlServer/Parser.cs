@@ -434,8 +434,8 @@ public class Parser
             else if (AcceptKw("DEFAULT")) c.Default = Primary0();
             else if (IsKw("PRIMARY")) { p += 2; c.Pk = true; AcceptKw("CLUSTERED"); AcceptKw("NONCLUSTERED"); IndexOpts(); }
             else if (AcceptKw("UNIQUE")) { c.Unique = true; AcceptKw("CLUSTERED"); AcceptKw("NONCLUSTERED"); IndexOpts(); }
-            else if (AcceptKw("REFERENCES")) { TableNameP(); if (IsOp("(")) SkipParens(); while (AcceptKw("ON")) { Ident(); Ident(); if (IsKw("ACTION") || IsKw("NULL") || IsKw("DEFAULT")) p++; } }
-            else if (AcceptKw("CHECK")) { SkipParens(); }
+            else if (IsKw("REFERENCES") || IsKw("FOREIGN")) throw new SqlError("Stand-in does not support: FOREIGN KEY constraints", 50000, 16);
+            else if (IsKw("CHECK")) throw new SqlError("Stand-in does not support: CHECK constraints", 50000, 16);
             else break;
         }
         return c;
@@ -455,8 +455,8 @@ public class Parser
         if (AcceptKw("CONSTRAINT")) cd.Name = Ident();
         if (IsKw("PRIMARY")) { p += 2; cd.Kind = "PK"; }
         else if (AcceptKw("UNIQUE")) cd.Kind = "UNIQUE";
-        else if (IsKw("FOREIGN")) { p += 2; cd.Kind = "FK"; }
-        else if (AcceptKw("CHECK")) { cd.Kind = "CHECK"; AcceptKw("NOT"); AcceptKw("FOR"); AcceptKw("REPLICATION"); SkipParens(); return cd; }
+        else if (IsKw("FOREIGN")) throw new SqlError("Stand-in does not support: FOREIGN KEY constraints", 50000, 16);
+        else if (IsKw("CHECK")) throw new SqlError("Stand-in does not support: CHECK constraints", 50000, 16);
         else if (AcceptKw("DEFAULT")) { cd.Kind = "DEFAULT"; cd.Default = Primary0(); ExpectKw("FOR"); cd.ForCol = Ident(); return cd; }
         else throw Err();
         AcceptKw("CLUSTERED"); AcceptKw("NONCLUSTERED");
@@ -598,6 +598,7 @@ public class Parser
     {
         p += 2;
         var s = new SAlterTable { T = TableNameP(), Verb = "ALTER TABLE" };
+        if (IsKw("WITH") && (IsKwAt(1, "CHECK") || IsKwAt(1, "NOCHECK"))) p += 2;
         if (AcceptKw("ADD"))
         {
             s.Action = "ADD";
@@ -613,11 +614,8 @@ public class Parser
             if (AcceptKw("CONSTRAINT")) { s.Action = "DROPCONS"; AcceptIfExists(); do s.Names.Add(Ident()); while (AcceptOp(",")); }
             else { AcceptKw("COLUMN"); s.Action = "DROPCOL"; AcceptIfExists(); do { AcceptKw("COLUMN"); s.Names.Add(Ident()); } while (AcceptOp(",")); }
         }
-        else if (IsKw("WITH") || IsKw("CHECK") || IsKw("NOCHECK") || IsKw("ENABLE") || IsKw("DISABLE"))
-        {
-            s.Action = "NOOP";
-            while (Cur.Kind != TK.EOF && !IsOp(";") && !IsStmtStart()) p++;
-        }
+        else if (IsKw("CHECK") || IsKw("NOCHECK") || IsKw("ENABLE") || IsKw("DISABLE") || IsKw("SWITCH") || IsKw("REBUILD") || IsKw("SET"))
+            throw new SqlError("Stand-in does not support: ALTER TABLE ... " + Cur.Up, 50000, 16);
         else throw Err();
         return s;
     }
@@ -694,7 +692,7 @@ public class Parser
         }
         var opt = Ident().ToUpperInvariant();
         if (opt == "TRANSACTION") { while (Cur.Kind != TK.EOF && !IsOp(";") && !IsStmtStart()) p++; return new SNoop(); }
-        if (opt == "IDENTITY_INSERT") { TableNameP(); var v = Ident().ToUpperInvariant(); return new SSetOption { Option = opt, Value = v }; }
+        if (opt == "IDENTITY_INSERT") { var tn = TableNameP(); var v = Ident().ToUpperInvariant(); return new SSetOption { Option = opt, Value = v, Target = tn.Name }; }
         var names = new List<string> { opt };
         while (AcceptOp(",")) names.Add(Ident().ToUpperInvariant());
         string val;

@@ -24,8 +24,9 @@ public partial class Session
 {
     public Server Srv; public string Db, LoginDb, Login, AppName; public SqliteConnection Conn; public int Spid;
     public ISink Sink;
-    public bool NoCount, FmtOnly, NoBrowse; public string DateFormat = "mdy"; public int DateFirst = 7;
+    public bool NoCount, FmtOnly, NoBrowse, XactAbort; public string DateFormat = "mdy"; public int DateFirst = 7;
     public object LastIdentity;
+    public HashSet<string> IdentityInsert = new(StringComparer.OrdinalIgnoreCase);
     public long RowCount; public int FetchStatus = -1, LastError, TranCount; public string ErrMessage; public int ErrNumber;
     public Catalog Cat = new();
     public SqlError PendingError;
@@ -66,8 +67,8 @@ public partial class Session
     public void Reset()
     {
         if (TranCount > 0) { try { Exec("ROLLBACK"); } catch { } TranCount = 0; }
-        NoCount = false; FmtOnly = false; NoBrowse = false; DateFormat = "mdy"; DateFirst = 7; Cursors.Clear(); Prepared.Clear();
-        LastIdentity = null; RowCount = 0; LastError = 0;
+        NoCount = false; FmtOnly = false; NoBrowse = false; XactAbort = false; DateFormat = "mdy"; DateFirst = 7; Cursors.Clear(); Prepared.Clear();
+        LastIdentity = null; RowCount = 0; LastError = 0; IdentityInsert.Clear();
         if (!string.Equals(Db, LoginDb, StringComparison.OrdinalIgnoreCase) && !(LoginDb.Equals("master", StringComparison.OrdinalIgnoreCase) && Db == "master")) { Open(LoginDb); return; }
         // same database: drop temp tables and detach other databases instead of reopening
         var temps = new List<string>();
