@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using MasterDAL;
 using System.Data.SqlClient;
 
 namespace Norvelia

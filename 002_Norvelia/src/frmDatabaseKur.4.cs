@@ -10,7 +10,7 @@ namespace Norvelia
     /// independent step that writes its own coloured status line. A failing step never stops the
     /// ones after it.
     /// </summary>
-    public class frmDatabaseKur : Form
+    public partial class frmDatabaseKur : Form
     {
         private TextBox txtAnaServer;
         private TextBox txtAnaSifre;

@@ -723,5 +723,67 @@ namespace Norvelia
             this.groupBox5.PerformLayout();
             this.ResumeLayout(false);
         }
+
+        private System.ComponentModel.IContainer components = null;
+        private TextBox txtBaglantiCumlesi;
+        private GroupBox groupBox2;
+        private Button btnAnaBaglantiCumlesiOlustur;
+        private GroupBox grpAna;
+        private Label label8;
+        private Label label10;
+        private Label label9;
+        private Button btnAnaTablolariOlustur;
+        private Button btnAnaDatabaseKur;
+        private Label label3;
+        private Button btnAnaKurulacakKlasor;
+        private TextBox txtKurulacakKlasorYolu;
+        private Button btnAnaDatabaseVarmiKontrolEt;
+        private Label label2;
+        private ListView lvListeBilgilendirme;
+        private ColumnHeader columnHeader1;
+        private FolderBrowserDialog folderBrowserDialog1;
+        private GroupBox grpSirket;
+        private ComboBox cmbDovizTipi;
+        private Label label16;
+        private GroupBox groupBox4;
+        private Label label5;
+        private Label label4;
+        private DateTimePicker dtpMaliYilBitis;
+        private DateTimePicker dtpMaliYilBaslangic;
+        private Label label1;
+        private Button btnSirketBaglantiSorgusuOlustur;
+        private Button btnSirketTablolariOlustur;
+        private Button btnSirketDatabaseKur;
+        private Label label6;
+        private Button btnSirketKurulacakKlasor;
+        private TextBox txtSirketKlasorYolu;
+        private Button btnSirketDatabaseVarmiKontrolEt;
+        private TextBox txtSirketBaglantiCumlesi;
+        private Label label7;
+        private ColumnHeader columnHeader2;
+        private GroupBox groupBox5;
+        private LinkLabel linkIadeSozlesmesi;
+        private LinkLabel linkSozlesme;
+        private CheckBox chkSozlesmeKabul;
+        private Label label15;
+        private ComboBox cmbTicariSistem;
+        private Button btnLisansKontrol;
+        private Label label14;
+        private TextBox txtSeriNumarasi;
+        private Label label11;
+        private Label label12;
+        private TextBox txtBayiKodu;
+        private TextBox txtSirketAdiLisans;
+        private TextBox txtIpAdresi;
+        private Label label13;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }

@@ -1,12 +1,392 @@
 using System;
+using System.Collections.Specialized;
+using System.Configuration;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace Norvelia
 {
     public partial class frmDatabaseKur : Form
     {
+        const string anaDatabase = "NORVELIA";
+
+        public frmDatabaseKur()
+        {
+            InitializeComponent();
+        }
+
+        private void frmDatabaseKur_Load(object sender, EventArgs e)
+        {
+            cmbTicariSistem.SelectedIndex = 0;
+            cmbDovizTipi.SelectedIndex = 0;
+            dtpMaliYilBaslangic.Value = new DateTime(DateTime.Today.Year, 1, 1);
+            dtpMaliYilBitis.Value = new DateTime(DateTime.Today.Year, 12, 31);
+            txtSirketAdi.Text = temizleUpper(txtSirketAdiLisans.Text.Trim());
+        }
+
+        private void frmDatabaseKur_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape) { Close(); }
+        }
+
+        /// <summary>
+        /// Şirket adını veritabanı adına çevirir: Türkçe harfler ve adda kullanılamayan işaretler temizlenir, büyük harf yapılır.
+        /// </summary>
+        string temizleUpper(string kelime)
+        {
+            string sonuc = kelime;
+            string[,] harfler = { { "İ", "I" }, { "ı", "I" }, { "ş", "S" }, { "Ş", "S" }, { "ü", "U" }, { "Ü", "U" }, { "ç", "C" }, { "Ç", "C" }, { "ğ", "G" }, { "Ğ", "G" }, { "ö", "O" }, { "Ö", "O" } };
+            for (int i = 0; i < harfler.GetLength(0); i++) { sonuc = sonuc.Replace(harfler[i, 0], harfler[i, 1]); }
+            sonuc = Regex.Replace(sonuc, "[^A-Za-z0-9_ ]", "");
+            return sonuc.Trim().Replace(" ", "_").ToUpperInvariant();
+        }
+
+        #region LISANS
+        private void txtBayiKodu_TextChanged(object sender, EventArgs e)
+        {
+            // Lisans bilgisi değişince lisans yeniden kontrol edilmelidir.
+            grpAna.Enabled = false;
+            grpSirket.Enabled = false;
+        }
+
+        private void txtSirketAdiLisans_TextChanged(object sender, EventArgs e)
+        {
+            grpAna.Enabled = false;
+            grpSirket.Enabled = false;
+            txtSirketAdi.Text = temizleUpper(txtSirketAdiLisans.Text.Trim());
+        }
+
+        /// <summary>
+        /// Lisans bilgilerini lisans sunucusuna (ayar: LisansSunucusu) gönderir; sunucu ONAY derse kurulum grupları açılır.
+        /// </summary>
+        private void btnLisansKontrol_Click(object sender, EventArgs e)
+        {
+            if (chkSozlesmeKabul.Checked == false)
+            {
+                MessageBox.Show("Sözleşmeyi Okuyup Kabul Etmelisiniz!!!", "...:::Bilgilendirme:::...", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
+            }
+            string cevap = "";
+            try
+            {
+                NameValueCollection alanlar = new NameValueCollection();
+                alanlar.Add("BAYIKODU", txtBayiKodu.Text);
+                alanlar.Add("SIRKETADI", txtSirketAdiLisans.Text);
+                alanlar.Add("IPADRESI", txtIpAdresi.Text);
+                alanlar.Add("SERINUMARASI", txtSeriNumarasi.Text);
+                alanlar.Add("TICARISISTEM", cmbTicariSistem.Text);
+                using (WebClient istemci = new WebClient())
+                {
+                    cevap = Encoding.UTF8.GetString(istemci.UploadValues(ConfigurationManager.AppSettings["LisansSunucusu"] ?? "http://127.0.0.1:14340/lisans", alanlar)).Trim();
+                }
+            }
+            catch
+            { }
+            if (cevap == "ONAY")
+            {
+                grpAna.Enabled = true;
+                grpSirket.Enabled = true;
+                ListViewItem lstEkleme = lvListeBilgilendirme.Items.Add("Lisans Onaylandı.");
+                lstEkleme.BackColor = Color.LightBlue;
+                return;
+            }
+            ListViewItem lstHata = lvListeBilgilendirme.Items.Add("Lisans Onaylanmadı !!!");
+            lstHata.BackColor = Color.LightPink;
+            MessageBox.Show("Lisans Onaylanmadı Kuruluma Devam Edemezsiniz!!!", "...:::Bilgilendirme:::...", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+        }
+
+        private void linkSozlesme_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            MessageBox.Show("Lisans sözleşmesinin metni bu kurulumda bulunmuyor. Sözleşmeyi bayinizden isteyiniz.", "...:::Sözleşme:::...", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private void linkIadeSozlesmesi_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            MessageBox.Show("Cayma hakkı ve iade koşullarının metni bu kurulumda bulunmuyor. Koşulları bayinizden isteyiniz.", "...:::Cayma Hakkı / İade:::...", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+        #endregion
+
+        #region ANA VE SIRKET DATABASE KURULUM
+        string baglantiCumlesi(string veritabani)
+        {
+            return "server=" + txtAnaServer.Text + ";uid=" + txtAnaGiris.Text + ";pwd=" + txtAnaSifre.Text + ";database=" + veritabani;
+        }
+
+        void bilgilendir(ListView liste, string metin, bool basarili)
+        {
+            ListViewItem lstEkleme = liste.Items.Add(metin);
+            lstEkleme.BackColor = basarili ? Color.LightBlue : Color.LightPink;
+        }
+
+        private void btnAnaKurulacakKlasor_Click(object sender, EventArgs e)
+        {
+            if (folderBrowserDialog1.ShowDialog() == DialogResult.OK) { txtKurulacakKlasorYolu.Text = folderBrowserDialog1.SelectedPath; }
+        }
+
+        private void btnSirketKurulacakKlasor_Click(object sender, EventArgs e)
+        {
+            if (folderBrowserDialog1.ShowDialog() == DialogResult.OK) { txtSirketKlasorYolu.Text = folderBrowserDialog1.SelectedPath; }
+        }
+
+        private void btnAnaBaglantiCumlesiOlustur_Click(object sender, EventArgs e)
+        {
+            if (grpAna.Enabled == false)
+            {
+                MessageBox.Show("Önce Lisans Kontrolü Yapınız!!!", "...:::Bilgilendirme:::...", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
+            }
+            txtBaglantiCumlesi.Text = baglantiCumlesi("master");
+            btnAnaDatabaseVarmiKontrolEt.Enabled = true;
+        }
+
+        private void btnSirketBaglantiSorgusuOlustur_Click(object sender, EventArgs e)
+        {
+            txtSirketBaglantiCumlesi.Text = baglantiCumlesi(temizleUpper(txtSirketAdi.Text.Trim()));
+            btnSirketDatabaseVarmiKontrolEt.Enabled = true;
+        }
+
+        /// <summary>
+        /// Sunucuda veritabanı var mı: true/false; sunucuya bağlanılamazsa null (listeye pembe satır yazılır).
+        /// </summary>
+        bool? databaseVarmi(string veritabani, ListView liste)
+        {
+            try
+            {
+                using (SqlConnection baglanti = new SqlConnection(baglantiCumlesi("master")))
+                {
+                    baglanti.Open();
+                    SqlCommand komut = new SqlCommand("SELECT COUNT(*) FROM sys.databases WHERE name=@name", baglanti);
+                    komut.Parameters.AddWithValue("@name", veritabani);
+                    return Convert.ToInt32(komut.ExecuteScalar()) > 0;
+                }
+            }
+            catch (Exception hata)
+            {
+                bilgilendir(liste, "Sunucuya Bağlanılamadı !!! " + hata.Message, false);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// CREATE DATABASE; klasör seçildiyse veri ve log dosyaları o klasöre konur.
+        /// </summary>
+        bool databaseKur(string veritabani, string klasor, ListView liste)
+        {
+            string sql = "CREATE DATABASE [" + veritabani.Replace("]", "]]") + "]";
+            if (klasor != "")
+            {
+                string dosya = Path.Combine(klasor, veritabani).Replace("'", "''");
+                sql += " ON PRIMARY (NAME=N'" + veritabani.Replace("'", "''") + "', FILENAME=N'" + dosya + ".mdf')" +
+                    " LOG ON (NAME=N'" + veritabani.Replace("'", "''") + "_log', FILENAME=N'" + dosya + "_log.ldf')";
+            }
+            try
+            {
+                using (SqlConnection baglanti = new SqlConnection(baglantiCumlesi("master")))
+                {
+                    baglanti.Open();
+                    new SqlCommand(sql, baglanti).ExecuteNonQuery();
+                }
+                bilgilendir(liste, veritabani + " Database Kuruldu.", true);
+                return true;
+            }
+            catch (Exception hata)
+            {
+                bilgilendir(liste, veritabani + " Database Kurulamadı !!! " + hata.Message, false);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Programla gelen Sql klasöründeki betiği veritabanında çalıştırır; betik GO satırlarıyla parçalara ayrılır.
+        /// </summary>
+        bool scriptCalistir(string dosyaAdi, string veritabani, ListView liste)
+        {
+            string parca = "";
+            try
+            {
+                string betik = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sql", dosyaAdi));
+                using (SqlConnection baglanti = new SqlConnection(baglantiCumlesi(veritabani)))
+                {
+                    baglanti.Open();
+                    foreach (string p in Regex.Split(betik, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
+                    {
+                        parca = p;
+                        if (parca.Trim() != "") { new SqlCommand(parca, baglanti).ExecuteNonQuery(); }
+                    }
+                }
+                bilgilendir(liste, dosyaAdi + " Çalıştırıldı.", true);
+                return true;
+            }
+            catch (Exception hata)
+            {
+                bilgilendir(liste, dosyaAdi + " Çalıştırılamadı !!! " + hata.Message + " " + parca.Trim().Split('\n')[0], false);
+                return false;
+            }
+        }
+
+        private void btnAnaDatabaseVarmiKontrolEt_Click(object sender, EventArgs e)
+        {
+            bool? varmi = databaseVarmi(anaDatabase, lvListeBilgilendirme);
+            if (varmi == null) { return; }
+            if (varmi == true)
+            {
+                bilgilendir(lvListeBilgilendirme, anaDatabase + " Database Mevcut.", true);
+                btnSirketBaglantiSorgusuOlustur_Click(sender, e);
+            }
+            else
+            {
+                bilgilendir(lvListeBilgilendirme, anaDatabase + " Database Yok, Kurunuz.", false);
+                btnAnaDatabaseKur.Enabled = true;
+            }
+        }
+
+        private void btnAnaDatabaseKur_Click(object sender, EventArgs e)
+        {
+            if (databaseKur(anaDatabase, txtKurulacakKlasorYolu.Text, lvListeBilgilendirme))
+            {
+                btnAnaDatabaseKur.Enabled = false;
+                btnAnaTablolariOlustur.Enabled = true;
+                btnAnaTablolariOlustur_Click(sender, e);
+            }
+        }
+
+        private void btnAnaTablolariOlustur_Click(object sender, EventArgs e)
+        {
+            if (scriptCalistir("001_NORVELIA.sql", anaDatabase, lvListeBilgilendirme))
+            {
+                btnSirketBaglantiSorgusuOlustur_Click(sender, e);
+            }
+        }
+
+        private void btnSirketDatabaseVarmiKontrolEt_Click(object sender, EventArgs e)
+        {
+            string veritabani = temizleUpper(txtSirketAdi.Text.Trim());
+            if (veritabani == "")
+            {
+                MessageBox.Show("Şirket Adı Boş Olamaz!!!", "...:::Bilgilendirme:::...", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
+            }
+            bool? varmi = databaseVarmi(veritabani, lvListeSirketBilgilendirme);
+            if (varmi == null) { return; }
+            if (varmi == true)
+            {
+                bilgilendir(lvListeSirketBilgilendirme, veritabani + " Şirketi Zaten Var !!!", false);
+                btnSirketDatabaseKur.Enabled = false;
+            }
+            else
+            {
+                bilgilendir(lvListeSirketBilgilendirme, veritabani + " Şirketi Yok, Kurabilirsiniz.", true);
+                btnSirketDatabaseKur.Enabled = true;
+            }
+        }
+
+        /// <summary>
+        /// Şirketin veritabanını kurar ve NORVELIA..SIRKETLER'e yazar (giriş ekranı şirketleri oradan listeler).
+        /// </summary>
+        private void btnSirketDatabaseKur_Click(object sender, EventArgs e)
+        {
+            string veritabani = temizleUpper(txtSirketAdi.Text.Trim());
+            if (databaseKur(veritabani, txtSirketKlasorYolu.Text, lvListeSirketBilgilendirme) == false) { return; }
+            frmGiris.sirketDovizTipi = cmbDovizTipi.Text;
+            try
+            {
+                using (SqlConnection baglanti = new SqlConnection(baglantiCumlesi(anaDatabase)))
+                {
+                    baglanti.Open();
+                    SqlCommand komut = new SqlCommand("SET DATEFORMAT ymd INSERT INTO SIRKETLER (SIRKETADI,DOVIZTIPI,VERSIYON,MALIYILBASLANGIC,MALIYILBITIS) VALUES (@SIRKETADI,@DOVIZTIPI,0,@MALIYILBASLANGIC,@MALIYILBITIS)", baglanti);
+                    komut.Parameters.AddWithValue("@SIRKETADI", veritabani);
+                    komut.Parameters.AddWithValue("@DOVIZTIPI", cmbDovizTipi.Text);
+                    komut.Parameters.AddWithValue("@MALIYILBASLANGIC", dtpMaliYilBaslangic.Value.Date);
+                    komut.Parameters.AddWithValue("@MALIYILBITIS", dtpMaliYilBitis.Value.Date);
+                    komut.ExecuteNonQuery();
+                }
+                bilgilendir(lvListeSirketBilgilendirme, veritabani + " Şirketler Listesine Eklendi.", true);
+                btnSirketDatabaseKur.Enabled = false;
+                btnSirketTablolariOlustur.Enabled = true;
+            }
+            catch (Exception hata)
+            {
+                bilgilendir(lvListeSirketBilgilendirme, veritabani + " Şirketler Listesine Eklenemedi !!! " + hata.Message, false);
+            }
+        }
+
+        /// <summary>
+        /// Şirketin tabloları, programla gelen şema betiği, ilk kayıtlar ve DepodakiMiktar fonksiyonu; ilk kullanıcı sunucunun girişidir.
+        /// </summary>
+        private void btnSirketTablolariOlustur_Click(object sender, EventArgs e)
+        {
+            IRSALIYEACIKLAMALARITablosuOlustur();
+            IRSALIYEMASTERTablosuOlustur();
+            IRSALIYEMASTER2TablosuOlustur();
+            ISKONTOLARTablosuOlustur();
+            KAMPANYADISITablosuOlustur();
+            KAMPANYALARTablosuOlustur();
+            KARMAKOLITablosuOlustur();
+            KASAKODLARITablosuOlustur();
+            KASAVARDIYATablosuOlustur();
+            KATEGORILERTablosuOlustur();
+            KULLANICIGIRISTablosuOlustur();
+            PARAMETRELERTablosuOlustur();
+            PLASIYERLERTablosuOlustur();
+            RECETELERTablosuOlustur();
+            SAYIMTablosuOlustur();
+            SIPARISACIKLAMALARITablosuOlustur();
+            SIPARISDETAYTablosuOlustur();
+            SIPARISDETAY2TablosuOlustur();
+            SIPARISMASTERTablosuOlustur();
+            scriptCalistir("002_SIRKET.sql", temizleUpper(txtSirketAdi.Text.Trim()), lvListeSirketBilgilendirme);
+            ilcelerTabloyaEkle();
+            nakitOdemeTipiTabloyaEkle();
+            krediKartiOdemeTipiTabloyaEkle();
+            cekKartiOdemeTipiTabloyaEkle();
+            senetOdemeTipiTabloyaEkle();
+            digerOdemeTipiTabloyaEkle();
+            odemeSozuOdemeTipiTabloyaEkle();
+            nakitKasaKodlariTabloyaEkle();
+            krediKartiKasaKodlariTabloyaEkle();
+            cekKasaKodlariTabloyaEkle();
+            senetKasaKodlariTabloyaEkle();
+            digerKasaKodlariTabloyaEkle();
+            lokasyonTabloyaEkle();
+            masaTabloyaEkle();
+            ozelKod0TabloyaEkle();
+            ozelKod1TabloyaEkle();
+            ozelKod2TabloyaEkle();
+            ozelKod3TabloyaEkle();
+            depodakiMiktarFonksiyonuEkle();
+            kullaniciTabloyaEkle(txtAnaGiris.Text, txtAnaSifre.Text);
+            btnSirketTablolariOlustur.Enabled = false;
+        }
+
+        /// <summary>
+        /// KULLANICIGIRIS'e giriş ekranının soracağı bir kullanıcı ekler.
+        /// </summary>
+        public void kullaniciTabloyaEkle(string kullaniciAdi, string sifre)
+        {
+            try
+            {
+                using (SqlConnection baglanti = new SqlConnection(baglantiCumlesi(temizleUpper(txtSirketAdi.Text.Trim()))))
+                {
+                    baglanti.Open();
+                    SqlCommand komut = new SqlCommand("INSERT INTO KULLANICIGIRIS (KULLANICIADI,SIFRE) VALUES (@KULLANICIADI,@SIFRE)", baglanti);
+                    komut.Parameters.AddWithValue("@KULLANICIADI", kullaniciAdi);
+                    komut.Parameters.AddWithValue("@SIFRE", sifre);
+                    komut.ExecuteNonQuery();
+                }
+                bilgilendir(lvListeSirketBilgilendirme, kullaniciAdi + " Kullanıcısı Eklendi.", true);
+            }
+            catch (Exception hata)
+            {
+                bilgilendir(lvListeSirketBilgilendirme, kullaniciAdi + " Kullanıcısı Eklenemedi !!! " + hata.Message, false);
+            }
+        }
+        #endregion
+
         #region ONE X50 TABLO KURULUM
         /// <summary>
         /// Creates the delivery-note remarks table. Each method in this region follows the same
