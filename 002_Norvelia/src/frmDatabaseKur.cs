@@ -240,7 +240,7 @@ namespace Norvelia
             }
             else
             {
-                bilgilendir(lvListeBilgilendirme, anaDatabase + " Database Yok, Kurunuz.", false);
+                bilgilendir(lvListeBilgilendirme, anaDatabase + " Database Yok, Kurunuz.", true);
                 btnAnaDatabaseKur.Enabled = true;
             }
         }

@@ -49,6 +49,16 @@ namespace Norvelia.Tests
         /// </summary>
         public static void Ayarla(string anahtar, string deger)
         {
+            // Mono'da AppSettings her okunuşta yeni bir kopyadır: ayar, önbellekteki Configuration'da değiştirilir.
+            object sistem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+            System.Reflection.PropertyInfo yapilandirma = sistem.GetType().GetProperty("Configuration", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            if (yapilandirma != null)
+            {
+                System.Configuration.KeyValueConfigurationCollection ayarlarMono = ((System.Configuration.Configuration)yapilandirma.GetValue(sistem)).AppSettings.Settings;
+                ayarlarMono.Remove(anahtar);
+                if (deger != null) ayarlarMono.Add(anahtar, deger);
+                return;
+            }
             System.Collections.Specialized.NameValueCollection ayarlar = System.Configuration.ConfigurationManager.AppSettings;
             typeof(System.Collections.Specialized.NameObjectCollectionBase).GetField("_readOnly", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(ayarlar, false);
             ayarlar[anahtar] = deger;
