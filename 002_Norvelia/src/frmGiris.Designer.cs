@@ -23,6 +23,7 @@ namespace Norvelia
             this.txtSifre = new System.Windows.Forms.TextBox();
             this.btnGiris = new System.Windows.Forms.Button();
             this.btnCikis = new System.Windows.Forms.Button();
+            this.btnDatabaseKur = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // label1
@@ -84,6 +85,15 @@ namespace Norvelia
             this.btnCikis.Text = "Çıkış";
             this.btnCikis.Click += new System.EventHandler(this.btnCikis_Click);
             // 
+            // btnDatabaseKur
+            // 
+            this.btnDatabaseKur.Location = new System.Drawing.Point(12, 105);
+            this.btnDatabaseKur.Name = "btnDatabaseKur";
+            this.btnDatabaseKur.Size = new System.Drawing.Size(85, 28);
+            this.btnDatabaseKur.TabIndex = 5;
+            this.btnDatabaseKur.Text = "Database Kur";
+            this.btnDatabaseKur.Click += new System.EventHandler(this.btnDatabaseKur_Click);
+            // 
             // frmGiris
             // 
             this.ClientSize = new System.Drawing.Size(300, 148);
@@ -95,6 +105,7 @@ namespace Norvelia
             this.Controls.Add(this.txtSifre);
             this.Controls.Add(this.btnGiris);
             this.Controls.Add(this.btnCikis);
+            this.Controls.Add(this.btnDatabaseKur);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.AcceptButton = this.btnGiris;
             this.CancelButton = this.btnCikis;
@@ -115,5 +126,6 @@ namespace Norvelia
         public System.Windows.Forms.TextBox txtSifre;
         public System.Windows.Forms.Button btnGiris;
         private System.Windows.Forms.Button btnCikis;
+        private System.Windows.Forms.Button btnDatabaseKur;
     }
 }

@@ -155,5 +155,14 @@ namespace Norvelia
         {
             Close();
         }
+
+        /// <summary>
+        /// Kurulum ekranı: ana veritabanı ve şirketler; kapanınca şirket listesi yenilenir.
+        /// </summary>
+        private void btnDatabaseKur_Click(object sender, EventArgs e)
+        {
+            new frmDatabaseKur().ShowDialog();
+            sirketleriDoldur();
+        }
     }
 }

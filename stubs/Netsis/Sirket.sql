@@ -1,17 +1,7 @@
--- Stand-in for a Netsis company database: only the tables, columns, types and functions this program's
+-- Stand-in for a Netsis company database: only the tables, columns and functions this program's
 -- code uses (the transfer console, counts, customer lookup, templates). Load it into the company database
--- of a company that works with Netsis, and into the database named by the setting sirketVeritabani.
+-- of a company that works with Netsis, and into the database named by the setting sirketVeritabani (types: Tipler.sql).
 -- Text is stored as plain Turkish here, so dbo.TRK and dbo.TRK_TERS return it unchanged.
-CREATE TYPE [dbo].[TDBSMALLINT] FROM [smallint] NULL
-CREATE TYPE [dbo].[TDBINTEGER] FROM [int] NULL
-CREATE TYPE [dbo].[TDBBYTE] FROM [tinyint] NULL
-CREATE TYPE [dbo].[TDBFLOAT] FROM [float] NULL
-CREATE TYPE [dbo].[TDBDATETIME] FROM [datetime] NULL
-CREATE TYPE [dbo].[TDBSTOKKOD] FROM [varchar](35) NULL
-CREATE TYPE [dbo].[TDBCARIKOD] FROM [varchar](35) NULL
-CREATE TYPE [dbo].[TDBBELGENO] FROM [varchar](15) NULL
-CREATE TYPE [dbo].[TDBPROJEKOD] FROM [varchar](15) NULL
-GO
 CREATE TABLE [dbo].[TBLCASABIT]([CARI_KOD] [varchar](35) NOT NULL PRIMARY KEY, [CARI_ISIM] [varchar](100) NULL, [KOSULKODU] [varchar](8) NULL)
 CREATE TABLE [dbo].[TBLSTSABIT]([STOK_KODU] [varchar](35) NOT NULL PRIMARY KEY, [STOK_ADI] [varchar](50) NULL,
 	[BARKOD1] [varchar](35) NULL, [BARKOD2] [varchar](35) NULL, [BARKOD3] [varchar](35) NULL, [KOD_1] [varchar](8) NULL, [KOD_3] [varchar](8) NULL,

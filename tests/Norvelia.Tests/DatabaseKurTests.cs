@@ -34,6 +34,27 @@ namespace Norvelia.Tests
         }
 
         [Fact]
+        public void GirisEkranindakiDugmeKurulumEkraniniAcar()
+        {
+            bool acildi = false;
+            Ekran.Calistir(() =>
+            {
+                frmGiris g = new frmGiris();
+                Ekran.MesajKutusunuKapat(() => g.Show());
+                Timer zamanlayici = new Timer { Interval = 100 };
+                zamanlayici.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms) { if (f is frmDatabaseKur) { acildi = true; f.Close(); break; } }
+                };
+                zamanlayici.Start();
+                SirketKurulumu.Kontrol<Button>(g, "btnDatabaseKur").PerformClick();
+                zamanlayici.Stop();
+                g.Close();
+            });
+            Assert.True(acildi);
+        }
+
+        [Fact]
         public void DepodakiMiktarGirisCikisFarkiniAnaBirimdeVerir()
         {
             SirketKurulumu.Calistir("INSERT INTO STOK (STOKKODU,STOKADI) VALUES ('S1','SU');" +
