@@ -46,25 +46,16 @@ namespace Norvelia.Tests
         }
 
         /// <summary>
-        /// Yeni kurulmuş bir şirket: veritabanı, NORVELIA..SIRKETLER satırı, güncellemenin okuduğu temel tablolar
-        /// (PLASIYERLER, STOK, STOKHAR) ve SMN sisteminin yordamları (stubs/SMN); giriş yapılmış gibi.
+        /// Kurulum ekranıyla yeni kurulmuş bir şirket (SirketKurulumu), verilen sürümde, SMN sisteminin yordamlarıyla
+        /// (stubs/SMN); giriş yapılmış gibi.
         /// </summary>
         static string sirketKur(string versiyon)
         {
-            string sirket = "GUNCELLE" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
-            calistir("master", "IF DB_ID('NORVELIA') IS NULL CREATE DATABASE NORVELIA");
-            calistir("NORVELIA", "IF OBJECT_ID('SIRKETLER') IS NULL CREATE TABLE SIRKETLER (SIRKETADI NVARCHAR(50), DOVIZTIPI NVARCHAR(10), VERSIYON NVARCHAR(10))");
-            calistir("NORVELIA", "INSERT INTO SIRKETLER (SIRKETADI,DOVIZTIPI,VERSIYON) VALUES ('" + sirket + "','TL','" + versiyon + "')");
-            calistir("master", "CREATE DATABASE " + sirket);
-            calistir(sirket, "CREATE TABLE PLASIYERLER (PLASIYERKODU NVARCHAR(50) PRIMARY KEY NOT NULL)");
+            string sirket;
+            Assert.Empty(SirketKurulumu.Kur("GUNCELLE" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant(), "TEST", "1", out sirket));
+            calistir("NORVELIA", "UPDATE SIRKETLER SET VERSIYON='" + versiyon + "' WHERE SIRKETADI='" + sirket + "'");
+            foreach (string yordam in new[] { "sp_SMN_SaveInvoice", "sp_SMN_SaveDispatch", "sp_SMN_SaveClientFiche" }) SirketKurulumu.BetikYukle("SMN/" + yordam + ".sql", sirket);
             calistir(sirket, "INSERT INTO PLASIYERLER (PLASIYERKODU) VALUES ('P1')");
-            calistir(sirket, "CREATE TABLE STOK (STOKKODU NVARCHAR(50) PRIMARY KEY NOT NULL, STOKADI NVARCHAR(100))");
-            calistir(sirket, "CREATE TABLE STOKHAR (ID INT IDENTITY(1,1) PRIMARY KEY, STOKKODU NVARCHAR(50), MUSTERIKODU NVARCHAR(50), TARIH DATETIME, " +
-                "EVRAKSERI NVARCHAR(50), EVRAKSIRA NVARCHAR(50), FISNO NVARCHAR(50), TIPI NVARCHAR(50), EVRAKTIPI NVARCHAR(50), MIKTAR FLOAT, BIRIMKODU NVARCHAR(50), " +
-                "FIYAT FLOAT, ARATOPLAM FLOAT, KDVTOPLAMI FLOAT, GENELTOPLAM FLOAT, DOVIZKURU FLOAT, PARTIKODU NVARCHAR(50), LOTNO INT)");
-            string kok = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(kok, "Norvelia.sln"))) { kok = Path.GetDirectoryName(kok.TrimEnd('/', '\\')); }
-            foreach (string yordam in Directory.GetFiles(Path.Combine(kok, "stubs", "SMN"), "*.sql")) calistir(sirket, File.ReadAllText(yordam));
             frmGiris.connString = frmGiris.baglantiCumlesi(sirket);
             frmGiris.dbSirket = sirket;
             frmGiris.sirketKodu = sirket;
@@ -131,7 +122,6 @@ namespace Norvelia.Tests
             Assert.Equal(ilk, ikinci);
             Assert.Equal("HOSGELDINIZ", deger("SELECT MESAJ1 FROM MESAJLAR"));
             Assert.Equal(1, deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.ROUTINES WHERE ROUTINE_NAME='cariA'"));
-            Assert.Equal(1, deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME='PLASIYERLER' AND COLUMN_NAME='PLAKA'"));
             Assert.Equal(1, deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME='STOKHAR' AND COLUMN_NAME='DEGISIMMIKTAR'"));
             Assert.Equal("Cari Listesi", favori);
 
@@ -173,7 +163,6 @@ namespace Norvelia.Tests
             Assert.Equal("4551", surum(sirket));
             Assert.Equal(1, deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME='STOKHAR' AND COLUMN_NAME='DEGISIMMIKTAR'"));
             Assert.Equal(1, deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME='TEKLIFDETAY' AND COLUMN_NAME='LOTNO'"));
-            Assert.Equal(0, deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME='PLASIYERLER' AND COLUMN_NAME='PLAKA'"));
             Assert.Equal(0, deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.ROUTINES WHERE ROUTINE_NAME='sp_SMN_ProductEkstreDetail'"));
         }
 
