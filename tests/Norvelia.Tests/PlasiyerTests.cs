@@ -1,0 +1,143 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Norvelia.Tests
+{
+    /// <summary>
+    /// Plasiyer tanımları (menü "Plasiyer Tanımları", frmPlasiyer) kurulum ve sürüm güncellemesinden geçmiş bir şirkette.
+    /// </summary>
+    [Collection("Sunucu")]
+    public class PlasiyerTests
+    {
+        static string sirket;
+
+        public PlasiyerTests(Sunucu sunucu)
+        {
+            if (sirket == null)
+            {
+                Assert.Empty(SirketKurulumu.Kur("PLASIYER", "TEST", "1", out sirket));
+                SirketKurulumu.Calistir("INSERT INTO DEPOLAR (DEPOKODU,DEPOADI) VALUES ('D1','MERKEZ'), ('D2','SUBE')", sirket);
+            }
+            frmGiris.connString = frmGiris.baglantiCumlesi(sirket);
+            frmGiris.dbSirket = sirket;
+            frmGiris.kullaniciKodu = "TEST";
+            if (deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='MENUSABLON'").ToString() == "0")
+            {
+                // Güncelleme mesajlar.ini ve parametreler.ini'yi programın (testte test sürecinin) klasöründen okur.
+                string klasor = Path.GetDirectoryName(Application.ExecutablePath);
+                foreach (string ini in new[] { "mesajlar.ini", "parametreler.ini" }) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ini), Path.Combine(klasor, ini), true);
+                Ekran.Calistir(() => Ekran.MesajKutusunuKapat(frmAnaMenu.menuIslemleri["Sistem Güncelle"]));
+                foreach (string ini in new[] { "mesajlar.ini", "parametreler.ini" }) File.Delete(Path.Combine(klasor, ini));
+            }
+        }
+
+        static object deger(string sql)
+        {
+            using (SqlConnection c = new SqlConnection(frmGiris.connString)) { c.Open(); return new SqlCommand(sql, c).ExecuteScalar(); }
+        }
+
+        static string satir(string sql)
+        {
+            using (SqlConnection c = new SqlConnection(frmGiris.connString))
+            {
+                c.Open();
+                SqlDataReader oku = new SqlCommand(sql, c).ExecuteReader();
+                oku.Read();
+                string[] degerler = new string[oku.FieldCount];
+                for (int i = 0; i < oku.FieldCount; i++) degerler[i] = Convert.ToString(oku[i], System.Globalization.CultureInfo.InvariantCulture);
+                return string.Join("|", degerler);
+            }
+        }
+
+        static T k<T>(Form f, string ad) where T : Control { return SirketKurulumu.Kontrol<T>(f, ad); }
+
+        static void cagir(Form f, string metot)
+        {
+            f.GetType().GetMethod(metot, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+        }
+
+        static TreeNode dugum(TreeNodeCollection dugumler, string metin)
+        {
+            foreach (TreeNode n in dugumler)
+            {
+                if (n.Text == metin && n.Nodes.Count == 0) return n;
+                TreeNode alt = dugum(n.Nodes, metin);
+                if (alt != null) return alt;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Ana menünün "Plasiyer Tanımları" yaprağının açtığı form.
+        /// </summary>
+        static Form menudenAc()
+        {
+            frmAnaMenu menu = new frmAnaMenu();
+            menu.Show();
+            menu.tvAnaMenu.SelectedNode = dugum(menu.tvAnaMenu.Nodes, "Plasiyer Tanımları");
+            cagir(menu, "AnaMenuAc");
+            foreach (Form f in Application.OpenForms) if (f.Name == "frmPlasiyer") return f;
+            return null;
+        }
+
+        [Fact]
+        public void YeniPlasiyerKaydedilirListelenirCiftTiklamaylaGelirDegistirilipYenidenKaydedilir()
+        {
+            string ilk = null, ikinci = null, bos = null;
+            bool iptaldenSonraIskontoKapali = false, gelenIskontoAcik = false;
+            string gelenAd = null, gelenIskonto = null, gelenDepolar = null, listedekiAd = null;
+            Ekran.Calistir(() =>
+            {
+                Form f = menudenAc();
+                Assert.NotNull(f);
+                k<TextBox>(f, "txtPlasiyerKodu").Text = "P01";
+                k<TextBox>(f, "txtPlasiyerAdi").Text = "ALİ";
+                k<CheckBox>(f, "chkFatura").Checked = true;
+                k<CheckBox>(f, "chkTahsilat").Checked = true;
+                k<CheckBox>(f, "chkSatirIskontoLimiti").Checked = true;
+                k<TextBox>(f, "txtSatirIsk1").Text = 12.5.ToString();
+                k<ComboBox>(f, "cmbDigerDepolar").Text = "D2";
+                k<Button>(f, "btnDigerDepolarEkle").PerformClick();
+                ilk = Ekran.MesajKutusunuKapat(() => k<Button>(f, "btnKaydet").PerformClick());
+                ListView liste = k<ListView>(f, "lvListePlasiyer");
+                listedekiAd = liste.Items[0].SubItems[1].Text;
+
+                k<Button>(f, "btniptal").PerformClick();
+                iptaldenSonraIskontoKapali = k<TextBox>(f, "txtPlasiyerKodu").Text == "" && !k<TextBox>(f, "txtSatirIsk1").Enabled;
+
+                liste.Items[0].Selected = true;
+                cagir(f, "detay");
+                gelenAd = k<TextBox>(f, "txtPlasiyerAdi").Text;
+                gelenIskonto = k<TextBox>(f, "txtSatirIsk1").Text;
+                gelenIskontoAcik = k<TextBox>(f, "txtSatirIsk1").Enabled && k<CheckBox>(f, "chkFatura").Checked;
+                gelenDepolar = k<TextBox>(f, "txtDigerDepolar").Text;
+
+                k<TextBox>(f, "txtPlasiyerAdi").Text = "VELİ";
+                k<CheckBox>(f, "chkTahsilat").Checked = false;
+                ikinci = Ekran.MesajKutusunuKapat(() => k<Button>(f, "btnKaydet").PerformClick());
+                listedekiAd += "/" + liste.Items[0].SubItems[1].Text;
+
+                k<Button>(f, "btniptal").PerformClick();
+                bos = Ekran.MesajKutusunuKapat(() => k<Button>(f, "btnKaydet").PerformClick());
+                f.Close();
+            });
+
+            Assert.Equal("Kayıt Tamamlandı.", ilk);
+            Assert.Equal("ALİ/VELİ", listedekiAd);
+            Assert.True(iptaldenSonraIskontoKapali);
+            Assert.Equal("ALİ", gelenAd);
+            Assert.Equal(12.5, double.Parse(gelenIskonto), 6);
+            Assert.True(gelenIskontoAcik);
+            Assert.Equal("'D2'", gelenDepolar);
+            Assert.Equal("Kayıt Güncellendi.", ikinci);
+            Assert.Equal("Plasiyer Kodu Boş Olamaz!!!", bos);
+            Assert.Equal(1, deger("SELECT COUNT(*) FROM PLASIYERLER"));
+            Assert.Equal("VELİ|True|False|True|12.5|'D2'", satir("SELECT PLASIYERADI,SATIS,TAHSILAT,SATIRISKLIMIT,SATIRISK1LIMIT,DIGERDEPOLAR FROM PLASIYERLER WHERE PLASIYERKODU='P01'"));
+            Assert.Equal(deger("SELECT COUNT(*) FROM MENUSABLON"), deger("SELECT COUNT(*) FROM MENU WHERE PLASIYERKODU='P01'"));
+        }
+    }
+}
