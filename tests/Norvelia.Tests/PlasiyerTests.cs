@@ -135,9 +135,68 @@ namespace Norvelia.Tests
             Assert.Equal("'D2'", gelenDepolar);
             Assert.Equal("Kayıt Güncellendi.", ikinci);
             Assert.Equal("Plasiyer Kodu Boş Olamaz!!!", bos);
-            Assert.Equal(1, deger("SELECT COUNT(*) FROM PLASIYERLER"));
+            Assert.Equal("1/0", deger("SELECT COUNT(*) FROM PLASIYERLER WHERE PLASIYERKODU='P01'") + "/" + deger("SELECT COUNT(*) FROM PLASIYERLER WHERE PLASIYERKODU=''"));
             Assert.Equal("VELİ|True|False|True|12.5|'D2'", satir("SELECT PLASIYERADI,SATIS,TAHSILAT,SATIRISKLIMIT,SATIRISK1LIMIT,DIGERDEPOLAR FROM PLASIYERLER WHERE PLASIYERKODU='P01'"));
             Assert.Equal(deger("SELECT COUNT(*) FROM MENUSABLON"), deger("SELECT COUNT(*) FROM MENU WHERE PLASIYERKODU='P01'"));
+        }
+
+        /// <summary>
+        /// Düğmenin açtığı rehberde (frmRehber) listelenenleri döner ve aranan metni içeren ilk satırı seçer.
+        /// </summary>
+        static string rehberdenSec(Button dugme, string aranan)
+        {
+            string liste = "";
+            Timer zamanlayici = new Timer { Interval = 100 };
+            zamanlayici.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.GetType().Name != "frmRehber") continue;
+                    zamanlayici.Stop();
+                    ListView lv = k<ListView>(f, "lvListe");
+                    foreach (ListViewItem satir in lv.Items) liste += satir.Text + "=" + satir.SubItems[1].Text + " ";
+                    foreach (ListViewItem satir in lv.Items) if (satir.Text.Contains(aranan)) { satir.Selected = true; break; }
+                    cagir(f, "detay");
+                    break;
+                }
+            };
+            zamanlayici.Start();
+            dugme.PerformClick();
+            zamanlayici.Dispose();
+            return liste.Trim();
+        }
+
+        [Fact]
+        public void SoruIsaretleriRehberdenSecilenKoduAlanaYazarPlasiyerRehberiPlasiyeriGetirirLisansKapaliKalir()
+        {
+            SirketKurulumu.Calistir("DELETE FROM PLASIYERLER WHERE PLASIYERKODU='P09' INSERT INTO PLASIYERLER (PLASIYERKODU,PLASIYERADI,AKTIF) VALUES ('P09','HASAN',1)", sirket);
+            string depolar = null, kasalar = null, plasiyerler = null, depo = null, kasa = null, ad = null;
+            bool aktif = false, lisansKapali = false;
+            Ekran.Calistir(() =>
+            {
+                Form f = menudenAc();
+                depolar = rehberdenSec(k<Button>(f, "btnPlasiyerCikisDepo"), "D2");
+                depo = k<TextBox>(f, "txtPlasiyerCikisDepo").Text;
+                k<TextBox>(f, "txtkkKasaKodu2").Text = "KREDI";
+                kasalar = rehberdenSec(k<Button>(f, "btnPlasiyerKrediKartiKasaKodu2"), "KREDI");
+                kasa = k<TextBox>(f, "txtkkKasaKodu2").Text;
+                plasiyerler = rehberdenSec(k<Button>(f, "btnPlasiyerKodu"), "P09");
+                ad = k<TextBox>(f, "txtPlasiyerAdi").Text;
+                aktif = k<CheckBox>(f, "chkAktif").Checked;
+                // Lisans sunucusu (stand-in'i her şeyi reddeder) onaylamadıkça lisans kutusu ve yüklü lisanslar kapalı kalır.
+                k<TextBox>(f, "txtSifreLisansKontrol").Text = "1234";
+                lisansKapali = !k<TextBox>(f, "txtLisansNumarasi").Enabled && k<ListView>(f, "lsLisanslar").Items.Count == 0;
+                f.Close();
+            });
+
+            Assert.Equal("D1=MERKEZ D2=SUBE", depolar);
+            Assert.Equal("D2", depo);
+            Assert.Equal("KREDIKARTI=KREDIKARTI", kasalar);
+            Assert.Equal("KREDIKARTI", kasa);
+            Assert.Contains("P09=HASAN", plasiyerler);
+            Assert.Equal("HASAN", ad);
+            Assert.True(aktif);
+            Assert.True(lisansKapali);
         }
     }
 }
