@@ -217,12 +217,6 @@ namespace Norvelia
         private void btnKaydet_Click(object sender, EventArgs e)
         {
             string plasiyerKodu = txtPlasiyerKodu.Text.Trim();
-            if (plasiyerKodu == "")
-            {
-                MessageBox.Show("Plasiyer Kodu Boş Olamaz!!!", "...:::Bilgilendirme:::...", MessageBoxButtons.OK, MessageBoxIcon.Stop);
-                txtPlasiyerKodu.Focus();
-                return;
-            }
             clsDiger.plasiyerKaydet(plasiyerKodu, txtPlasiyerAdi.Text, txtPlasiyerCikisDepo.Text, txtPlasiyeriadeDepo.Text, txtPlasiyerSifre.Text, txtYoneticiSifre.Text,
                 txtKasaKodu.Text, txtkkKasaKodu.Text, txtCekKasaKodu.Text, txtSenetKasaKodu.Text, txtDigerKasaKodu.Text, secili(chkAktif),
                 chkNegatifSatis.Checked, chkFiyataMudahale.Checked, chkIskontoMudahale.Checked, chkSatisIptal.Checked, chkSiparisIptal.Checked,

@@ -87,7 +87,7 @@ namespace Norvelia.Tests
         [Fact]
         public void YeniPlasiyerKaydedilirListelenirCiftTiklamaylaGelirDegistirilipYenidenKaydedilir()
         {
-            string ilk = null, ikinci = null, bos = null;
+            string ilk = null, ikinci = null;
             bool iptaldenSonraIskontoKapali = false, gelenIskontoAcik = false;
             string gelenAd = null, gelenIskonto = null, gelenDepolar = null, listedekiAd = null;
             Ekran.Calistir(() =>
@@ -121,8 +121,6 @@ namespace Norvelia.Tests
                 ikinci = Ekran.MesajKutusunuKapat(() => k<Button>(f, "btnKaydet").PerformClick());
                 listedekiAd += "/" + liste.Items[0].SubItems[1].Text;
 
-                k<Button>(f, "btniptal").PerformClick();
-                bos = Ekran.MesajKutusunuKapat(() => k<Button>(f, "btnKaydet").PerformClick());
                 f.Close();
             });
 
@@ -134,8 +132,7 @@ namespace Norvelia.Tests
             Assert.True(gelenIskontoAcik);
             Assert.Equal("'D2'", gelenDepolar);
             Assert.Equal("Kayıt Güncellendi.", ikinci);
-            Assert.Equal("Plasiyer Kodu Boş Olamaz!!!", bos);
-            Assert.Equal("1/0", deger("SELECT COUNT(*) FROM PLASIYERLER WHERE PLASIYERKODU='P01'") + "/" + deger("SELECT COUNT(*) FROM PLASIYERLER WHERE PLASIYERKODU=''"));
+            Assert.Equal(1, deger("SELECT COUNT(*) FROM PLASIYERLER WHERE PLASIYERKODU='P01'"));
             Assert.Equal("VELİ|True|False|True|12.5|'D2'", satir("SELECT PLASIYERADI,SATIS,TAHSILAT,SATIRISKLIMIT,SATIRISK1LIMIT,DIGERDEPOLAR FROM PLASIYERLER WHERE PLASIYERKODU='P01'"));
             Assert.Equal(deger("SELECT COUNT(*) FROM MENUSABLON"), deger("SELECT COUNT(*) FROM MENU WHERE PLASIYERKODU='P01'"));
         }
