@@ -1,14 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Sube;
-using Fonksiyonlar;
-using ZenroVan;
-using DevExpress.XtraEditors;
 using System.Management;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraEditors.Controls;
-using AppLogsMobileWEBService;
 using System.Net.Mail;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;

@@ -416,6 +416,7 @@ namespace Norvelia
                 string SQLString = "DELETE FROM PROJETAKIP WHERE ID='" + ID + "'";
                 SqlCommand SQLCmd = new SqlCommand(SQLString, Baglanti);
                 SQLCmd.ExecuteNonQuery();
+                Sonuc = true;
                 Baglanti.Close();
             }
             catch (SqlException hata)

@@ -1,30 +1,16 @@
 using System;
 using System.Windows.Forms;
-using DevExpress.XtraBars;
-using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.Utils;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraPrinting; 
-using DevExpress.XtraCharts ;
 using System.Security.Cryptography;
-using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraGrid.Columns;
 using System.Data.SqlClient;
 using System.Net.Mail;
 using System.Xml.Serialization;
 using System.Net.NetworkInformation;
-using Microsoft.Office.Interop.Excel; 
 using System.Net.Sockets;
 using System.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Runtime.CompilerServices;
 using System.ServiceModel;
 using System.Security.Cryptography;
-using NetOpenX50 ;
 
 namespace Norvelia
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraReports.UI;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
