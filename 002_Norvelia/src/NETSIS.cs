@@ -53,9 +53,29 @@ namespace Norvelia
                             SQLstr = "SET DATEFORMAT ymd INSERT INTO  TBLSAYIM (SUBE_KODU,STOK_KODU,DEPO_KODU,CEVRIM,MIKTAR,TARIH,ACIKLAMA) VALUES ('0',@STOKKODU,@DEPOKODU,'1',@MIKTAR,Convert(smalldatetime,@TARIH,101),NULL)";
                         }
 
+                        SqlConnection mbtSis2 = new SqlConnection(frmGiris.connStringTicariSistem);
+                        try
+                        {
+                            mbtSis2.Open();
+                            JobCmd = new SqlCommand(SQLstr, mbtSis2);
+                            JobCmd.Parameters.AddWithValue("@MIKTAR", dr["MIKTAR"].ToString().Replace(",", "."));
+                            JobCmd.Parameters.AddWithValue("@STOKKODU", dr["STOKKODU"].ToString());
+                            JobCmd.Parameters.AddWithValue("@DEPOKODU", dr["DEPOKODU"].ToString());
+                            JobCmd.Parameters.AddWithValue("@TARIH", DateTime.Parse(dr["TARIH"].ToString()).ToString("MM/dd/yyyy"));
+                            JobCmd.ExecuteNonQuery();
+                            mbtSis2.Close();
+                            // The source row is marked as moved only after the ERP write succeeds.
+                            // If the write fails, AKTARILDI stays 0 and the row is picked up again
+                            // on the next run.
+                            NetsisaktarildiSayimYap(dr["ID"].ToString());
+                        }
+                        catch
+                        {
+                            mbtSis2.Close();
+                        }
 
-                        // Reads INCKEYNO of the matching TBLSAYIM row before this record's own
-                        // insert or update runs. It yields 0 when no row matches.
+                        // Reads INCKEYNO of the matching TBLSAYIM row, after this record's own insert
+                        // or update. It yields 0 when no row matches.
                         int satirNO = NetsisSayimKaydiSatirno(DateTime.Parse(dr["TARIH"].ToString()), dr["STOKKODU"].ToString(), "0", dr["DEPOKODU"].ToString());
 
                         if (dr["SERINO"].ToString() != "")
@@ -88,26 +108,6 @@ namespace Norvelia
                                 mbtSisSeri.Close();
                                 DigerIslemler.sqlExceptionGoster(sqlExSeri, SQLstrSeri, "Netsis sayım aktar", "Netsis.cs");
                             }
-                        }
-                        SqlConnection mbtSis2 = new SqlConnection(frmGiris.connStringTicariSistem);
-                        try
-                        {
-                            mbtSis2.Open();
-                            JobCmd = new SqlCommand(SQLstr, mbtSis2);
-                            JobCmd.Parameters.AddWithValue("@MIKTAR", dr["MIKTAR"].ToString().Replace(",", "."));
-                            JobCmd.Parameters.AddWithValue("@STOKKODU", dr["STOKKODU"].ToString());
-                            JobCmd.Parameters.AddWithValue("@DEPOKODU", dr["DEPOKODU"].ToString());
-                            JobCmd.Parameters.AddWithValue("@TARIH", DateTime.Parse(dr["TARIH"].ToString()).ToString("MM/dd/yyyy"));
-                            JobCmd.ExecuteNonQuery();
-                            mbtSis2.Close();
-                            // The source row is marked as moved only after the ERP write succeeds.
-                            // If the write fails, AKTARILDI stays 0 and the row is picked up again
-                            // on the next run.
-                            NetsisaktarildiSayimYap(dr["ID"].ToString());
-                        }
-                        catch
-                        {
-                            mbtSis2.Close();
                         }
                     }
                 }

@@ -553,7 +553,6 @@ namespace Norvelia
         {
             try
             {
-                connCls.Open();
                 if (ozelKodVarmi(ozelKod.ToString().Trim(), modulKodu, plasiyerKodu) == false)
                 {
                     // The adapter takes the connection string and opens its own connection,
