@@ -330,6 +330,7 @@ namespace Norvelia
             }
             catch (SqlException sqy)
             {
+                connCls.Close();
                 clsDiger.sqlExceptionGoster(sqy, sqlCumlesi, "barkodidBul", "clsStok");
                 return sonuc;
                 

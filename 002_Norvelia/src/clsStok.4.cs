@@ -492,6 +492,7 @@ namespace Norvelia
             }
             catch (SqlException hata)
             {
+                connCls.Close();
                 return sonuc;
             }
         }

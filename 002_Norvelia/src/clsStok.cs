@@ -328,7 +328,7 @@ namespace Norvelia
                 _NewRow["EVRAKSIRA"] = evrakSira;
                 _NewRow["MUSTERIKODU"] = musteriKodu;
                 _NewRow["DEPOKODU"] = depoKodu;
-                _NewRow["HEDEFDEPO"] = depoKodu;
+                _NewRow["HEDEFDEPO"] = hedefdepo;
                 _NewRow["PLASIYERKODU"] = plasiyerKodu;
                 // EvrakSiraNoBul runs on its own connection because connCls is open at this point.
                 // SIRANO is the count of rows already stored for this series, number and type, so
