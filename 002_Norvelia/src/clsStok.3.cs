@@ -1,9 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraReports.UI;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
@@ -333,6 +330,7 @@ namespace Norvelia
             }
             catch (SqlException sqy)
             {
+                connCls.Close();
                 clsDiger.sqlExceptionGoster(sqy, sqlCumlesi, "barkodidBul", "clsStok");
                 return sonuc;
                 
