@@ -11,22 +11,10 @@ namespace Norvelia.Tests
     /// Sistem ve sürüm güncellemesi (menü "Sistem Güncelle" / "Sürüm Güncelleme") ve VallaRo'nun MBT güncellemesi.
     /// </summary>
     [Collection("Sunucu")]
-    public class GuncelleTests : IDisposable
+    public class GuncelleTests
     {
-        // tabloGuncelle mesajlar.ini ve parametreler.ini'yi programın klasöründen okur (testte test sürecinin exe'si).
-        readonly string mesajlarIni = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "mesajlar.ini");
-        readonly string parametrelerIni = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "parametreler.ini");
-
         public GuncelleTests(Sunucu sunucu)
         {
-            File.WriteAllText(mesajlarIni, "HOSGELDINIZ\nIYI GUNLER\nTESEKKURLER\n\n\n\n\n");
-            File.WriteAllText(parametrelerIni, "2\n0\nFIRMA\n0\n0\n0\n4\n");
-        }
-
-        public void Dispose()
-        {
-            File.Delete(mesajlarIni);
-            File.Delete(parametrelerIni);
         }
 
         static void calistir(string db, string sql)
@@ -120,7 +108,7 @@ namespace Norvelia.Tests
             Assert.Contains("MENUSABLON=34 MENU=24 SISTEMGUNCELLEME=", ilk);
             Assert.Contains("ANABIRIMLER=11 KDVORANLARI=1 binlist=410 SMSPARAMETRELERI=1 MESAJLAR=1 PARAMETRELERIMIZ=1 MIKROPARAMETRELERI=4", ilk);
             Assert.Equal(ilk, ikinci);
-            Assert.Equal("HOSGELDINIZ", deger("SELECT MESAJ1 FROM MESAJLAR"));
+            Assert.Equal("Bizi tercih ettiğiniz için teşekkürler", deger("SELECT MESAJ1 FROM MESAJLAR"));
             Assert.Equal(1, deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.ROUTINES WHERE ROUTINE_NAME='cariA'"));
             Assert.Equal(1, deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME='STOKHAR' AND COLUMN_NAME='DEGISIMMIKTAR'"));
             Assert.Equal("Cari Listesi", favori);

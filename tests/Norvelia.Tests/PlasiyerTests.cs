@@ -27,11 +27,7 @@ namespace Norvelia.Tests
             frmGiris.kullaniciKodu = "TEST";
             if (deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='MENUSABLON'").ToString() == "0")
             {
-                // Güncelleme mesajlar.ini ve parametreler.ini'yi programın (testte test sürecinin) klasöründen okur.
-                string klasor = Path.GetDirectoryName(Application.ExecutablePath);
-                foreach (string ini in new[] { "mesajlar.ini", "parametreler.ini" }) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ini), Path.Combine(klasor, ini), true);
                 Ekran.Calistir(() => Ekran.MesajKutusunuKapat(frmAnaMenu.menuIslemleri["Sistem Güncelle"]));
-                foreach (string ini in new[] { "mesajlar.ini", "parametreler.ini" }) File.Delete(Path.Combine(klasor, ini));
             }
         }
 

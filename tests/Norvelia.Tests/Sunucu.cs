@@ -38,12 +38,18 @@ namespace Norvelia.Tests
             Ekran.Ayarla("SunucuKullanici", Kullanici);
             Ekran.Ayarla("SunucuSifre", Sifre);
             frmGiris.ayarlariOku();
+            // Sürüm güncellemesi mesajlar.ini ve parametreler.ini'yi programın klasöründen okur: testte test sürecinin exe'sinin.
+            foreach (string ini in iniler) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ini), Path.Combine(exeKlasoru, ini), true);
         }
+
+        static readonly string[] iniler = { "mesajlar.ini", "parametreler.ini" };
+        static readonly string exeKlasoru = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
 
         public void Dispose()
         {
             try { surec.Kill(); surec.WaitForExit(); } catch { }
             try { Directory.Delete(klasor, true); } catch { }
+            foreach (string ini in iniler) { try { File.Delete(Path.Combine(exeKlasoru, ini)); } catch { } }
         }
     }
 
