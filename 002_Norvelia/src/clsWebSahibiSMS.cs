@@ -17,7 +17,7 @@ namespace Norvelia
             try
             {
 
-                string barkodServerAdresi = "http://www.sms-gateway.example/webot/sms.aspx";
+                string barkodServerAdresi = System.Configuration.ConfigurationManager.AppSettings["SmsSunucusu"];
                 // Null arguments become empty strings, since Uri.EscapeDataString throws on null;
                 // escaping turns "a b&c" into "a%20b%26c" so values cannot split the query.
                 string gonderilenDegerler = "?kullanici=" + Uri.EscapeDataString(WebSahibiKullaniciAdi ?? string.Empty) +
@@ -31,9 +31,7 @@ namespace Norvelia
                 // Set POST method 
                 oWReblerest.Method = "POST";
 
-                String oWebRequestUrl = barkodServerAdresi + gonderilenDegerler;
-
-                byte[] oRequestParamsAsBytes = ASCIIEncoding.UTF8.GetBytes(oWebRequestUrl);
+                byte[] oRequestParamsAsBytes = ASCIIEncoding.UTF8.GetBytes(gonderilenDegerler.Substring(1));
 
                 // Set ContentType property of WebRequest 
                 oWReblerest.ContentType = "application/x-www-form-urlencoded";

@@ -19,7 +19,11 @@ namespace Norvelia
         /// <summary>
         /// Menü yaprağının metni -> açılacak form. Dalın metni aynı olan yapraklar aynı formu açar.
         /// </summary>
-        public static Dictionary<string, Func<Form>> menuFormlari = new Dictionary<string, Func<Form>>();
+        public static Dictionary<string, Func<Form>> menuFormlari = new Dictionary<string, Func<Form>>
+        {
+            { "Şablon Tanımları", () => new VallaRo.frmKayitliSablonlar() },
+            { "Evrak Dizayn", () => new VallaRo.frmKayitliSablonlar() },
+        };
 
         /// <summary>
         /// Form açmayan, bir iş yapan menü yaprakları: yaprağın metni -> iş.

@@ -331,6 +331,7 @@ namespace VallaRo
                     parametre("@yukseklik", yukseklik.ToString().Replace(",", ".")),
                     parametre("@maksimumAgirlik", maksimumAgirlik.ToString().Replace(",", ".")),
                     parametre("@stokKodu", stokKodu.ToString().Replace(",", ".")));
+                result = true;
             }
             catch
             {
@@ -348,6 +349,7 @@ namespace VallaRo
                     string sql;
                     sql = "DELETE FROM MBTADRESKODLARI WHERE DEPONO=@depoNo AND ADRESKODU=@adresKodu";
                     sqlCalistir(sql, parametre("@depoNo", depoNo), parametre("@adresKodu", adresKodu));
+                    result = true;
                 }
             }
             catch
@@ -377,6 +379,7 @@ namespace VallaRo
                 }
                 
                 sqlCalistir(sql, parametre("@parametreAdi", parametreAdi), parametre("@deger", deger), parametre("@depoNo", depoNo));
+                result = true;
             }
             catch
             {
@@ -473,6 +476,7 @@ namespace VallaRo
                     string sql;
                     sql = "DELETE FROM MBTTERMINALLER WHERE TERMINALNO=@terminalNo";
                     sqlCalistir(sql, parametre("@terminalNo", terminalNo));
+                    result = true;
                 }
             }
             catch
@@ -489,6 +493,7 @@ namespace VallaRo
                 string sql;
                 sql = "DELETE FROM MBTYAZICITANIMLARI WHERE ID=@ID";
                 sqlCalistir(sql, parametre("@ID", ID));            
+                result = true;
             }
             catch
             {
@@ -521,6 +526,7 @@ namespace VallaRo
                     parametre("@depoNo", depoNo),
                     parametre("@aktif", aktif.ToString()),
                     parametre("@tarih", string.Format("{0:yyyy-MM-dd}", TerminalLisansTarihi)));
+                result = true;
             }
             catch
             {
@@ -554,6 +560,7 @@ namespace VallaRo
                     parametre("@aktif", aktif.ToString()),
                     parametre("@yazdirmaTipi", yazdirmaTipi),
                     parametre("@bilgisayarAdi", bilgisayarAdi));
+                result = true;
             }
             catch
             {

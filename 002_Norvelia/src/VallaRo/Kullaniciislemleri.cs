@@ -54,6 +54,7 @@ namespace VallaRo
                    string updateQuery = "UPDATE MBTKULLANICILAR SET KULLANICIADI='" + sqlMetin(kullaniciAdi) + "',SIFRE='" + sqlMetin(sifre) + "',DEPONO='" + depo + "',REYONKODU='" + sqlMetin(reyonKodu) + "',AKTIF='" + aktif + "' WHERE KULLANICIADI='" + sqlMetin(kullaniciAdi) + "'";
                    Islemler.sqlCalistir(updateQuery, false, "", "");
                }
+               sonuc = true;
            }
            catch
            {
@@ -70,6 +71,7 @@ namespace VallaRo
                 {
                     string deleteQuery = "DELETE FROM MBTKULLANICILAR WHERE KULLANICIADI='" + sqlMetin(kullaniciAdi) + "'";
                     Islemler.sqlCalistir(deleteQuery, false, "", "");
+                    sonuc = true;
                 }
             }
             catch

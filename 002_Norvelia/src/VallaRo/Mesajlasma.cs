@@ -22,11 +22,11 @@ namespace VallaRo
                 {
                     if (yetkiReader["OKUNMAZAMANI"].ToString() != "")
 	                {
-                        okunmazBilgi = yetkiReader["MESAJ"].ToString().PadRight(25) + "...";
+                        okunmazBilgi = yetkiReader["MESAJ"].ToString().PadRight(25).Substring(0, 25) + "...";
                     }
                     else
                     {
-                        okunmazBilgi = yetkiReader["MESAJ"].ToString().PadRight(25) + "...OKUNMADI";
+                        okunmazBilgi = yetkiReader["MESAJ"].ToString().PadRight(25).Substring(0, 25) + "...OKUNMADI";
                     }	                 
                 }
                 yetkiReader.Close();

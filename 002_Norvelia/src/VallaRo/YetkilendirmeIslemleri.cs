@@ -54,6 +54,7 @@ namespace VallaRo
                    string updateQuery = "UPDATE MBTYETKILER SET KULLANICIADI='"+sqlMetin(kullaniciAdi)+"',MODULKODU='"+sqlMetin(modulKodu)+"',IZIN='"+izin+"' WHERE KULLANICIADI='"+sqlMetin(kullaniciAdi)+"' AND MODULKODU='"+sqlMetin(modulKodu)+"'";
                    Islemler.sqlCalistir(updateQuery, false, "", "");
                }
+               sonuc = true;
            }
            catch
            {
@@ -70,6 +71,7 @@ namespace VallaRo
                 {
                     string deleteQuery = "DELETE FROM MBTYETKILER WHERE KULLANICIADI='" + sqlMetin(kullaniciAdi) + "' AND MODULKODU='" + sqlMetin(modulKodu) + "'";
                     Islemler.sqlCalistir(deleteQuery, false, "", "");
+                    sonuc = true;
                 }
             }
             catch

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using VallaRo.EtiketSablonlari;
-using Microsoft.Office.Interop.Excel;
-using DevExpress.XtraReports.Native;
 using DevExpress.XtraReports.UI;
 
 
@@ -28,11 +26,10 @@ namespace VallaRo
 
         private void btnDosyaSec_Click(object sender, EventArgs e)
         {
+            openFileDialogSablon.Filter = "Şablon Dosyaları |*.repx";
+            openFileDialogSablon.Multiselect = false;
             if (openFileDialogSablon.ShowDialog() == DialogResult.OK)
             {
-                openFileDialogSablon.Filter = "Şablon Dosyaları |*.repx";
-                openFileDialogSablon.Multiselect = false;
-
                 if (openFileDialogSablon.FileName != "")
                 {
                     txtDosyaYolu.Text = openFileDialogSablon.FileName;
