@@ -22,6 +22,8 @@ namespace Norvelia
         public static Dictionary<string, Func<Form>> menuFormlari = new Dictionary<string, Func<Form>>
         {
             { "Plasiyer Tanımları", () => new frmPlasiyer() },
+            { "Şablon Tanımları", () => new VallaRo.frmKayitliSablonlar() },
+            { "Evrak Dizayn", () => new VallaRo.frmKayitliSablonlar() },
         };
 
         /// <summary>
