@@ -331,6 +331,7 @@ namespace Norvelia
             if (!System.IO.File.Exists(dpr_yolu))
             {
                 MyMessageBox.ShowBoxOkCancel("Arka Plan Resmi Bulunamadı", "Bilgi", 3);
+                return null;
             }
             string arailikFont = "Courier New";
 
@@ -344,7 +345,9 @@ namespace Norvelia
             // Vertical offset of the header block. Header rows sit at boraAtla + 20 to + 160
             // before scaling.
             int boraAtla = 70;
-            Bitmap artPlanResmi = new Bitmap(dpr_yolu);
+            // The picture is read and written through managed file calls: under Mono, GDI+ opens file names itself and
+            // does not map the "\\" paths that MONO_IOMAP maps for managed calls.
+            Bitmap artPlanResmi = new Bitmap(new MemoryStream(File.ReadAllBytes(dpr_yolu)));
             //Bu yöntem ile grafik zemini oluşturuyoruz.
 
             Graphics grafik_yaz = Graphics.FromImage(artPlanResmi);
@@ -695,7 +698,7 @@ namespace Norvelia
                 {
                     File.Delete(dosyaAdi);
                 }
-                artPlanResmi.Save(dosyaAdi.ToString());
+                using (FileStream dosya = File.Create(dosyaAdi)) { artPlanResmi.Save(dosya, artPlanResmi.RawFormat); }
             }
             catch
             {

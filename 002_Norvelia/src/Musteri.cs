@@ -27,6 +27,28 @@ namespace Norvelia
                 DigerIslemler.sqlExceptionGoster(ex, "", "Müşteri Tipi Kaydet", "Musteri");
             }
         }
+
+        /// <summary>
+        /// Müşterinin e-fatura mükellefi olarak kayıtlı (ZZZ_EFATURA_CARI_HESAPLAR) satır sayısı; "0" ise e-arşiv.
+        /// </summary>
+        public string EFaturami(string musteriKodu)
+        {
+            string sonuc = "0";
+            SqlConnection conn = new SqlConnection(frmGiris.connString);
+            try
+            {
+                conn.Open();
+                SqlCommand cmd = new SqlCommand("SELECT COUNT(*) FROM ZZZ_EFATURA_CARI_HESAPLAR WHERE MUSTERIKODU=@MUSTERIKODU", conn);
+                cmd.Parameters.AddWithValue("@MUSTERIKODU", musteriKodu ?? "");
+                sonuc = cmd.ExecuteScalar().ToString();
+                conn.Close();
+            }
+            catch (SqlException)
+            {
+                conn.Close();
+            }
+            return sonuc;
+        }
     }
 
     /// <summary>

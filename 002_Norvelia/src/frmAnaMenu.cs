@@ -19,7 +19,13 @@ namespace Norvelia
         /// <summary>
         /// Menü yaprağının metni -> açılacak form. Dalın metni aynı olan yapraklar aynı formu açar.
         /// </summary>
-        public static Dictionary<string, Func<Form>> menuFormlari = new Dictionary<string, Func<Form>>();
+        public static Dictionary<string, Func<Form>> menuFormlari = new Dictionary<string, Func<Form>>
+        {
+            { "Alış Faturası", () => new frmFaturaTek("ALIS", "NORMAL") },
+            { "Alış Faturası Iade", () => new frmFaturaTek("ALIS", "IADE") },
+            { "Satış Faturası", () => new frmFaturaTek("SATIS", "NORMAL") },
+            { "Satış Faturası Iade", () => new frmFaturaTek("SATIS", "IADE") },
+        };
 
         /// <summary>
         /// Form açmayan, bir iş yapan menü yaprakları: yaprağın metni -> iş.
