@@ -109,7 +109,9 @@ namespace Norvelia
             SqlCommand cmd = new SqlCommand(sql, conn);
             for (int i = 0; i < parametreler.Length; i += 2)
             {
-                cmd.Parameters.AddWithValue((string)parametreler[i], parametreler[i + 1] ?? DBNull.Value);
+                // float tutarlar, ekranda görünen ondalıklarıyla (decimal üzerinden) gider: 35.4 -> 35.4000015258789 olmaz.
+                object deger = parametreler[i + 1] is float ? (double)(decimal)(float)parametreler[i + 1] : parametreler[i + 1];
+                cmd.Parameters.AddWithValue((string)parametreler[i], deger ?? DBNull.Value);
             }
             return cmd;
         }
@@ -1067,7 +1069,7 @@ namespace Norvelia
                 "'',GETDATE(),GETDATE(),@IPTAL,@AKTARILDI,@OZELKOD,@EVRAKTIPI,@EVRAKSERI,@EVRAKSIRANO,@NORMALIADE,@TEVKIFATORANI,@TEVKIFATTUTARI,@MASTERGUID," +
                 "@MASTERGUID,@KAYITEDEN,@BELGENOTU)",
                 "@MUSTERIKODU", txtMusteriKodu.Text.Trim(), "@TARIH", tarih, "@VADETARIHI", dtpOdemeTarihi.Value.Date, "@FISNO", txtFisNo.Text,
-                "@EVRAKSERI", txtEvrakSeri.Text.Trim(), "@EVRAKSIRANO", txtEvrakSira.Text.Trim(), "@ACIKLAMA", Text.ToUpper(), "@ACIKLAMA2", txtAciklama.Text,
+                "@EVRAKSERI", txtEvrakSeri.Text.Trim(), "@EVRAKSIRANO", txtEvrakSira.Text.Trim(), "@ACIKLAMA", (alisMi ? "ALIŞ" : "SATIŞ") + " FATURASI" + (iadeMi ? " IADE" : ""), "@ACIKLAMA2", txtAciklama.Text,
                 "@BORC", borc ? tutar : 0, "@ALACAK", borc ? 0 : tutar,
                 "@HAREKETTURU", (borc ? NorveliaEnums.CariHareketTuru.B : NorveliaEnums.CariHareketTuru.A).ToString(), "@PLASIYERKODU", cmbPlasiyerKodu.Text,
                 "@DOVIZTIPI", cmbDovizTipi.Text, "@DOVIZKURU", kur, "@DOVIZTUTARI", tutar / kur, "@IPTAL", cbEvrakiptal.Checked, "@AKTARILDI", chkAktarildi.Checked,
