@@ -24,6 +24,10 @@ namespace Norvelia
             { "Plasiyer Tanımları", () => new frmPlasiyer() },
             { "Şablon Tanımları", () => new VallaRo.frmKayitliSablonlar() },
             { "Evrak Dizayn", () => new VallaRo.frmKayitliSablonlar() },
+            { "Alış Faturası", () => new frmFaturaTek("ALIS", "NORMAL") },
+            { "Alış Faturası Iade", () => new frmFaturaTek("ALIS", "IADE") },
+            { "Satış Faturası", () => new frmFaturaTek("SATIS", "NORMAL") },
+            { "Satış Faturası Iade", () => new frmFaturaTek("SATIS", "IADE") },
         };
 
         /// <summary>
