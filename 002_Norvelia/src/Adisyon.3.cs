@@ -464,13 +464,12 @@ namespace Norvelia
                 if (miktarX_ == 0)
                 {
                     cnnSql.Open();
-                    string strsql3 = "SET DATEFORMAT ymd SELECT * FROM " + tabloDetay + " WHERE EVRAKSERI=@evrakseri AND EVRAKSIRA=@evraksira AND EVRAKTIPI='FATURA' AND TIPI='SATIS' AND NORMALIADE='NORMAL'";
+                    string strsql3 = "SET DATEFORMAT ymd SELECT * FROM " + tabloDetay + " WHERE EVRAKSERI=@evrakseri AND EVRAKSIRA=@evraksira AND EVRAKTIPI='FATURA' AND TIPI='SATIS' AND NORMALIADE='NORMAL' AND IPTAL=0";
                     SqlCommand cmd3 = new SqlCommand(strsql3, cnnSql);
                     cmd3.Parameters.AddWithValue("@evrakseri", evrakSeri ?? "");
                     cmd3.Parameters.AddWithValue("@evraksira", evrakSira ?? "");
                     SqlDataReader dr3 = cmd3.ExecuteReader();
-                    // If any matching detail row is still returned, with no IPTAL filter, the
-                    // document is left as it is.
+                    // If any uncancelled detail row is left, the document is left as it is.
                     if (dr3.Read())   // satir var
                     {
 

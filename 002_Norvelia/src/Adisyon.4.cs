@@ -53,6 +53,7 @@ namespace Norvelia
                 // 100 with 18% VAT give araToplam 200, kdv 36 and genelToplam 236.
                 if (kdvDahilmi == 0)
                 {
+                    fiyatdahilKdv = fiyat;
                     kdv = miktar * fiyat * kdvOrani / 100;
                     araToplam = miktar * fiyat;
                     genelToplam = kdv + araToplam;
@@ -231,6 +232,7 @@ namespace Norvelia
                 // genelToplam 236.
                 if (kdvDahilmi == 0)
                 {
+                    fiyatdahilKdv = fiyat;
                     kdv = miktar * fiyat * kdvOrani / 100;
                     araToplam = miktar * fiyat;
                     genelToplam = kdv + araToplam;
@@ -397,6 +399,7 @@ namespace Norvelia
                 // genelToplam 236.
                 if (kdvDahilmi == 0)
                 {
+                    fiyatdahilKdv = fiyat;
                     kdv = miktar * fiyat * kdvOrani / 100;
                     araToplam = miktar * fiyat;
                     genelToplam = kdv + araToplam;

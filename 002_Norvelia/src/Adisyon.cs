@@ -11,6 +11,11 @@ namespace Norvelia
 {
     internal partial class Adisyon
     {
+        string tabloDetay = "STOKHAR";
+        string tabloMaster = "FATURAMASTER";
+        string tabloMasterIrsaliye = "IRSALIYEMASTER";
+        string tabloCariHareketler = "CARIHAREKETLER";
+
         /// <summary>
         /// Kasavardiya kaydeder
         /// </summary>
@@ -732,5 +737,12 @@ namespace Norvelia
                 MessageBox.Show("IRSALIYEMASTER Kaydet" + ex.Message);
             }
         }
+    }
+
+    /// <summary>
+    /// clsAdisyon: Adisyon'un öteki adı (clsAdisyon*.cs onun eski sürümüdür); bütün üyeleri Adisyon'dadır.
+    /// </summary>
+    class clsAdisyon : Adisyon
+    {
     }
 }

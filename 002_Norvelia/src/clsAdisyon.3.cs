@@ -7,7 +7,7 @@ using System.Data.SqlTypes;
 
 namespace Norvelia
 {
-    partial class clsAdisyon
+    partial class Adisyon
     {
         public void receteyiStokdanDus(string fisno, string stokKodu, string musteriKodu, DateTime tarih, DateTime teslimTarihi, float miktar, float fiyat, float birimFiyat, float iskonto1, float iskonto2, float iskonto3, float iskonto4, float musteriIskontosu, string birimKodu, string depoKodu, string hedefdepo, string plasiyerKodu, string dovizTipi, float dovizKuru, float dovizTutari, float kdvOrani, string muhasebeKodu, string evrakSeri, string evrakSira, string tip, string aciklama, float iadefiyat, string irsaliyeseri, string irsaliyeno, DateTime irsaliyetarih, string ozelkod, string giriscikistipi, DateTime odemetarihi, int kdvDahilmi, string satirTipi, float isk1Tutar, float isk2Tutar, float isk3Tutar, float isk4Tutar, float iskMTutar, float iskontoToplami, int faturalastimi, string anaStokKodu, string projeKodu)
         {
