@@ -22,9 +22,6 @@ namespace Norvelia.Tests
             {
                 Assert.Empty(SirketKurulumu.Kur("ADISYON" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant(), "TEST", "1", out sirket));
                 girisYap();
-                // Güncelleme mesajlar.ini / parametreler.ini'yi exe'nin klasöründen okur (FaturaTests kendi kopyalarını siler).
-                foreach (string ini in new[] { "mesajlar.ini", "parametreler.ini" })
-                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ini), Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), ini), true);
                 Ekran.Calistir(() => Ekran.MesajKutusunuKapat(() => frmAnaMenu.menuIslemleri["Sistem Güncelle"]()));
                 // Kola ve mantı (reçeteli: 0,2 KG un, 0,5 LT süt, mutfak deposundan); unun son alış fiyatı 4.
                 deger("INSERT INTO STOK (STOKKODU,STOKADI,SATISKDV,STOKSEVIYESIBIRIMI) VALUES ('COLA','KOLA',18,'ADET'),('MANTI','MANTI',8,'ADET'),('UN','UN',1,'KG'),('SUT','SUT',1,'LT');" +

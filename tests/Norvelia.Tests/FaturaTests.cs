@@ -36,12 +36,7 @@ namespace Norvelia.Tests
             frmGiris.connString = frmGiris.baglantiCumlesi(db);
             frmGiris.dbSirket = db;
             frmGiris.sirketKodu = db;
-            string klasor = Path.GetDirectoryName(Application.ExecutablePath);
-            File.WriteAllText(Path.Combine(klasor, "mesajlar.ini"), "\n\n\n\n\n\n\n");
-            File.WriteAllText(Path.Combine(klasor, "parametreler.ini"), "2\n0\nFIRMA\n0\n0\n0\n4\n");
             Ekran.Calistir(() => Ekran.MesajKutusunuKapat(() => frmAnaMenu.menuIslemleri["Sistem Güncelle"]()));
-            File.Delete(Path.Combine(klasor, "mesajlar.ini"));
-            File.Delete(Path.Combine(klasor, "parametreler.ini"));
             SirketKurulumu.Calistir("INSERT INTO STOK (STOKKODU,STOKADI,SATISKDV,ALISKDV) VALUES ('S1','KALEM',18,18),('S2','DEFTER',8,8);" +
                 "INSERT INTO BIRIMLER (STOKKODU,BIRIMKODU,BIRIMADI,SIRANO,BARKOD) VALUES ('S1','ADET','ADET',1,'8690001'),('S2','ADET','ADET',1,'8690002');" +
                 "INSERT INTO STOK_FIYAT_LISTELERI (STOKKODU,BIRIMLER,TIPI,FIYAT,MUSTERIKODU) VALUES ('S1','ADET',1,10,'0'),('S2','ADET',1,25,'0'),('S2','ADET',1,20,'C1'),('S1','ADET',0,6,'0');" +
