@@ -22,6 +22,8 @@ namespace Norvelia
         public static Dictionary<string, Func<Form>> menuFormlari = new Dictionary<string, Func<Form>>
         {
             { "Plasiyer Tanımları", () => new frmPlasiyer() },
+            { "Norvelia Aktarım", () => new frmNorveliaAktarim() },
+            { "Mikro Veri Çekme", () => new frmWebSayfasi() },
         };
 
         /// <summary>

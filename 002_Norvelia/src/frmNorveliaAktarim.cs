@@ -2,16 +2,10 @@ using System;
 using System.Data;
 using System.IO.Ports;
 using System.Windows.Forms;
-using BioteknoSmsXmlHelper;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using Microsoft.Office.Interop.Excel;
-using DevExpress.XtraGrid.Columns;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
-using System.ServiceModel;
 using System.Drawing.Drawing2D;
 namespace Norvelia
 {
@@ -64,9 +58,10 @@ namespace Norvelia
                     #region Aynı Irsaliyeden, aynı stokakartı STLINE tablosunda varmı kontrol et
                     int sayi;
                     // sayi receives the count of existing STLINE lines for this dispatch note and
-                    // stock card. Nothing below checks it, so both lines are inserted whatever
-                    // value it returns.
+                    // stock card. A record already sent to this dispatch note is skipped, so
+                    // sending the same document again writes no second pair.
                     sayi = mob.IrsaliyeSatiriDahaOnceKaydedilmismiStline(irsaliyeRef.ToString(), stockRef.ToString());
+                    if (sayi > 0) continue;
                     #endregion Aynı Irsaliyeden, aynı stokakartı STLINE tablosunda varmı kontrol et
                     #region nesneyi oluştur, aktar insert cümlesini hazırla ve ardından çalıştır
                     // A new adapter and DataSet are built for every record, so each pass loads the
@@ -699,5 +694,16 @@ namespace Norvelia
             }
         }
         #endregion Stok Hareketleri Yapma Datatable Ile Kayıt Gönderme
+
+        /// <summary>
+        /// Girilen evrakın STOKHAR2 satırlarını Logo'daki irsaliyeye (STFICHEREF) ambar transferi (TRCODE 25)
+        /// olarak gönderir. FTIME, Logo'nun saat biçiminde şimdiki zamandır: saat*2^24 + dakika*2^16 + saniye*2^8.
+        /// </summary>
+        private void btnAktar_Click(object sender, EventArgs e)
+        {
+            DateTime simdi = DateTime.Now;
+            string zaman = (simdi.Hour * 16777216 + simdi.Minute * 65536 + simdi.Second * 256).ToString();
+            stokHareketleriYapDAT(txtEvrakSeri.Text, txtEvrakSira.Text, cmbAlisSatisTipi.Text, cmbEvrakTipi.Text, txtIrsaliyeRef.Text, "25", cmbEvrakTipi.Text, zaman);
+        }
     }
 }

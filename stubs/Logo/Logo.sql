@@ -1,7 +1,10 @@
 -- Stand-in for a Logo company database, firm 001, period 01 (settings firmNr, sirketDonemi, calismaDonemi):
 -- only the tables and columns this program's code uses. Load it into the database named by the setting LogoVeritabani.
 -- For another firm or period, rename the LG_001_ / LG_001_01_ / LV_001_01_ prefixes.
-CREATE TABLE [dbo].[LG_001_ITEMS]([LOGICALREF] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [CODE] [varchar](25) NULL, [NAME] [varchar](51) NULL)
+CREATE TABLE [dbo].[LG_001_ITEMS]([LOGICALREF] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [CODE] [varchar](25) NULL, [NAME] [varchar](51) NULL, [UNITSETREF] [int] NULL)
+-- Units of a unit set (MAINUNIT 1: the set's main unit) and the salesmen of every firm
+CREATE TABLE [dbo].[LG_001_UNITSETL]([LOGICALREF] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [CODE] [varchar](25) NULL, [UNITSETREF] [int] NULL, [MAINUNIT] [smallint] NULL)
+CREATE TABLE [dbo].[LG_SLSMAN]([LOGICALREF] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY, [CODE] [varchar](25) NULL, [DEFINITION_] [varchar](51) NULL, [FIRMNR] [smallint] NULL)
 CREATE TABLE [dbo].[L_CAPIWHOUSE]([FIRMNR] [smallint] NOT NULL, [NR] [smallint] NOT NULL, [NAME] [varchar](51) NULL, PRIMARY KEY ([FIRMNR], [NR]))
 CREATE TABLE [dbo].[LG_001_01_GNTOTST]([STOCKREF] [int] NOT NULL, [INVENNO] [smallint] NOT NULL, [ONHAND] [float] NULL, PRIMARY KEY ([STOCKREF], [INVENNO]))
 CREATE TABLE [dbo].[LG_001_01_STINVTOT]([STOCKREF] [int] NOT NULL, [INVENNO] [smallint] NOT NULL, [ONHAND] [float] NULL, PRIMARY KEY ([STOCKREF], [INVENNO]))
