@@ -118,28 +118,28 @@ namespace Norvelia
             // 
             // radioMikrov9 .. radioMikroV16
             // 
-            this.radioMikrov9.AutoSize = true;
+            this.radioMikrov9.Size = new System.Drawing.Size(48, 20);
             this.radioMikrov9.Location = new System.Drawing.Point(12, 120);
             this.radioMikrov9.Name = "radioMikrov9";
             this.radioMikrov9.Text = "v9";
-            this.radioMikrov11.AutoSize = true;
+            this.radioMikrov11.Size = new System.Drawing.Size(48, 20);
             this.radioMikrov11.Location = new System.Drawing.Point(62, 120);
             this.radioMikrov11.Name = "radioMikrov11";
             this.radioMikrov11.Text = "v11";
-            this.radioMikrov12.AutoSize = true;
+            this.radioMikrov12.Size = new System.Drawing.Size(48, 20);
             this.radioMikrov12.Location = new System.Drawing.Point(112, 120);
             this.radioMikrov12.Name = "radioMikrov12";
             this.radioMikrov12.Text = "v12";
-            this.radioMikrov14.AutoSize = true;
+            this.radioMikrov14.Size = new System.Drawing.Size(48, 20);
             this.radioMikrov14.Location = new System.Drawing.Point(162, 120);
             this.radioMikrov14.Name = "radioMikrov14";
             this.radioMikrov14.Text = "v14";
-            this.radioMikrov15.AutoSize = true;
+            this.radioMikrov15.Size = new System.Drawing.Size(48, 20);
             this.radioMikrov15.Checked = true;
             this.radioMikrov15.Location = new System.Drawing.Point(212, 120);
             this.radioMikrov15.Name = "radioMikrov15";
             this.radioMikrov15.Text = "v15";
-            this.radioMikroV16.AutoSize = true;
+            this.radioMikroV16.Size = new System.Drawing.Size(48, 20);
             this.radioMikroV16.Location = new System.Drawing.Point(262, 120);
             this.radioMikroV16.Name = "radioMikroV16";
             this.radioMikroV16.Text = "v16";
@@ -191,8 +191,8 @@ namespace Norvelia
             // 
             // lblZamanMikro
             // 
-            this.lblZamanMikro.AutoSize = true;
             this.lblZamanMikro.Location = new System.Drawing.Point(10, 109);
+            this.lblZamanMikro.Size = new System.Drawing.Size(130, 16);
             this.lblZamanMikro.Name = "lblZamanMikro";
             this.lblZamanMikro.Text = "Aktarım Aralığı (sn)";
             // 
