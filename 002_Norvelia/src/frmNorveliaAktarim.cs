@@ -18,8 +18,8 @@ namespace Norvelia
         /// produces two lines, one with IOCODE 3 and one with IOCODE 2, with the warehouses swapped
         /// between them. Only SqlException is caught. The parameters mbtEvrakSeri, mbtEvrakSira,
         /// mbtEvrakTipi and mbtAlisSatisTipi are used in the lookup. irsaliyeRef and zaman are
-        /// written to every line. trCode and evrakTipi are not read here, and TRCODE is always set
-        /// to 25.
+        /// written to every line. A record whose stock card is already on that dispatch note in STLINE
+        /// is skipped. trCode and evrakTipi are not read here, and TRCODE is always set to 25.
         /// </summary>
         public void stokHareketleriYapDAT(string mbtEvrakSeri, string mbtEvrakSira, string mbtAlisSatisTipi, string mbtEvrakTipi, string irsaliyeRef, string trCode, string evrakTipi, string zaman)
         {
