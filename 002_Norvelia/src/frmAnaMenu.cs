@@ -28,6 +28,8 @@ namespace Norvelia
             { "Alış Faturası Iade", () => new frmFaturaTek("ALIS", "IADE") },
             { "Satış Faturası", () => new frmFaturaTek("SATIS", "NORMAL") },
             { "Satış Faturası Iade", () => new frmFaturaTek("SATIS", "IADE") },
+            { "Norvelia Aktarım", () => new frmNorveliaAktarim() },
+            { "Mikro Veri Çekme", () => new frmWebSayfasi() },
         };
 
         /// <summary>
