@@ -1607,6 +1607,56 @@ ALTER TABLE [dbo].[PLASIYERLER] ADD
 	[IRSALIYE] [bit] NULL
 GO
 
+-- Aktarma ekranının (frmAktarma) kurduğu iki tablo, burada tam: ZZZ_MBTETIKET'in kurulumunda etiketlerin okuduğu PARTINO ve
+-- ETIKETTARIHI yok; ZZZ_TBLSAYIM Netsis'in kullanıcı tipleriyle kurulur (TDBSMALLINT = smallint, TDBSTOKKOD = varchar(35) ...),
+-- burada o tiplerin karşılıkları. Ekran geri kalan kolonları kendisi ekler.
+CREATE TABLE [dbo].[ZZZ_MBTETIKET](
+	[ID] [int] IDENTITY(1,1) NOT NULL,
+	[BARKOD] [nvarchar](255) NULL,
+	[DEPOADI] [nvarchar](25) NULL,
+	[DEPONO] [smallint] NULL,
+	[MIKTAR] [int] NULL,
+	[TARIH] [nvarchar](10) NULL,
+	[USERCODE] [int] NULL,
+	[AKTIF] [bit] NULL,
+	[ETIKETYAZILDIMI] [bit] NULL,
+	[TIPI] [nchar](25) NULL,
+	[TAKIPID] [int] NULL,
+	[PARTINO] [nvarchar](50) NULL,
+	[ETIKETTARIHI] [datetime] NULL
+) ON [PRIMARY]
+CREATE TABLE [dbo].[ZZZ_TBLSAYIM](
+	[ID] [int] IDENTITY(1,1) NOT NULL,
+	[SUBE_KODU] [smallint] NULL,
+	[STOK_KODU] [varchar](35) NULL,
+	[DEPO_KODU] [smallint] NULL,
+	[PROMOSYON_KODU] [tinyint] NULL,
+	[CEVRIM] [float] NULL,
+	[MIKTAR] [float] NULL,
+	[ACIKLAMA] [varchar](35) NULL,
+	[TARIH] [datetime] NULL,
+	[CARI_KODU] [varchar](35) NULL,
+	[SAYIM_FISNO] [varchar](15) NULL,
+	[SAYIM_FIAT] [float] NULL,
+	[S_YEDEK1] [varchar](15) NULL,
+	[S_YEDEK2] [varchar](8) NULL,
+	[F_YEDEK1] [float] NULL,
+	[F_YEDEK2] [float] NULL,
+	[C_YEDEK1] [char](1) NULL,
+	[C_YEDEK2] [char](1) NULL,
+	[B_YEDEK1] [tinyint] NULL,
+	[I_YEDEK1] [smallint] NULL,
+	[L_YEDEK1] [int] NULL,
+	[D_YEDEK1] [datetime] NULL,
+	[INCKEYNO] [int] NULL,
+	[YAPKOD] [varchar](15) NULL,
+	[AKTARILDI] [int] NULL,
+	[EVRAKTIPI] [nvarchar](50) NULL,
+	[BARKOD] [nvarchar](255) NULL,
+	[TERMINALID] [int] NULL
+) ON [PRIMARY]
+GO
+
 -- Restoranda masanın (adisyon serisinin) o günkü açık bakiyesi: borç - alacak. Sıfırdan büyükse masa doludur.
 CREATE FUNCTION [dbo].[MasaDurumu](@evrakSeri nvarchar(50), @tarih smalldatetime)
 RETURNS float

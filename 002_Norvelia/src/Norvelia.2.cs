@@ -1,14 +1,9 @@
-using DevExpress.LookAndFeel;
 using System;
-using DevExpress.XtraSplashScreen;
 using Microsoft.CSharp;
 using System.CodeDom;
 using System.CodeDom.Compiler;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using DevExpress.XtraReports.UI;
-using DevExpress.XtraEditors;
-using DevExpress.XtraPrinting;
 using System.Drawing.Printing;
 using System.Drawing.Drawing2D;using System.Data.SqlTypes;
 using System.Management;

@@ -4,8 +4,6 @@ using Microsoft.Win32;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Management;
-using Excel = Microsoft.Office.Interop.Excel;
-using Microsoft.Office.Interop.Excel;
 
 namespace Norvelia
 {
@@ -782,7 +780,7 @@ namespace Norvelia
             try
             {
                 conn.Baglan(frmGiris.sirketVeritabani);
-                string sSQL = "SELECT KOLONADI,TABLOADI FROM ZZZ_PARAMETRELER WHERE ISLEMTIPI=@ISLEMTIPI AND GIRISCIKISTIPI=@GIRISCIKISTIPI";
+                string sSQL = "SELECT KOLONADI,TABLO FROM ZZZ_PARAMETRELER WHERE ISLEMTIPI=@ISLEMTIPI AND GIRISCIKISTIPI=@GIRISCIKISTIPI";
                 SqlCommand cmd = new SqlCommand(sSQL, conn.conn);
                 parametreEkle(cmd, "@ISLEMTIPI", ISLEMTIPI);
                 parametreEkle(cmd, "@GIRISCIKISTIPI", girisCikisTipi);
@@ -794,7 +792,7 @@ namespace Norvelia
                 if (myReader.Read() == true)
                 {
                     kolonADI = myReader["KOLONADI"].ToString();
-                    tabloAdi = myReader["TABLOADI"].ToString();
+                    tabloAdi = myReader["TABLO"].ToString();
 
                     DbConnectionUzak connFK = new DbConnectionUzak();
                     try

@@ -4,10 +4,6 @@ using System;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using DevExpress.Utils;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using Microsoft.Office.Interop.Excel;
 using Application = System.Windows.Forms.Application;
 using DataTable = System.Data.DataTable;
 

@@ -1,33 +1,14 @@
-using DevExpress.XtraEditors;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Aktarma;
 using System.Management;
 using System.Data.SqlClient;
-using DevExpress.XtraLayout;
-using DevExpress.Utils;
 using Microsoft.Win32;
-using Norvelia.Classlar;
-using Norvelia.Formlar;
-using DevExpress.XtraPrinting.BarCode;
-using DevExpress.XtraPrinting;
-using DevExpress.Printing.Preview;
-using DevExpress.XtraReports.UserDesigner;
-using DevExpress.XtraReports.UI;
-using DevExpress.XtraPrinting.Drawing;
-using DevExpress.XtraReports.Parameters;
-using DevExpress.Data.Filtering;
-using DevExpress.Utils.Menu;
-using DevExpress.XtraBars;
-using Microsoft.Office.Interop.Excel;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 using System.Resources;
 
 namespace Norvelia
 {
-    public partial class frmAktarma : DevExpress.XtraEditors.XtraForm
+    public partial class frmAktarma : Form
     {
         private void sistemGuncelleme()
         {

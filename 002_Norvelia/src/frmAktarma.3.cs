@@ -1,13 +1,9 @@
 using System.Data.SqlClient;
 using System;
-using Microsoft.Office.Interop.Excel;
 using System.Drawing;
 using System.IO;
-using DevExpress.XtraPrinting.BarCode;
-using DevExpress.XtraPrintingLinks;
 using System.Windows.Forms;
 using VallaRo;
-using DevExpress.XtraReports.UI;
 using System.Drawing.Imaging;
 
 

@@ -4,9 +4,7 @@ using System.Data.SqlClient;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using DevExpress.XtraReports.UI;
 using System.Management;
-using Microsoft.Office.Interop.Excel;
 
 
 namespace Norvelia

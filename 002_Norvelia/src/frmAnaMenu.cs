@@ -19,7 +19,10 @@ namespace Norvelia
         /// <summary>
         /// Menü yaprağının metni -> açılacak form. Dalın metni aynı olan yapraklar aynı formu açar.
         /// </summary>
-        public static Dictionary<string, Func<Form>> menuFormlari = new Dictionary<string, Func<Form>>();
+        public static Dictionary<string, Func<Form>> menuFormlari = new Dictionary<string, Func<Form>>
+        {
+            { "Ticari Sistemlere Transfer", () => new frmAktarma() },
+        };
 
         /// <summary>
         /// Form açmayan, bir iş yapan menü yaprakları: yaprağın metni -> iş.

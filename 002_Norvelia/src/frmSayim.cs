@@ -1180,8 +1180,9 @@ namespace Norvelia
                             Baglanti4.Baglan();
                             // The product name is cut to 15 characters, with apostrophes turned
                             // into spaces.
-                            SqlCommand InsertCmd = new SqlCommand("INSERT INTO ZZZ_TABLOSAYIM (SUBE_KODU,STOK_KODU,DEPO_KODU,CEVRIM,MIKTAR,TARIH,ACIKLAMA,STOK_ADI,BARKOD,TERMINALID) VALUES (@subeKodu,@data,@depoKodu,1,@miktar,@tarih,'DEPO SAYIM',@stokAdi,@data,@terminalId)", Baglanti4.conn);
+                            SqlCommand InsertCmd = new SqlCommand("INSERT INTO ZZZ_TABLOSAYIM (SUBE_KODU,STOK_KODU,DEPO_KODU,CEVRIM,MIKTAR,TARIH,ACIKLAMA,STOK_ADI,BARKOD,TERMINALID,AKTARILDI) VALUES (@subeKodu,@stokKodu,@depoKodu,1,@miktar,@tarih,'DEPO SAYIM',@stokAdi,@data,@terminalId,0)", Baglanti4.conn);
                             InsertCmd.Parameters.AddWithValue("@subeKodu", subeKodu);
+                            InsertCmd.Parameters.AddWithValue("@stokKodu", stokKodu);
                             InsertCmd.Parameters.AddWithValue("@data", Data);
                             InsertCmd.Parameters.AddWithValue("@depoKodu", depoKodu);
                             InsertCmd.Parameters.AddWithValue("@miktar", okunanMiktar);
@@ -1194,7 +1195,8 @@ namespace Norvelia
                         mucbakoku.Close();
                         Baglanti2.Kapat();
                         // Refresh the grid and clear the inputs so the next scan starts from
-                        // quantity 1.
+                        // quantity 1. Oku is closed first: Doldur reads on the same connection.
+                        Oku.Close();
                         Doldur();
                         txtUrunAdi.Text = "";
                         txtUrunKodu.Text = "";
@@ -1206,8 +1208,9 @@ namespace Norvelia
                 else
                 {
                     // Not in TBLSTSABIT: look the barcode up in TBLSTOKBAR and rerun with the
-                    // stock code found, which then matches STOK_KODU above. Errors in this lookup
-                    // are swallowed.
+                    // stock code found, which then matches STOK_KODU above (Oku is closed first:
+                    // the rerun reads on the same connection). Errors in this lookup are swallowed.
+                    Oku.Close();
                     DbConnection Baglantiaa = new DbConnection();
                     try
                     {

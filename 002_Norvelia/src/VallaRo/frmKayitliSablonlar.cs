@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using VallaRo.EtiketSablonlari;
-using Microsoft.Office.Interop.Excel;
-using DevExpress.XtraReports.Native;
 using DevExpress.XtraReports.UI;
 
 
