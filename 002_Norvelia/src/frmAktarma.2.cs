@@ -248,7 +248,8 @@ namespace Norvelia
             }
 
             // The table and the adresGirenMiktarSayim function are created as a pair under this
-            // one check.
+            // one check; the program's version update (clsGuncelle) also creates the function, so it
+            // is created here only when it is still missing.
             if (mob.tabloVarmi("ZZZ_ADRESSAYIM") == 0)
             {
                 mob.SQLCalistir("CREATE TABLE [dbo].[ZZZ_ADRESSAYIM](" +
@@ -276,6 +277,7 @@ namespace Norvelia
                 // The function reads ZZZ_ADRESYERLESIM, which may not exist yet at this point. SQL
                 // Server resolves table names in a function body when the function runs, not when
                 // it is created. If nothing matches, the function returns 0.
+                if (mob.fonksiyonVarmi("adresGirenMiktarSayim") == 0)
                 mob.SQLCalistir("CREATE FUNCTION [dbo].[adresGirenMiktarSayim](@adresKodu nvarchar(50),@stokKodu nvarchar(50), @partiNo nvarchar(50),@uretimTarihi smalldatetime,@birimKodu nvarchar(50),@depoKodu int,@subeKodu int,@girisCikisTipi nvarchar (30))\r\n" +
                 "RETURNS float\r\n" +
                 "AS\r\n" +

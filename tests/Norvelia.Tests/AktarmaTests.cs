@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
@@ -17,11 +18,14 @@ namespace Norvelia.Tests
     public class AktarmaTests
     {
         static string sirket;
+        // Ekranın bu şirkette ilk açılışında çıkan mesajlar (şema güncellemesi).
+        static readonly List<string> ilkAcilisMesajlari = new List<string>();
         static readonly string yaziciKlasoru = Path.Combine(Path.GetTempPath(), "norvelia-aktarma-" + Guid.NewGuid().ToString("N"));
 
         public AktarmaTests(Sunucu sunucu)
         {
-            if (sirket == null)
+            bool ilk = sirket == null;
+            if (ilk)
             {
                 Assert.Empty(SirketKurulumu.Kur("AKTARMA", "TEST", "1", out sirket));
                 SirketKurulumu.TicariSistemleriKur(sirket);
@@ -37,6 +41,23 @@ namespace Norvelia.Tests
             frmGiris.aktarimAcik = false;
             frmGiris.yazdirmaTipiSunucumuLokalmi = "SERVER";
             Ekran.Ayarla("YaziciKlasoru", yaziciKlasoru);
+            // Girişten sonra program şirketi sürümüne getirir (Program.Main, menüde "Sistem Güncelle"); ekran onun üstünde
+            // açılır. Güncelleme programın klasöründeki (testte test sürecinin) ini dosyalarını okur: programla gelenler.
+            if (ilk)
+            {
+                string[] iniler = { "mesajlar.ini", "parametreler.ini" };
+                foreach (string ini in iniler) File.Copy(Path.Combine(kok(), "002_Norvelia", ini), Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), ini), true);
+                Ekran.Calistir(() => Ekran.MesajKutusunuKapat(() => frmAnaMenu.menuIslemleri["Sistem Güncelle"]()));
+                foreach (string ini in iniler) File.Delete(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), ini));
+                Ekran.Calistir(() => Ekran.MesajKutusunuKapat(() => ac().Dispose(), ilkAcilisMesajlari));
+            }
+        }
+
+        static string kok()
+        {
+            string kok = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(kok, "Norvelia.sln"))) { kok = Path.GetDirectoryName(kok.TrimEnd('/', '\\')); }
+            return kok;
         }
 
         static object deger(string sql) { return SirketKurulumu.Calistir(sql, sirket); }
@@ -64,15 +85,10 @@ namespace Norvelia.Tests
         [Fact]
         public void SemaGuncellemesiIlkAcilistaKurarIkincideBirSeyYapmaz()
         {
-            string ilk = null, ikinci = null;
-            Ekran.Calistir(() =>
-            {
-                ac(out ilk).Dispose();
-                ac(out ikinci).Dispose();
-            });
-            // Yalnız ilk açılış çalıştıysa (sınıfın ilk testi) güncelleme mesajı çıkar; ikinci açılışta hiçbir DDL
-            // (ve hata kutusu) kalmaz.
-            Assert.True(ilk == null || ilk == "Sisteminizde Sürüm Güncellemesi Yapılmıştır.", ilk);
+            string ikinci = null;
+            Ekran.Calistir(() => ac(out ikinci).Dispose());
+            // İlk açılış (sürüm güncellemesinden sonra) yalnız bilgi verir, hata kutusu yok; sonrakilerde kurulacak bir şey kalmaz.
+            Assert.Equal(new[] { "Sisteminizde Sürüm Güncellemesi Yapılmıştır." }, ilkAcilisMesajlari);
             Assert.Null(ikinci);
             Assert.Equal(1, sayi("SELECT COUNT(*) FROM INFORMATION_SCHEMA.ROUTINES WHERE ROUTINE_NAME='REZERVESTOKKULLAN'"));
             Assert.Equal(1, sayi("SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME='ZZZ_TABLODAT' AND COLUMN_NAME='DOVTIP'"));
@@ -114,11 +130,9 @@ namespace Norvelia.Tests
         {
             // Palet şablonu: program C:\Program Files\Norvelia\NetsisDepo\PALET.prn'i okur; Mono (MONO_IOMAP=all) bunu
             // çalışma klasörünün altındaki C:/Program Files/Norvelia/NetsisDepo/ klasörüne eşler.
-            string kok = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(kok, "Norvelia.sln"))) { kok = Path.GetDirectoryName(kok.TrimEnd('/', '\\')); }
             string sablonKlasoru = Path.Combine(Environment.CurrentDirectory, "C:", "Program Files", "Norvelia", "NetsisDepo");
             Directory.CreateDirectory(sablonKlasoru);
-            File.Copy(Path.Combine(kok, "002_Norvelia", "NetsisDepo", "PALET.prn"), Path.Combine(sablonKlasoru, "PALET.prn"), true);
+            File.Copy(Path.Combine(kok(), "002_Norvelia", "NetsisDepo", "PALET.prn"), Path.Combine(sablonKlasoru, "PALET.prn"), true);
 
             Ekran.Calistir(() =>
             {

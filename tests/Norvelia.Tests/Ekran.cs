@@ -20,9 +20,10 @@ namespace Norvelia.Tests
         }
 
         /// <summary>
-        /// İşi yapar; bu sırada açılan her mesaj kutusu kapatılır. Son mesaj kutusunun metnini döner.
+        /// İşi yapar; bu sırada açılan her mesaj kutusu kapatılır. Son mesaj kutusunun metnini döner (hepsi verilirse
+        /// her birinin metni ona eklenir).
         /// </summary>
-        public static string MesajKutusunuKapat(Action is_)
+        public static string MesajKutusunuKapat(Action is_, System.Collections.Generic.List<string> hepsi = null)
         {
             string metin = null;
             System.Windows.Forms.Timer zamanlayici = new System.Windows.Forms.Timer { Interval = 100 };
@@ -33,6 +34,7 @@ namespace Norvelia.Tests
                     if (f.GetType().Name.Contains("MessageBox"))
                     {
                         metin = MesajMetni(f);
+                        hepsi?.Add(metin);
                         f.Close();
                         break;
                     }
