@@ -6,7 +6,7 @@ namespace Norvelia
 {
     /// <summary>
     /// Görevlendirme: hazırlanmamış sevkiyatlar (SEVKIYATIZLEME, ACIK=0) listelenir; seçilenler, listeden seçilen
-    /// terminale (MBTTERMINALLER) hazırlanmak üzere verilir (HAZIRLACAKTERMINAL).
+    /// terminale (MBTTERMINALLER) hazırlanmak üzere verilir (HAZIRLAYANTERMINAL: tablonun iki kuruluşunda da var).
     /// </summary>
     public class frmGorevlendir : Form
     {
@@ -51,13 +51,6 @@ namespace Norvelia
             this.btnGorevlendir.Size = new System.Drawing.Size(120, 25);
             this.btnGorevlendir.Text = "Görevlendir";
             this.btnGorevlendir.Click += new System.EventHandler(this.btnGorevlendir_Click);
-            this.lvSevkiyatlar.Columns.Add("ID", 45);
-            this.lvSevkiyatlar.Columns.Add("Tarih", 120);
-            this.lvSevkiyatlar.Columns.Add("Fiş No", 100);
-            this.lvSevkiyatlar.Columns.Add("Müşteri", 100);
-            this.lvSevkiyatlar.Columns.Add("Adres", 70);
-            this.lvSevkiyatlar.Columns.Add("Koli", 50);
-            this.lvSevkiyatlar.Columns.Add("Hazırlayacak Terminal", 130);
             this.lvSevkiyatlar.FullRowSelect = true;
             this.lvSevkiyatlar.GridLines = true;
             this.lvSevkiyatlar.Location = new System.Drawing.Point(10, 40);
@@ -103,9 +96,14 @@ namespace Norvelia
             try
             {
                 Baglanti.Baglan();
-                SqlCommand cmd = new SqlCommand("SELECT ID,TARIH,FISNO,MUSTERIKODU,ADRESKODU,KOLISAYISI,HAZIRLACAKTERMINAL FROM SEVKIYATIZLEME WHERE ISNULL(ACIK,0)=0 ORDER BY ID ASC", Baglanti.conn);
+                SqlCommand cmd = new SqlCommand("SELECT * FROM SEVKIYATIZLEME WHERE ISNULL(ACIK,0)=0 ORDER BY ID ASC", Baglanti.conn);
                 SqlDataReader oku = cmd.ExecuteReader();
                 lvSevkiyatlar.Items.Clear();
+                lvSevkiyatlar.Columns.Clear();
+                for (int i = 0; i < oku.FieldCount; i++)
+                {
+                    lvSevkiyatlar.Columns.Add(oku.GetName(i), 90);
+                }
                 while (oku.Read())
                 {
                     ListViewItem lvi = lvSevkiyatlar.Items.Add(oku[0].ToString());
@@ -136,7 +134,7 @@ namespace Norvelia
                 Baglanti.Baglan();
                 foreach (ListViewItem lvi in lvSevkiyatlar.SelectedItems)
                 {
-                    SqlCommand cmd = new SqlCommand("UPDATE SEVKIYATIZLEME SET HAZIRLACAKTERMINAL=@terminal WHERE ID=@id", Baglanti.conn);
+                    SqlCommand cmd = new SqlCommand("UPDATE SEVKIYATIZLEME SET HAZIRLAYANTERMINAL=@terminal WHERE ID=@id", Baglanti.conn);
                     cmd.Parameters.AddWithValue("@terminal", cmbTerminal.Text);
                     cmd.Parameters.AddWithValue("@id", lvi.Text);
                     cmd.ExecuteNonQuery();

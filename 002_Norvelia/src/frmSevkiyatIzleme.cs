@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace Norvelia
 {
     /// <summary>
-    /// Sevkiyat izleme: SEVKIYATIZLEME'deki sevkiyatlar, en yenisi üstte; koli sayıları, hazırlayan ve teslim eden
-    /// terminaller, teslim bilgileri. "Listele" yeniden okur.
+    /// Sevkiyat izleme: SEVKIYATIZLEME'deki sevkiyatlar, en yenisi üstte, bütün kolonlarıyla (tabloyu sürüm güncellemesi
+    /// de aktarma ekranı da kurar, kolonları biraz farklı). "Listele" yeniden okur.
     /// </summary>
     public class frmSevkiyatIzleme : Form
     {
@@ -40,23 +40,6 @@ namespace Norvelia
             this.btnListele.Size = new System.Drawing.Size(100, 25);
             this.btnListele.Text = "Listele";
             this.btnListele.Click += new System.EventHandler(this.btnListele_Click);
-            this.lvSevkiyatlar.Columns.Add("ID", 45);
-            this.lvSevkiyatlar.Columns.Add("Tarih", 120);
-            this.lvSevkiyatlar.Columns.Add("Fiş No", 90);
-            this.lvSevkiyatlar.Columns.Add("Müşteri", 90);
-            this.lvSevkiyatlar.Columns.Add("Koli", 50);
-            this.lvSevkiyatlar.Columns.Add("Yüklenen", 65);
-            this.lvSevkiyatlar.Columns.Add("Teslim", 55);
-            this.lvSevkiyatlar.Columns.Add("Açık", 40);
-            this.lvSevkiyatlar.Columns.Add("Hazırlayacak", 80);
-            this.lvSevkiyatlar.Columns.Add("Hazırlayan", 75);
-            this.lvSevkiyatlar.Columns.Add("Teslim Eden", 80);
-            this.lvSevkiyatlar.Columns.Add("Teslim Zamanı", 120);
-            this.lvSevkiyatlar.Columns.Add("Teslim Alan", 100);
-            this.lvSevkiyatlar.Columns.Add("İrsaliye", 80);
-            this.lvSevkiyatlar.Columns.Add("Fatura", 80);
-            this.lvSevkiyatlar.Columns.Add("Plaka", 70);
-            this.lvSevkiyatlar.Columns.Add("Şoför", 100);
             this.lvSevkiyatlar.FullRowSelect = true;
             this.lvSevkiyatlar.GridLines = true;
             this.lvSevkiyatlar.Location = new System.Drawing.Point(10, 40);
@@ -77,9 +60,14 @@ namespace Norvelia
             try
             {
                 Baglanti.Baglan();
-                SqlCommand cmd = new SqlCommand("SELECT ID,TARIH,FISNO,MUSTERIKODU,KOLISAYISI,YUKLENENKOLISAYISI,TESLIMKOLISAYISI,ACIK,HAZIRLACAKTERMINAL,HAZIRLAYANTERMINAL,TESLIMEDENTERMINAL,TESLIMZAMANI,TESLIMALAN,IRSALIYEFISNO,FATURAFISNO,PLAKANO,SOFORADI FROM SEVKIYATIZLEME ORDER BY ID DESC", Baglanti.conn);
+                SqlCommand cmd = new SqlCommand("SELECT * FROM SEVKIYATIZLEME ORDER BY ID DESC", Baglanti.conn);
                 SqlDataReader oku = cmd.ExecuteReader();
                 lvSevkiyatlar.Items.Clear();
+                lvSevkiyatlar.Columns.Clear();
+                for (int i = 0; i < oku.FieldCount; i++)
+                {
+                    lvSevkiyatlar.Columns.Add(oku.GetName(i), 90);
+                }
                 while (oku.Read())
                 {
                     ListViewItem lvi = lvSevkiyatlar.Items.Add(oku[0].ToString());
