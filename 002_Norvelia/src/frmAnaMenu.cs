@@ -30,6 +30,7 @@ namespace Norvelia
             { "Satış Faturası Iade", () => new frmFaturaTek("SATIS", "IADE") },
             { "Norvelia Aktarım", () => new frmNorveliaAktarim() },
             { "Mikro Veri Çekme", () => new frmWebSayfasi() },
+            { "Ticari Sistemlere Transfer", () => new frmAktarma() },
         };
 
         /// <summary>
