@@ -41,14 +41,10 @@ namespace Norvelia.Tests
             frmGiris.aktarimAcik = false;
             frmGiris.yazdirmaTipiSunucumuLokalmi = "SERVER";
             Ekran.Ayarla("YaziciKlasoru", yaziciKlasoru);
-            // Girişten sonra program şirketi sürümüne getirir (Program.Main, menüde "Sistem Güncelle"); ekran onun üstünde
-            // açılır. Güncelleme programın klasöründeki (testte test sürecinin) ini dosyalarını okur: programla gelenler.
+            // Girişten sonra program şirketi sürümüne getirir (Program.Main, menüde "Sistem Güncelle"); ekran onun üstünde açılır.
             if (ilk)
             {
-                string[] iniler = { "mesajlar.ini", "parametreler.ini" };
-                foreach (string ini in iniler) File.Copy(Path.Combine(kok(), "002_Norvelia", ini), Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), ini), true);
                 Ekran.Calistir(() => Ekran.MesajKutusunuKapat(() => frmAnaMenu.menuIslemleri["Sistem Güncelle"]()));
-                foreach (string ini in iniler) File.Delete(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), ini));
                 Ekran.Calistir(() => Ekran.MesajKutusunuKapat(() => ac().Dispose(), ilkAcilisMesajlari));
             }
         }
