@@ -51,40 +51,8 @@ namespace VallaRo
     /// <summary>
     /// Shelf label (portrait), with the same fields as RafEtiketi.
     /// </summary>
-    public class RafEtiketiDik : XtraReport
+    public class RafEtiketiDik : RafEtiketi
     {
-        public XRLabel lblFirmaAdi;
-        public XRLabel lblUrunAdi1;
-        public XRLabel lblUrunAdi2;
-        public XRLabel lblFiyat;
-        public XRLabel lblBirimFiyat;
-        public XRLabel lblBirimKodu;
-        public XRLabel lblBarkodEAN13;
-        public XRLabel lblEtiketTarihi;
-
-        public RafEtiketiDik()
-        {
-            InitializeComponent();
-        }
-
-        private void InitializeComponent()
-        {
-            DetailBand Detail = new DetailBand { Name = "Detail" };
-            lblFirmaAdi = new XRLabel { Name = "lblFirmaAdi" };
-            lblUrunAdi1 = new XRLabel { Name = "lblUrunAdi1" };
-            lblUrunAdi2 = new XRLabel { Name = "lblUrunAdi2" };
-            lblFiyat = new XRLabel { Name = "lblFiyat" };
-            lblBirimFiyat = new XRLabel { Name = "lblBirimFiyat" };
-            lblBirimKodu = new XRLabel { Name = "lblBirimKodu" };
-            lblBarkodEAN13 = new XRLabel { Name = "lblBarkodEAN13" };
-            lblEtiketTarihi = new XRLabel { Name = "lblEtiketTarihi" };
-            Detail.Controls.AddRange(new XRControl[]
-            {
-                lblFirmaAdi, lblUrunAdi1, lblUrunAdi2, lblFiyat,
-                lblBirimFiyat, lblBirimKodu, lblBarkodEAN13, lblEtiketTarihi
-            });
-            Bands.Add(Detail);
-        }
     }
 
     /// <summary>
