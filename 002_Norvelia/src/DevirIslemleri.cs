@@ -22,7 +22,8 @@ namespace Norvelia
             try
             {
                 con.Open();
-                SqlDataAdapter da = new SqlDataAdapter("SELECT * FROM CARIHAREKETLER WHERE " + (id == 0 ? "1=0" : "ID=" + id), con);
+                SqlDataAdapter da = new SqlDataAdapter("SELECT * FROM CARIHAREKETLER WHERE ID=@ID", con);
+                da.SelectCommand.Parameters.AddWithValue("@ID", id);
                 DataSet ds = new DataSet();
                 da.FillSchema(ds, SchemaType.Source, "CARIHAREKETLER");
                 da.Fill(ds, "CARIHAREKETLER");

@@ -380,7 +380,8 @@ namespace Norvelia
             try
             {
                 conn.Baglan();
-                SqlCommand cmd = new SqlCommand("SELECT TOP " + maksimum + " ISEMRINO,BARKOD1 FROM ZZZ_MBTETIKET WHERE AKTIF=1 AND ETIKETYAZILDIMI=0 AND TIPI='PALET' ORDER BY ID ASC", conn.conn);
+                SqlCommand cmd = new SqlCommand("SELECT TOP (@MAKSIMUM) ISEMRINO,BARKOD1 FROM ZZZ_MBTETIKET WHERE AKTIF=1 AND ETIKETYAZILDIMI=0 AND TIPI='PALET' ORDER BY ID ASC", conn.conn);
+                cmd.Parameters.AddWithValue("@MAKSIMUM", maksimum);
                 SqlDataReader rd = cmd.ExecuteReader();
                 while (rd.Read())
                 {

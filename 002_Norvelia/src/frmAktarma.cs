@@ -94,6 +94,22 @@ namespace Norvelia
                 }
             }
         }
+        // Also created by VallaRo.clsGuncelle when the template manager registers a template.
+        internal const string createMbtEvraklar = "CREATE TABLE [dbo].[MBTEVRAKSABLONLAR](\r\n" +
+                                            "	[ID] [int] IDENTITY(1,1) NOT NULL,\r\n" +
+                                            "	[EVRAKTIPI] [nvarchar](50) NULL,\r\n" +
+                                            "	[DOSYAYOLU] [nvarchar](500) NULL,\r\n" +
+                                            "	[DOSYAADI] [nvarchar](50) NULL,\r\n" +
+                                            "	[TABLOADI] [nvarchar](50) NULL DEFAULT (''),\r\n" +
+                                            "	[RAPORKODU] [nvarchar](2555) NULL DEFAULT (''),\r\n" +
+                                            "	[SORGUCUMLESI] [nvarchar](max) NULL DEFAULT (''),\r\n" +
+                                            "   [DEPONO] [int] NULL,\r\n" +
+                                            " CONSTRAINT [PK_MBTEVRAKSABLONLAR] PRIMARY KEY CLUSTERED \r\n" +
+                                            "(\r\n" +
+                                            "	[ID] ASC\r\n" +
+                                            ")\r\n" +
+                                            ") ON [PRIMARY]";
+
         /// <summary>
         /// Creates each MBT table only when tabloVarmi returns 0, so running this on every load
         /// leaves existing tables and their data untouched. Columns added here later are not
@@ -139,20 +155,6 @@ namespace Norvelia
             }
             
 
-            string createMbtEvraklar = "CREATE TABLE [dbo].[MBTEVRAKSABLONLAR](\r\n" +
-                                            "	[ID] [int] IDENTITY(1,1) NOT NULL,\r\n" +
-                                            "	[EVRAKTIPI] [nvarchar](50) NULL,\r\n" +
-                                            "	[DOSYAYOLU] [nvarchar](500) NULL,\r\n" +
-                                            "	[DOSYAADI] [nvarchar](50) NULL,\r\n" +
-                                            "	[TABLOADI] [nvarchar](50) NULL DEFAULT (''),\r\n" +
-                                            "	[RAPORKODU] [nvarchar](2555) NULL DEFAULT (''),\r\n" +
-                                            "	[SORGUCUMLESI] [nvarchar](max) NULL DEFAULT (''),\r\n" +
-                                            "   [DEPONO] [int] NULL,\r\n" +
-                                            " CONSTRAINT [PK_MBTEVRAKSABLONLAR] PRIMARY KEY CLUSTERED \r\n" +
-                                            "(\r\n" +
-                                            "	[ID] ASC\r\n" +
-                                            ")\r\n" +
-                                            ") ON [PRIMARY]";
             if (mob.tabloVarmi("MBTEVRAKSABLONLAR") == 0)
             {
                 mob.SQLCalistir(createMbtEvraklar, 0);

@@ -23,12 +23,9 @@ namespace Norvelia.Tests
             {
                 Assert.Empty(SirketKurulumu.Kur("VALLARO", "TEST", "1", out sirket));
                 SirketKurulumu.TicariSistemleriKur(sirket);
-                // Aktarım ekranının açılışta kurduğu tablolar (frmAktarma.sistemGuncellemeV2), aynı cümlelerle.
+                // Aktarım ekranının açılışta kurduğu terminal kullanıcıları tablosu (frmAktarma.sistemGuncellemeV2), aynı cümleyle.
                 SirketKurulumu.Calistir("CREATE TABLE [dbo].[MBTKULLANICILAR]([ID] [int] IDENTITY(1,1) NOT NULL,[TERMINALNO] [nvarchar](10) NOT NULL,[KULLANICIADI] [nvarchar](25) NOT NULL," +
                     "[SIFRE] [nvarchar](50) NOT NULL,[DEPONO] [int] NOT NULL,[REYONKODU] [nvarchar](25) NULL,[AKTIF] [int] NOT NULL,CONSTRAINT [PK_MBTKULLANICILAR] PRIMARY KEY CLUSTERED ([KULLANICIADI] ASC)) ON [PRIMARY]", sirket);
-                SirketKurulumu.Calistir("CREATE TABLE [dbo].[MBTEVRAKSABLONLAR]([ID] [int] IDENTITY(1,1) NOT NULL,[EVRAKTIPI] [nvarchar](50) NULL,[DOSYAYOLU] [nvarchar](500) NULL,[DOSYAADI] [nvarchar](50) NULL," +
-                    "[TABLOADI] [nvarchar](50) NULL DEFAULT (''),[RAPORKODU] [nvarchar](2555) NULL DEFAULT (''),[SORGUCUMLESI] [nvarchar](max) NULL DEFAULT (''),[DEPONO] [int] NULL," +
-                    "CONSTRAINT [PK_MBTEVRAKSABLONLAR] PRIMARY KEY CLUSTERED ([ID] ASC)) ON [PRIMARY]", sirket);
             }
             frmGiris.connString = frmGiris.baglantiCumlesi(sirket);
             frmGiris.dbSirket = sirket;
@@ -75,6 +72,8 @@ namespace Norvelia.Tests
 
             string tip = null, stokAdi = null, alan = null, secimsiz = null;
             int kayitli = -1, silinince = -1;
+            // Aktarım ekranı hiç açılmamış: şablon tablosu yok, ilk kayıtta kurulur.
+            Assert.False(clsGuncelle.tabloVarmi("MBTEVRAKSABLONLAR", frmGiris.connString));
             Ekran.Calistir(() =>
             {
                 // Ana menüden açılır.

@@ -39,10 +39,12 @@ namespace VallaRo
         }
 
         /// <summary>
-        /// Şablonu MBTEVRAKSABLONLAR'a kaydeder; aynı dosya adıyla kayıt varsa onu günceller.
+        /// Şablonu MBTEVRAKSABLONLAR'a kaydeder; aynı dosya adıyla kayıt varsa onu günceller. Tablo yoksa (aktarım ekranı hiç açılmamışsa)
+        /// onun cümlesiyle kurulur.
         /// </summary>
         public static void evrakSablonlarinaKaydet(string evrakTipi, string dosyaYolu, string dosyaAdi, string tabloAdi, string raporKodu, string sorguCumlesi)
         {
+            if (!tabloVarmi("MBTEVRAKSABLONLAR", frmGiris.connString)) sqlCalistir(frmAktarma.createMbtEvraklar, false, frmGiris.connString);
             SqlConnection conn = new SqlConnection(frmGiris.connString);
             try
             {
