@@ -297,7 +297,7 @@ public partial class Session
         }
         else if (existing != null || Cat.TableExists(this, "main", name))
             throw new SqlError($"There is already an object named '{name}' in the database.", 2714, 16);
-        if (rt.Kind == "FUNCTION" && rt.Returns == null) throw new SqlError("Stand-in does not support: table-valued functions", 50000, 16);
+        if (rt.Kind == "FUNCTION" && rt.ReturnsTableVar != null) throw new SqlError("Stand-in does not support: multi-statement table-valued functions", 50000, 16);
         if (rt.Kind == "TRIGGER")
         {
             var t = ResolveTable(rt.TriggerTable, null);

@@ -21,6 +21,8 @@ public class Translator
     readonly Session S; readonly Ctx C;
     public Dictionary<string, object> Params = new();
     public Dictionary<string, string> ParamNames = new(StringComparer.OrdinalIgnoreCase);
+    // an inline table-valued function's parameters, bound to the call's arguments while its query is translated
+    Dictionary<string, (string Sql, TypeSpec T)> bound = new(StringComparer.OrdinalIgnoreCase);
     public Translator(Session s, Ctx c) { S = s; C = c; }
 
     public static string Q(string id) => "\"" + id.Replace("\"", "\"\"") + "\"";
@@ -54,6 +56,7 @@ public class Translator
             case "@@NESTLEVEL": return "0";
             case "@@OPTIONS": return "5496";
         }
+        if (bound.TryGetValue(name, out var b)) return b.Sql;
         if (ParamNames.TryGetValue(up, out var pn)) return pn;
         var v = C.GetVar(name);
         var p = "$v" + ParamNames.Count;
@@ -82,7 +85,7 @@ public class Translator
                 {
                     var up = v.Name.ToUpperInvariant();
                     if (up.StartsWith("@@")) return up is "@@VERSION" or "@@SERVERNAME" or "@@LANGUAGE" or "@@SERVICENAME" ? new TypeSpec { Name = "nvarchar", Len = 128 } : new TypeSpec { Name = "int" };
-                    return C.FindVar(v.Name)?.T;
+                    return bound.TryGetValue(v.Name, out var b) ? b.T : C.FindVar(v.Name)?.T;
                 }
             case ECol c: return ColType(c, sc);
             case ECast ca: return ca.T;
@@ -202,7 +205,13 @@ public class Translator
                     });
                     break;
                 }
-            case FFunc ff: throw NotSup("table-valued function " + ff.F.Name);
+            case FFunc ff:
+                {
+                    var q = S.TableFunction(ff.F.Name).ReturnsTableQuery;
+                    Collect(new FSub { Q = q, Alias = ff.Alias ?? ff.F.Name }, r, null);
+                    r[^1].Cols = () => q.Items.Select(it => it.Alias ?? ((ECol)it.E).Name).ToList();
+                    break;
+                }
         }
     }
 
@@ -296,6 +305,16 @@ public class Translator
                     return t.Alias != null ? sql + " AS " + Q(t.Alias) : sql;
                 }
             case FSub s: return "(" + Select(s.Q, sc.Parent) + ")" + (s.Alias != null ? " AS " + Q(s.Alias) : "");
+            case FFunc ff:
+                {
+                    var rt = S.TableFunction(ff.F.Name);
+                    var b = new Dictionary<string, (string Sql, TypeSpec T)>(StringComparer.OrdinalIgnoreCase);
+                    for (int i = 0; i < rt.Params.Count; i++)
+                        b[rt.Params[i].Name] = (Expr(new ECast { E = i < ff.F.Args.Count ? ff.F.Args[i] : new ELit(null), T = rt.Params[i].T }, sc), rt.Params[i].T);
+                    var save = bound; bound = b;
+                    try { return "(" + Select(rt.ReturnsTableQuery, null) + ") AS " + Q(ff.Alias ?? ff.F.Name); }
+                    finally { bound = save; }
+                }
             case FJoin j:
                 {
                     var l = From(j.L, sc); var r = From(j.R, sc);

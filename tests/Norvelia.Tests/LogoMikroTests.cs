@@ -171,6 +171,36 @@ namespace Norvelia.Tests
         }
 
         [Fact]
+        public void MikroTumHareketlerBuYilinHareketleriniTekTekAktarir()
+        {
+            int yil = DateTime.Today.Year;
+            SirketKurulumu.Calistir("INSERT INTO CARI_HESAP_HAREKETLERI (cha_kod,cha_tip,cha_meblag,cha_tarihi,cha_evrakno_seri,cha_evrakno_sira,cha_aciklama,cha_normal_Iade,cha_satici_kodu,cha_d_kur,cha_create_date,cha_lastup_date) VALUES " +
+                "('MH-1',0,120,'" + yil + "0105','A',1,'Satis',0,'P1',1,GETDATE(),GETDATE()), ('MH-1',1,45,'" + yil + "0210','B',2,'Iade',1,'P1',1,GETDATE(),GETDATE()), " +
+                "('MH-1',0,999,'" + (yil - 1) + "1215','C',3,'Eski',0,'P1',1,GETDATE(),GETDATE())", "MIKRO");
+            // v16 yerel MUSTERI'deki her cariyi sorar; öbür testin eksik alanlı carileri döngüyü kesmesin.
+            SirketKurulumu.Calistir("DELETE FROM MUSTERI; INSERT INTO MUSTERI (MUSTERIKODU,UNVAN) VALUES ('MH-1','Hareketli Musteri')", sirket);
+
+            Ekran.Calistir(() => Ekran.MesajKutusunuKapat(() =>
+            {
+                Form f = menudenAc("Mikro Veri Çekme");
+                string[] sunucu = frmGiris.baglantiCumlesi("MIKRO").Split(';');
+                k<TextBox>(f, "txtMikroServer").Text = sunucu[0].Substring("server=".Length);
+                k<TextBox>(f, "txtMikroSqlKullanici").Text = Sunucu.Kullanici;
+                k<TextBox>(f, "txtMikroSqlSifre").Text = Sunucu.Sifre;
+                k<TextBox>(f, "txtMikroSirket").Text = "MIKRO";
+                k<Button>(f, "btnMikroBaglantiSina").PerformClick();
+                k<RadioButton>(f, "radioMikroV16").Checked = true;
+                k<CheckBox>(f, "chkCariHesapHareketleriTumHareketler").Checked = true;
+                k<Button>(f, "btnBakiyeCekMikro").PerformClick();
+                f.Close();
+            }));
+
+            // Tutar kendi sütunundan okunur; pozitif tutar, alacak da olsa, B hareketi olarak yazılır.
+            Assert.Equal("1|B|120|0|A|1|Satis|P1|01/05/" + yil + " 00:00:00;2|B|45|0|B|2|Iade|P1|02/10/" + yil + " 00:00:00",
+                satir(sirket, "SELECT FISNO,HAREKETTURU,BORC,ALACAK,EVRAKSERI,EVRAKSIRANO,ACIKLAMA,PLASIYERKODU,TARIH FROM CARIHAREKETLER WHERE MUSTERIKODU='MH-1' ORDER BY TARIH"));
+        }
+
+        [Fact]
         public void MikroSirketiSistemVeritabaniOlamaz()
         {
             string mesaj = null;
