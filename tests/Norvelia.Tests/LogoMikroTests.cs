@@ -78,6 +78,21 @@ namespace Norvelia.Tests
             return Application.OpenForms[Application.OpenForms.Count - 1];
         }
 
+        /// <summary>
+        /// "Mikro Veri Çekme" ekranı, stand-in'deki MIKRO veritabanına "Bağlantıyı Sına" ile bağlanmış.
+        /// </summary>
+        static Form mikroyaBaglan()
+        {
+            Form f = menudenAc("Mikro Veri Çekme");
+            string[] sunucu = frmGiris.baglantiCumlesi("MIKRO").Split(';');
+            k<TextBox>(f, "txtMikroServer").Text = sunucu[0].Substring("server=".Length);
+            k<TextBox>(f, "txtMikroSqlKullanici").Text = Sunucu.Kullanici;
+            k<TextBox>(f, "txtMikroSqlSifre").Text = Sunucu.Sifre;
+            k<TextBox>(f, "txtMikroSirket").Text = "MIKRO";
+            k<Button>(f, "btnMikroBaglantiSina").PerformClick();
+            return f;
+        }
+
         [Fact]
         public void IkiStokHareketiLogoyaStlineOlarakGiderIkinciKezGitmez()
         {
@@ -136,13 +151,7 @@ namespace Norvelia.Tests
 
             Ekran.Calistir(() => mesaj = Ekran.MesajKutusunuKapat(() =>
             {
-                Form f = menudenAc("Mikro Veri Çekme");
-                string[] sunucu = frmGiris.baglantiCumlesi("MIKRO").Split(';');
-                k<TextBox>(f, "txtMikroServer").Text = sunucu[0].Substring("server=".Length);
-                k<TextBox>(f, "txtMikroSqlKullanici").Text = Sunucu.Kullanici;
-                k<TextBox>(f, "txtMikroSqlSifre").Text = Sunucu.Sifre;
-                k<TextBox>(f, "txtMikroSirket").Text = "MIKRO";
-                k<Button>(f, "btnMikroBaglantiSina").PerformClick();
+                Form f = mikroyaBaglan();
                 acildi = k<GroupBox>(f, "grpLogo").Enabled;
                 MethodInfo tick = f.GetType().GetMethod("tmMikroAktarim_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
                 tick.Invoke(f, new object[] { f, EventArgs.Empty });
@@ -182,13 +191,7 @@ namespace Norvelia.Tests
 
             Ekran.Calistir(() => Ekran.MesajKutusunuKapat(() =>
             {
-                Form f = menudenAc("Mikro Veri Çekme");
-                string[] sunucu = frmGiris.baglantiCumlesi("MIKRO").Split(';');
-                k<TextBox>(f, "txtMikroServer").Text = sunucu[0].Substring("server=".Length);
-                k<TextBox>(f, "txtMikroSqlKullanici").Text = Sunucu.Kullanici;
-                k<TextBox>(f, "txtMikroSqlSifre").Text = Sunucu.Sifre;
-                k<TextBox>(f, "txtMikroSirket").Text = "MIKRO";
-                k<Button>(f, "btnMikroBaglantiSina").PerformClick();
+                Form f = mikroyaBaglan();
                 k<RadioButton>(f, "radioMikroV16").Checked = true;
                 k<CheckBox>(f, "chkCariHesapHareketleriTumHareketler").Checked = true;
                 k<Button>(f, "btnBakiyeCekMikro").PerformClick();
