@@ -212,11 +212,8 @@ public partial class Session
         if (udfs.ContainsKey(name)) return true;
         return false;
     }
-    public SRoutine TableFunction(string name)
-    {
-        CheckUdfs();
-        return udfs.TryGetValue(name, out var r) && r.ReturnsTableQuery != null ? r : throw new SqlError($"Invalid object name '{name}'.", 208, 16);
-    }
+    public SRoutine TableFunction(string name) =>
+        udfs.TryGetValue(name, out var r) && r.ReturnsTableQuery != null ? r : throw new SqlError($"Invalid object name '{name}'.", 208, 16);
     public TypeSpec UdfReturnType(string name) => udfs.TryGetValue(name, out var r) ? r.Returns : null;
 
     public SRoutine FindRoutine(string name, string kind)
