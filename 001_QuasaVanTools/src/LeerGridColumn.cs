@@ -405,7 +405,7 @@ namespace QuasaVan.Tools
 				_strText = value;
 				// A detached column keeps the text without refreshing anything. The grid picks it
 				// up once it is attached.
-				if(Parent != null)
+				if(Parent != null && LeerGridView != null)
 				{
 					LeerGridView.UIChanged();
 				}
@@ -424,7 +424,7 @@ namespace QuasaVan.Tools
 			set
 			{
 				_align = value;
-				if(Parent != null)
+				if(Parent != null && LeerGridView != null)
 				{
 					LeerGridView.UIChanged();
 				}
