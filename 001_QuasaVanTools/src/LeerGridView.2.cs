@@ -1192,9 +1192,9 @@ namespace QuasaVan.Tools
     }
     private void Selection_SelectionChanged( object sender, RangeRegionChangedEventArgs e )
     {
-      // A change with no added range, or with no removed range at all, is ignored, so neither the
+      // A change with no added range is ignored, so neither the
       // item selection nor SelectionChanged is updated for it.
-      if ( e.AddedRange == null || e.RemovedRange == null || e.AddedRange.Count < 1 )
+      if ( e.AddedRange == null || e.AddedRange.Count < 1 )
       {
         return;
       }
