@@ -580,7 +580,7 @@ namespace QuasaVan.Tools
 			int nRowIndex = base.Insert( nIndex, item );
 			Parent.InsertRow( nIndex, item );
 
-			if( n >= 0 && n >= nIndex )
+			if( nIndex >= 0 && n >= 0 && n >= nIndex )
 			{
 				SelectedIndex = n + 1;
 			}
@@ -810,7 +810,7 @@ namespace QuasaVan.Tools
 					CreateCustomView();
 					SetCustomView();
 				}
-				else
+				else if( _viewCustom != null )
 				{					
 					_viewCustom.BackColor = value;
 				}
@@ -886,7 +886,7 @@ namespace QuasaVan.Tools
 					CreateCustomView();
 					SetCustomView();
 				}
-				else
+				else if( _viewCustom != null )
 				{
 					_viewCustom.Font = value;
 				}		
@@ -905,7 +905,7 @@ namespace QuasaVan.Tools
 					CreateCustomView();
 					SetCustomView();
 				}
-				else
+				else if( _viewCustom != null )
 				{
 					_viewCustom.ForeColor = value;
 					SetCustomView();
@@ -1003,7 +1003,7 @@ namespace QuasaVan.Tools
 					CreateCustomView();
 					SetCustomView();
 				}
-				else
+				else if( _viewCustom != null )
 				{
 					_viewCustom.TextAlignment = value;
 				}
@@ -1044,7 +1044,7 @@ namespace QuasaVan.Tools
 					CreateCustomView();
 					SetCustomView();
 				}
-				else
+				else if( _viewCustom != null )
 				{					
 					_viewCustom.WordWrap = value;
 				}
