@@ -281,9 +281,9 @@ namespace Norvelia
                     dr["TARIH"] = tarih.ToShortDateString();
                     dr["ODEMETARIHI"] = odemeTarihi.ToShortDateString();
                     dr["MALFAZLASIKDV"] = malfazlasıKdv;
-                    // A new invoice always gets zero for the customer discount total. An update
-                    // writes iskontomToplam instead.
-                    dr["MUSTERIISKONTOTOPLAMI"] = 0;
+                    // A new invoice gets iskontomToplam for the customer discount total, the same
+                    // as an update.
+                    dr["MUSTERIISKONTOTOPLAMI"] = iskontomToplam;
                     dr["EVRAKISKONTOTOPLAMI"] = faturaiskontoToplam;
                     dr["URUNISKONTOSUTOPLAMI"] = uruniskontoToplam;
                     dr["ARATOPLAM"] = araToplam;
