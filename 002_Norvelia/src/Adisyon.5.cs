@@ -493,7 +493,7 @@ namespace Norvelia
             catch
             {
                 cnn.Close();
-                return 1;
+                throw;
             }
         }
 
