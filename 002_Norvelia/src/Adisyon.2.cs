@@ -134,6 +134,8 @@ namespace Norvelia
                         string id = "";
 
                         id = irsaliyeMasteridBul(evrakSeri, evrakSira, musteriKodu, tipi, evrakTipi,normalIade);
+                        if (string.IsNullOrEmpty(id))
+                            return;
 
                         connSiparisHaraketleri.Open();
 

@@ -645,6 +645,8 @@ namespace Norvelia
                         // The ID lookup also requires MUSTERIKODU to match. If the existing header
                         // belongs to another customer, id comes back empty.
                         id = irsaliyeMasteridBul(evrakSeri, evrakSira, musteriKodu, tipi, evrakTipi, normalIade);
+                        if (string.IsNullOrEmpty(id))
+                            return;
 
                         con.Open();
                         var da =

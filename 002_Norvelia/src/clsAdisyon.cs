@@ -160,6 +160,8 @@ namespace Norvelia
                         // irsaliyeMasteridBul takes its arguments in the order series, sequence,
                         // customer, tipi, document type, flag.
                         id = irsaliyeMasteridBul(evrakSeri, evrakSira, musteriKodu, tipi, evrakTipi, normalIade);
+                        if (string.IsNullOrEmpty(id))
+                            return;
 
                         {
                             conn.Open();
