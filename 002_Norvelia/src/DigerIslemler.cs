@@ -202,7 +202,7 @@ namespace Norvelia
                     {
                         connCls.Open();
                         SqlCommand selectCmd = new SqlCommand("SELECT * FROM PLASIYERLER WHERE PLASIYERKODU=@PLASIYERKODU", new SqlConnection(frmGiris.connString));
-                        selectCmd.Parameters.AddWithValue("@PLASIYERKODU", plasiyerKodu);
+                        selectCmd.Parameters.AddWithValue("@PLASIYERKODU", plasiyerKodu.Trim());
                         da = new SqlDataAdapter(selectCmd);
                            
                         DataSet ds;
@@ -213,7 +213,7 @@ namespace Norvelia
                         da.FillSchema(ds, SchemaType.Source, "PLASIYERLER");
                         da.Fill(ds, "PLASIYERLER");
                         tb = ds.Tables["PLASIYERLER"];
-                        dr = tb.Rows.Find(plasiyerKodu);
+                        dr = tb.Rows.Find(plasiyerKodu.Trim());
                             
                         dr["GPSTAKIPKODU"] = gpsTakipKodu;
                         dr["PLASIYERADI"] = plasiyerAdi;
