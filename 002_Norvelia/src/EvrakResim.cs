@@ -293,8 +293,7 @@ namespace Norvelia
         /// Draws the document at four times the base layout, with all coordinates and font sizes
         /// multiplied by ccc. It saves the result as &lt;exe dir&gt;\Evraklar\&lt;detail
         /// table&gt;\&lt;title&gt;_&lt;series&gt;_&lt;number&gt;.jpg. Any exception after the
-        /// connection opens ends drawing early, and the bitmap is then returned without being
-        /// saved.
+        /// connection opens closes the connection, is shown, and null is returned.
         /// </summary>
         public static System.Drawing.Bitmap faturadanResimYazdir3000(string musteriKodu_, string evrakSeri_, string evrakSira_, string tabloMaster_, string tabloDetay_, string evrakTipi_, string alisSatisTipi_, string adresNo_, string normalIade_)
         {
@@ -700,9 +699,11 @@ namespace Norvelia
                 }
                 using (FileStream dosya = File.Create(dosyaAdi)) { artPlanResmi.Save(dosya, artPlanResmi.RawFormat); }
             }
-            catch
+            catch (Exception err)
             {
                 conn.Close();
+                MessageBox.Show("Evrak Resmi Hazırlanamadı: " + err.Message);
+                return null;
             }
 
             return artPlanResmi;
