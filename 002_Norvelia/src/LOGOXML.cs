@@ -19,17 +19,17 @@ namespace Norvelia
         {
             // The SUM converts every count row into the item's upper unit before adding. For
             // example, 24 counted in a unit with PAY=12 and PAYDA=1 gives 24*1/12 = 2. Grouping
-            // includes TARIH, so rows of the same item with different timestamps on that day form
-            // separate groups and separate lines.
+            // leaves TARIH out, so all rows of the same item on that day form one group and one
+            // line, which carries the latest count time of that day.
             string sqlString = "SET DATEFORMAT ymd "
-                               +"SELECT SYM.STOKKODU, SUM(SYM.MIKTAR*B.PAYDA/B.PAY) AS MIKTAR, B.USTBIRIMKODU AS BIRIMKODU, SYM.TARIH,"  
+                               +"SELECT SYM.STOKKODU, SUM(SYM.MIKTAR*B.PAYDA/B.PAY) AS MIKTAR, B.USTBIRIMKODU AS BIRIMKODU, MAX(SYM.TARIH) AS TARIH,"  
                                +"SYM.DEPOKODU "      
                                +"FROM SAYIM SYM, BIRIMLER B "
                                +"WHERE SYM.BIRIMKODU=B.BIRIMKODU AND SYM.STOKKODU=B.STOKKODU AND "
                                +"SYM.TARIH BETWEEN '"+ string.Format("{0:yyyy-MM-dd 00:00:00}", baslangicTarihi) +"' AND '"+ string.Format("{0:yyyy-MM-dd 23:59:29}", baslangicTarihi) +"' AND " 
                                +"SYM.DEPOKODU=@depoKodu AND SYM.AKTARILDI=0 " 
                                +" AND (SYM.SERINO IS NULL or SYM.SERINO='') "
-                               +"GROUP BY SYM.TARIH, SYM.STOKKODU, B.USTBIRIMKODU,SYM.DEPOKODU";
+                               +"GROUP BY SYM.STOKKODU, B.USTBIRIMKODU,SYM.DEPOKODU";
             // The period and database fields used by logoDepodakiMiktar are filled here, so this
             // call must stay before the loop.
             logoTicariSistemBilgisiDoldur();
@@ -42,7 +42,7 @@ namespace Norvelia
                     // The file is deleted and created again, so each export replaces the previous
                     // slip instead of appending to it.
                     string path = dosyaDirectory + "SAYIMFAZLASI.xml";
-                    if (File.Exists(path))
+                    if (File.Exists(path) && !dosyaKullanimdami(path))
                         File.Delete(path);
 
                     // Nothing is written or recorded if the file is in use.
@@ -161,13 +161,13 @@ namespace Norvelia
             // There is no SERINO condition here, so serial and non-serial rows of an item are
             // added together into one group.
             string sqlString = "SET DATEFORMAT ymd "
-                               + "SELECT SYM.STOKKODU, SUM(SYM.MIKTAR*B.PAYDA/B.PAY) AS MIKTAR, B.USTBIRIMKODU AS BIRIMKODU, SYM.TARIH,"
+                               + "SELECT SYM.STOKKODU, SUM(SYM.MIKTAR*B.PAYDA/B.PAY) AS MIKTAR, B.USTBIRIMKODU AS BIRIMKODU, MAX(SYM.TARIH) AS TARIH,"
                              + "SYM.DEPOKODU "
                                + "FROM SAYIM SYM, BIRIMLER B "
                                + "WHERE SYM.BIRIMKODU=B.BIRIMKODU AND SYM.STOKKODU=B.STOKKODU AND "
                                + "SYM.TARIH BETWEEN '" + string.Format("{0:yyyy-MM-dd 00:00:00}", baslangicTarihi) + "' AND '" + string.Format("{0:yyyy-MM-dd 23:59:29}", baslangicTarihi) + "' AND "
                                + "SYM.DEPOKODU=@depoKodu AND SYM.AKTARILDI=0 "
-                               + "GROUP BY SYM.TARIH, SYM.STOKKODU, B.USTBIRIMKODU,SYM.DEPOKODU";
+                               + "GROUP BY SYM.STOKKODU, B.USTBIRIMKODU,SYM.DEPOKODU";
             logoTicariSistemBilgisiDoldur();
             SqlConnection baglanti = new SqlConnection(frmGiris.connString);
             SqlConnection baglanti1 = new SqlConnection(frmGiris.connString);
@@ -176,7 +176,7 @@ namespace Norvelia
                 if (!Directory.Exists(dosyaDirectory))
                     Directory.CreateDirectory(dosyaDirectory);
                 string path = dosyaDirectory + "SAYIMFAZLASI_SERILI.xml";
-                if (File.Exists(path))
+                if (File.Exists(path) && !dosyaKullanimdami(path))
                     File.Delete(path);
 
                 if (!dosyaKullanimdami(path))
@@ -329,14 +329,14 @@ namespace Norvelia
             // This is the same grouping and unit conversion as in the surplus query. The counted
             // sum is expressed in the upper unit.
             string sqlString = "SET DATEFORMAT ymd "
-                               + "SELECT SYM.STOKKODU, SUM(SYM.MIKTAR*B.PAYDA/B.PAY) AS MIKTAR, B.USTBIRIMKODU AS BIRIMKODU, SYM.TARIH,"
+                               + "SELECT SYM.STOKKODU, SUM(SYM.MIKTAR*B.PAYDA/B.PAY) AS MIKTAR, B.USTBIRIMKODU AS BIRIMKODU, MAX(SYM.TARIH) AS TARIH,"
                                + "SYM.DEPOKODU "
                                + "FROM SAYIM SYM, BIRIMLER B "
                                + "WHERE SYM.BIRIMKODU=B.BIRIMKODU AND SYM.STOKKODU=B.STOKKODU AND "
                                + "SYM.TARIH BETWEEN '" + string.Format("{0:yyyy-MM-dd 00:00:00}", baslangicTarihi) + "' AND '" + string.Format("{0:yyyy-MM-dd 23:59:29}", baslangicTarihi) + "' AND "
                                + "SYM.DEPOKODU=@depoKodu AND SYM.AKTARILDI=0 "
                                + " AND (SYM.SERINO IS NULL or SYM.SERINO='')  "
-                               + "GROUP BY SYM.TARIH, SYM.STOKKODU, B.USTBIRIMKODU,SYM.DEPOKODU";
+                               + "GROUP BY SYM.STOKKODU, B.USTBIRIMKODU,SYM.DEPOKODU";
             // This must run before logoDepodakiMiktar, which uses the period fields filled here.
             logoTicariSistemBilgisiDoldur();
             SqlConnection baglanti = new SqlConnection(frmGiris.connString);
@@ -348,7 +348,7 @@ namespace Norvelia
                 // This file name is separate from the surplus files, so both slips can be exported
                 // for the same day.
                 string path = dosyaDirectory + "SAYIMEKSIGI.xml";
-                if (File.Exists(path))
+                if (File.Exists(path) && !dosyaKullanimdami(path))
                     File.Delete(path);
 
                 if (!dosyaKullanimdami(path))
