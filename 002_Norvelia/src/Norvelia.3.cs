@@ -353,7 +353,7 @@ namespace Norvelia
                 }
                 else
                 {
-                    sSQL = "UPDATE TBLSSATIRAC SET ACIKLAMA1='' WHERE INCKEYNO=@INCKEYNO";
+                    sSQL = "UPDATE TBLSSATIRAC SET ACIKLAMA1=@ACIKLAMA1 WHERE INCKEYNO=@INCKEYNO";
                 }
 
                 SqlCommand cmd = new SqlCommand(sSQL, conn.conn);
@@ -365,6 +365,10 @@ namespace Norvelia
                     parametreEkle(cmd, "@FATNO", fatNo);
                     parametreEkle(cmd, "@CKOD", cariKod);
                     parametreEkle(cmd, "@SIRANO", sXY);
+                    parametreEkle(cmd, "@ACIKLAMA1", aciklama1);
+                }
+                else
+                {
                     parametreEkle(cmd, "@ACIKLAMA1", aciklama1);
                 }
                 cmd.ExecuteNonQuery();

@@ -101,6 +101,9 @@ namespace Norvelia.Tests
                 SirketKurulumu.Calistir("INSERT INTO ZZZ_TBLSAYIM (SUBE_KODU,STOK_KODU,DEPO_KODU,CEVRIM,MIKTAR,TARIH,ACIKLAMA,AKTARILDI) VALUES (0,'S1',1,1,5,'2024-03-05','SAYIM',0)", sirket);
                 SirketKurulumu.Calistir("INSERT INTO ZZZ_TABLODAT (SUBE_KODU,HSUBE_KODU,STOK_KODU,DEPO_KODU,HDEPO_KODU,CEVRIM,MIKTAR,TARIH,FISNO,CARI_KODU,AKTARILDI) VALUES " +
                     "(0,0,'S1',1,2,1,3,'2024-03-05','D0001','',0), (0,0,'S2',1,2,1,2,'2024-03-05','D0001','',0), (0,0,'S1',1,2,1,4,'2024-03-05','D0001','',0)", sirket);
+                // Aynı satıra eklenen ikinci irsaliye satırının açıklaması satır açıklamasını günceller.
+                SirketKurulumu.Calistir("INSERT INTO ZZZ_TABLOIRSALIYE (SUBE_KODU,STOK_KODU,DEPO_KODU,CEVRIM,MIKTAR,TARIH,FISNO,CARI_KODU,GIRISCIKISTIPI,ACIKLAMA1,AKTARILDI) VALUES " +
+                    "(0,'S1',1,1,2,'2024-03-05','I0001','C1','C','ILK',0), (0,'S1',1,1,3,'2024-03-05','I0001','C1','C','IKINCI',0)", sirket);
                 tikla(f, "timerAktarma_Tick");
                 bekleyenDat = kontrol<TextBox>(f, "txtDATAktarilmayan").Text;
                 tikla(f, "timerAktarma2_Tick");
@@ -118,7 +121,8 @@ namespace Norvelia.Tests
             Assert.Equal(7.0, Convert.ToDouble(deger("SELECT STHAR_GCMIK FROM TBLSTHAR WHERE FISNO='D0001' AND STOK_KODU='S1' AND STHAR_GCKOD='C' AND DEPO_KODU=1")));
             Assert.Equal(7.0, Convert.ToDouble(deger("SELECT STHAR_GCMIK FROM TBLSTHAR WHERE FISNO='D0001' AND STOK_KODU='S1' AND STHAR_GCKOD='G' AND DEPO_KODU=2")));
             Assert.Equal(0, sayi("SELECT COUNT(*) FROM ZZZ_TABLODAT WHERE AKTARILDI=0"));
-            Assert.Equal(4, sayi("SELECT COUNT(*) FROM ZZZ_LOGS WHERE HATA LIKE 'BASARILI'"));
+            Assert.Equal("IKINCI", deger("SELECT ACIKLAMA1 FROM TBLSSATIRAC WHERE FATNO='I0001'"));
+            Assert.Equal(6, sayi("SELECT COUNT(*) FROM ZZZ_LOGS WHERE HATA LIKE 'BASARILI'"));
         }
 
         [Fact]
