@@ -389,9 +389,8 @@ namespace Norvelia
                 for (int innerRows = 0; innerRows < myDataGridView.Columns.Count; innerRows++)
                 {
 
-                    // A cell whose Value is null throws here. Nothing in this method catches it,
-                    // so the exception goes to the caller and Excel is not released.
-                    m_objSheets.Cells[rowCount + 2, innerRows + 1] = myDataGridView.Rows[rowCount].Cells[innerRows].Value.ToString();
+                    // A cell whose Value is null is written as an empty string.
+                    m_objSheets.Cells[rowCount + 2, innerRows + 1] = Convert.ToString(myDataGridView.Rows[rowCount].Cells[innerRows].Value);
                 }
             }
 
@@ -520,8 +519,8 @@ namespace Norvelia
                     // MIKTAR is the number of label copies. For example, 3 prints three identical
                     // labels, while 0 or a negative value prints none, yet the row is still marked
                     // printed. A value that is not a whole number throws FormatException, which
-                    // the SqlException catch does not handle, so it reaches the caller's catch and
-                    // ends the whole queue run.
+                    // the general catch below handles, so the row stays unmarked and the queue
+                    // run goes on.
                     koli = long.Parse(oku["MIKTAR"].ToString());
                     string barkod = oku["BARKOD"].ToString();
                     string barkod2 = oku["BARKOD"].ToString();
@@ -570,6 +569,11 @@ namespace Norvelia
                 baglanti.Kapat();
                 MessageBox.Show("BILGI : " + ex.Message.ToString(), "NORVELIA", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
             }
+            catch (Exception ex)
+            {
+                baglanti.Kapat();
+                MessageBox.Show("BILGI : " + ex.Message.ToString(), "NORVELIA", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+            }
         }
 
         public void YazdirEtiketBiyoMedikal(String stokKodu, String stokAdi, String koliIciYazsı, String barkod, String yaziciAdi,String tipi)
@@ -614,11 +618,11 @@ namespace Norvelia
                 }
                 #endregion
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                // Print errors are shown and swallowed, so the caller's copy loop goes on and the
-                // row is still marked printed.
-                MessageBox.Show(ex.Message.ToString());
+                // Print errors are passed on, so the caller shows them once and the row is not
+                // marked printed.
+                throw;
             }
 
         }
