@@ -208,8 +208,7 @@ namespace Norvelia
                     satirSayisi = int.Parse(dr2["SAYI"].ToString());
                     dr2.Close();
                     sqlCon2.Close();
-                    // Any count above zero counts as existing. On any error the method returns
-                    // false, which sends the caller down the insert path.
+                    // Any count above zero counts as existing. Any error is passed on to the caller.
                     if (satirSayisi > 0) return true; ;
 
                 }
@@ -220,7 +219,7 @@ namespace Norvelia
                 sqlCon2.Close();
 
 
-                return false;
+                throw;
             }
         }
 

@@ -368,7 +368,7 @@ namespace Norvelia
             catch
             {
                 conn.Kapat();
-                return false;
+                throw;
             }
         }
 
