@@ -71,6 +71,8 @@ namespace VallaRo
             {
                 string adres = "http://www.vendor.example/downloads/sablonlar/Sablon.repx";
                 MessageBox.Show(adres+" nden Dosyayı programın kurulu olduğu klasore kopyalamanız gereklidir. Kopyalama sonucunda uygulama hata verir ise en son kurulum dosyası ile tekrar kurulum yapılmalıdır.", "Güncelleme Bilgisi");
+                if (secilenDosyaYolu != "")
+                    return;
 
             }
 
@@ -180,8 +182,8 @@ namespace VallaRo
                         lstEkle.SubItems.Add(dr["RAPORKODU"].ToString());
                         lstEkle.SubItems.Add(dr["SORGUCUMLESI"].ToString());
 
-                        // Dosya Yolu sistemde mevcut değil ise ilgili satır host tablosundan silinecek
-                        if (!System.IO.File.Exists(dr["DOSYAYOLU"].ToString()))
+                        // Dosya Yolu sistemde mevcut değil ise (klasörü erişilebilir iken) ilgili satır host tablosundan silinecek
+                        if (!System.IO.File.Exists(dr["DOSYAYOLU"].ToString()) && (dr["DOSYAYOLU"].ToString() == "" || System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(dr["DOSYAYOLU"].ToString()))))
                         {
                             clsGuncelle.SQLCalistir("DELETE FROM MBTEVRAKSABLONLAR WHERE ID=" + dr["ID"].ToString(), false);
                             silmebayragi = true;
