@@ -82,7 +82,7 @@ namespace Norvelia
                 // fiche is new and gets the series maximum plus one: 41 becomes 42, and an empty
                 // series starts at 1. Otherwise it reuses the highest number already stored for
                 // that fiche, so every line posted under one fiche number joins the same document.
-                // SIRANO is the count of matching master rows, so the first line of a fiche gets
+                // SIRANO is the count of the fiche's lines already stored, so the first line gets
                 // 0. @FICHENO is nvarchar(16), and SQL Server cuts longer parameter values to that
                 // length before this lookup.
                 string sql_;
@@ -179,7 +179,7 @@ DECLARE
 	
 
 	SELECT @yeniEvrakMi=COUNT(*) FROM FATURAMASTER2 WHERE EVRAKSERI=@sth_evrakno_seri and TIPI=@STOKHARTIPI and FISNO=@FICHENO
-	SET @sth_line_number=@yeniEvrakMi
+	SELECT @sth_line_number=COUNT(*) FROM STOKHAR2 WHERE EVRAKSERI=@sth_evrakno_seri and TIPI=@STOKHARTIPI and FISNO=@FICHENO
 	if @yeniEvrakMi=0
 		SELECT @yeniEvrakSiraNo=(ISNULL(MAX( CAST(EVRAKSIRA AS INT) ),0)+1) FROM FATURAMASTER2 WHERE EVRAKSERI=@sth_evrakno_seri and TIPI=@STOKHARTIPI --and FISNO=@FICHENO
 	ELSE
@@ -484,11 +484,11 @@ DECLARE
            ,@ProductPrice--<FIYAT, float,>
            ,@ProductPrice--<BIRIMFIYAT, float,>
            ,@STOKANABIRIMI--<BIRIMKODU, nvarchar(50),>
-           ,((@LineDiscountTotal1/@LineTotal)*100)--<ISKONTO1, float,>
-           ,((@LineDiscountTotal2/(@LineTotal-@LineDiscountTotal1))*100)--<ISKONTO2, float,>
-           ,((@LineDiscountTotal3/(@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2))*100)--<ISKONTO3, float,>
-           ,((@LineDiscountTotal4/(@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2-@LineDiscountTotal3))*100)--<ISKONTO4, float,>
-           ,((@LineDiscountTotal5/(@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2-@LineDiscountTotal3))*100)--<ISKONTOM, float,>
+           ,ISNULL(((@LineDiscountTotal1/NULLIF(@LineTotal,0))*100),0)--<ISKONTO1, float,>
+           ,ISNULL(((@LineDiscountTotal2/NULLIF(@LineTotal-@LineDiscountTotal1,0))*100),0)--<ISKONTO2, float,>
+           ,ISNULL(((@LineDiscountTotal3/NULLIF(@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2,0))*100),0)--<ISKONTO3, float,>
+           ,ISNULL(((@LineDiscountTotal4/NULLIF(@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2-@LineDiscountTotal3,0))*100),0)--<ISKONTO4, float,>
+           ,ISNULL(((@LineDiscountTotal5/NULLIF(@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2-@LineDiscountTotal3,0))*100),0)--<ISKONTOM, float,>
            ,@WareHouseNumber--<DEPOKODU, nvarchar(50),>
            ,'0'--<HEDEFDEPO, nvarchar(50),>
            ,@SalesManCode--<PLASIYERKODU, nvarchar(50),>
@@ -816,7 +816,7 @@ DECLARE
 		   SELECT @ISKONTOSUZGENELTOPLAM=ISNULL(SUM(ISKONTOTOPLAMI+GENELTOPLAM),0) FROM STOKHAR2 WHERE EVRAKSERI=@sth_evrakno_seri AND EVRAKSIRA=@sth_evrakno_sira AND GIRISCIKISTIPI=@STOKHARGIRISCIKISTIPI AND EVRAKTIPI=@EVRAKTIPI AND TIPI=@STOKHARTIPI 
 
 		   
-		   SELECT @EVRAKISKONTOTOPLAMI=ISNULL(SUM(ISKONTOTOPLAMI),0) FROM STOKHAR2 WHERE EVRAKSERI=@sth_evrakno_seri AND EVRAKSIRA=@sth_evrakno_sira AND GIRISCIKISTIPI='CIKIS' AND EVRAKTIPI=@EVRAKTIPI AND TIPI=@STOKHARTIPI 
+		   SELECT @EVRAKISKONTOTOPLAMI=ISNULL(SUM(ISKONTOTOPLAMI),0) FROM STOKHAR2 WHERE EVRAKSERI=@sth_evrakno_seri AND EVRAKSIRA=@sth_evrakno_sira AND GIRISCIKISTIPI=@STOKHARGIRISCIKISTIPI AND EVRAKTIPI=@EVRAKTIPI AND TIPI=@STOKHARTIPI 
 
 		   
 		   SELECT @EVRAKKDV1TOPLAMI=ISNULL(SUM(KDVTOPLAMI),0) FROM STOKHAR2 WHERE EVRAKSERI=@sth_evrakno_seri AND EVRAKSIRA=@sth_evrakno_sira AND GIRISCIKISTIPI=@STOKHARGIRISCIKISTIPI AND EVRAKTIPI=@EVRAKTIPI AND TIPI=@STOKHARTIPI AND KDVORANI=1
@@ -1076,12 +1076,12 @@ DECLARE
 
 	
 
-	SELECT @yeniEvrakMi=COUNT(*) FROM FATURAMASTER2 WHERE EVRAKSERI=@sth_evrakno_seri and TIPI=@STOKHARTIPI and FISNO=@FICHENO
-	SET @sth_line_number=@yeniEvrakMi
+	SELECT @yeniEvrakMi=COUNT(*) FROM IRSALIYEMASTER2 WHERE EVRAKSERI=@sth_evrakno_seri and TIPI=@STOKHARTIPI and FISNO=@FICHENO
+	SELECT @sth_line_number=COUNT(*) FROM STOKHAR2 WHERE EVRAKSERI=@sth_evrakno_seri and TIPI=@STOKHARTIPI and FISNO=@FICHENO
 	if @yeniEvrakMi=0
-		SELECT @yeniEvrakSiraNo=(ISNULL(MAX(EVRAKSIRA),0)+1) FROM FATURAMASTER2 WHERE EVRAKSERI=@sth_evrakno_seri and TIPI=@STOKHARTIPI--and sip_belgeno=@FICHENO
+		SELECT @yeniEvrakSiraNo=(ISNULL(MAX(EVRAKSIRA),0)+1) FROM IRSALIYEMASTER2 WHERE EVRAKSERI=@sth_evrakno_seri and TIPI=@STOKHARTIPI--and sip_belgeno=@FICHENO
 	ELSE
-		SELECT @yeniEvrakSiraNo=ISNULL(MAX(EVRAKSIRA),0) FROM FATURAMASTER2 WHERE EVRAKSERI=@sth_evrakno_seri and TIPI=@STOKHARTIPI and FISNO=@FICHENO
+		SELECT @yeniEvrakSiraNo=ISNULL(MAX(EVRAKSIRA),0) FROM IRSALIYEMASTER2 WHERE EVRAKSERI=@sth_evrakno_seri and TIPI=@STOKHARTIPI and FISNO=@FICHENO
 	
 	SET @sth_evrakno_sira=@yeniEvrakSiraNo
 
@@ -1382,11 +1382,11 @@ DECLARE
            ,@ProductPrice--<FIYAT, float,>
            ,@ProductPrice--<BIRIMFIYAT, float,>
            ,@STOKANABIRIMI--<BIRIMKODU, nvarchar(50),>
-           ,((@LineDiscountTotal1/@LineTotal)*100)--<ISKONTO1, float,>
-           ,((@LineDiscountTotal2/(@LineTotal-@LineDiscountTotal1))*100)--<ISKONTO2, float,>
-           ,((@LineDiscountTotal3/(@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2))*100)--<ISKONTO3, float,>
-           ,((@LineDiscountTotal4/(@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2-@LineDiscountTotal3))*100)--<ISKONTO4, float,>
-           ,((@LineDiscountTotal5/(@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2-@LineDiscountTotal3))*100)--<ISKONTOM, float,>
+           ,ISNULL(((@LineDiscountTotal1/NULLIF(@LineTotal,0))*100),0)--<ISKONTO1, float,>
+           ,ISNULL(((@LineDiscountTotal2/NULLIF(@LineTotal-@LineDiscountTotal1,0))*100),0)--<ISKONTO2, float,>
+           ,ISNULL(((@LineDiscountTotal3/NULLIF(@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2,0))*100),0)--<ISKONTO3, float,>
+           ,ISNULL(((@LineDiscountTotal4/NULLIF(@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2-@LineDiscountTotal3,0))*100),0)--<ISKONTO4, float,>
+           ,ISNULL(((@LineDiscountTotal5/NULLIF(@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2-@LineDiscountTotal3,0))*100),0)--<ISKONTOM, float,>
            ,@WareHouseNumber--<DEPOKODU, nvarchar(50),>
            ,'0'--<HEDEFDEPO, nvarchar(50),>
            ,@SalesManCode--<PLASIYERKODU, nvarchar(50),>
