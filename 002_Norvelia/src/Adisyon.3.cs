@@ -337,7 +337,7 @@ namespace Norvelia
         }
 
         /// <summary>
-        /// True when at least one detail row matches all five keys. Any error yields false.
+        /// True when at least one detail row matches all five keys. Any error yields true, the same as rows found.
         /// </summary>
         bool evrakVarmiDetay(string gelenTabloDetay, string evrakSeri, string evrakSira, string evrakTipi, string alisSatisTipi, string normalIade)
         {
@@ -375,7 +375,7 @@ namespace Norvelia
             catch
             {
                 cnnSql.Close();
-                return sonuc;
+                return true;
             }
 
         }
@@ -441,7 +441,7 @@ namespace Norvelia
                     cmd2.ExecuteNonQuery();
                     // The movement and master rows are deleted only when evrakVarmiDetay finds no
                     // detail row for this document. That check applies no IPTAL filter. A failed
-                    // check also returns false, which lets the deletes run.
+                    // check returns true, so nothing is deleted.
                     if (!evrakVarmiDetay(tabloDetay, evrakSeri, evrakSira, "FATURA", "SATIS", "NORMAL"))
                     {
                         // These deletes share the open connection, and each one swallows its own

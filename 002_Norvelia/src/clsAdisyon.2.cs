@@ -372,7 +372,7 @@ namespace Norvelia
 
         /// <summary>
         /// Reports whether any detail row matches the series, number, TIPI, EVRAKTIPI and
-        /// NORMALIADE, whatever its IPTAL value. Any failure returns false, the same as no rows.
+        /// NORMALIADE, whatever its IPTAL value. Any failure returns true, the same as rows found.
         /// </summary>
         bool evrakVarmiDetay(string gelenTabloDetay, string evrakSeri, string evrakSira, string evrakTipi, string alisSatisTipi, string normalIade)
         {
@@ -415,6 +415,7 @@ namespace Norvelia
             catch
             {
                 cnUser.Close();
+                varmi = true;
             }
 
             return varmi;
@@ -453,6 +454,7 @@ namespace Norvelia
 
                 if (kdvDahilmi == 0)
                 {
+                    fiyatKdvDahilandan = fiyat;
                     kdvMiktari = (miktarYeni * fiyat * kdvOrani) / 100;
                     araToplam = miktarYeni * fiyat;
                     geneltoplam = kdvMiktari + araToplam;
@@ -490,15 +492,15 @@ namespace Norvelia
                     //YENİ MİKTAR 0 DAN KÜÇÜK MÜ
                     if (miktarYeni == 0)
                     {
-                        // The line is flagged with IPTAL=1, not removed, so it still exists when
-                        // the bill is checked for remaining rows below.
+                        // The line is flagged with IPTAL=1, not removed, so it still exists for
+                        // the first check below; the second pass skips cancelled rows.
                         sT = "SET DATEFORMAT ymd UPDATE  " + tabloDetay + " SET IPTAL=1 WHERE ID=@ID";
                         SqlCommand cm = new SqlCommand(sT, cnUser);
                         cm.Parameters.AddWithValue("@ID", id);
                         cm.ExecuteNonQuery();
 
-                        // evrakVarmiDetay does not filter on IPTAL. It returns false both when no
-                        // row matches and when the query fails, and either result removes the
+                        // evrakVarmiDetay does not filter on IPTAL. It returns false only when no
+                        // row matches, and that result removes the
                         // payments, the bill movements and both master records.
                         if (evrakVarmiDetay(tabloDetay, evrakSeri, evrakSira, "FATURA", "SATIS", "NORMAL") == false)
                         {//EğER SİLİNECEK SATIRIN ADISYONDA OLDUĞUNDAN BAŞKA SATIRI YOK İSE ADİSYONU SİL
@@ -525,7 +527,7 @@ namespace Norvelia
                 cnUser.Close();
 
 
-                // Second pass after the connection is closed and reopened. If no
+                // Second pass after the connection is closed and reopened. If no uncancelled
                 // FATURA/SATIS/NORMAL detail row is left for the bill, the master records and the
                 // FATURA and TAHSILAT movements are removed through clsFaturaTek and
                 // clsCariHareket.
@@ -533,7 +535,7 @@ namespace Norvelia
                 {
                     //SİLİNDİĞİ İÇİN YENİ MİKTAR 0 
                     cnUser.Open();
-                    sT = "SET DATEFORMAT ymd SELECT * FROM " + tabloDetay + " WHERE EVRAKSERI=@EVRAKSERI AND EVRAKSIRA=@EVRAKSIRA AND EVRAKTIPI='FATURA' AND TIPI='SATIS' AND NORMALIADE='NORMAL'";
+                    sT = "SET DATEFORMAT ymd SELECT * FROM " + tabloDetay + " WHERE EVRAKSERI=@EVRAKSERI AND EVRAKSIRA=@EVRAKSIRA AND EVRAKTIPI='FATURA' AND TIPI='SATIS' AND NORMALIADE='NORMAL' AND IPTAL=0";
                     SqlCommand cm = new SqlCommand(sT, cnUser);
                     cm.Parameters.AddWithValue("@EVRAKSERI", evrakSeri ?? "");
                     cm.Parameters.AddWithValue("@EVRAKSIRA", evrakSira ?? "");
