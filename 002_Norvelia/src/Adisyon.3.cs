@@ -666,10 +666,10 @@ namespace Norvelia
                 }
                 else
                 {
-                    // Gross price example from this formula: fiyat 100, kdvOrani 18 gives
-                    // fiyatKdvsiz_ 82. With miktar 2 that is KDV 36, aratoplam 164 and total 200.
-                    fiyatKdvsiz_ = fiyat * (1 - (kdvOrani / 100));
-                    kdvToplami = miktar * fiyat * kdvOrani / 100;
+                    // Gross price example from this formula: fiyat 118, kdvOrani 18 gives
+                    // fiyatKdvsiz_ 100. With miktar 2 that is KDV 36, aratoplam 200 and total 236.
+                    fiyatKdvsiz_ = fiyat / (1 + (kdvOrani / 100));
+                    kdvToplami = miktar * fiyatKdvsiz_ * kdvOrani / 100;
                     araToplam = miktar * fiyatKdvsiz_;
                     genelToplam = kdvToplami + araToplam;
                 }
@@ -755,6 +755,7 @@ namespace Norvelia
             catch
             {
                 con.Close();
+                throw;
             }
         }
     }

@@ -607,6 +607,7 @@ namespace Norvelia
             catch
             {
                 con.Close();
+                throw;
             }
         }
 
@@ -677,6 +678,7 @@ namespace Norvelia
             catch
             {
                 con.Close();
+                throw;
             }
         }
 

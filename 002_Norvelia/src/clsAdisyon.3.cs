@@ -34,13 +34,13 @@ namespace Norvelia
                     kdvO = 0;
 
                     // When the price already includes tax, the line total is split rather than
-                    // grown. GENELTOPLAM = miktar*fiyat*(1-k) + miktar*fiyat*k, which equals
+                    // grown. GENELTOPLAM = miktar*fiyat/(1+k) + miktar*fiyat/(1+k)*k, which equals
                     // miktar*fiyat up to float rounding. Example: miktar 2, fiyat 59, rate 18
-                    // gives aFiyat 48.38, ARATOPLAM 96.76, KDVTOPLAMI 21.24 and GENELTOPLAM 118.
+                    // gives aFiyat 50, ARATOPLAM 100, KDVTOPLAMI 18 and GENELTOPLAM 118.
                     kdvO = kdvOrani / 100;
-                    aFiyat = fiyat * (1 - kdvO);
+                    aFiyat = fiyat / (1 + kdvO);
 
-                    KDVTOPLAMI = (miktar * fiyat) * kdvOrani / 100;
+                    KDVTOPLAMI = (miktar * aFiyat) * kdvO;
                     ARATOPLAM = (miktar * aFiyat);
                     GENELTOPLAM = (KDVTOPLAMI + ARATOPLAM);
                 }
@@ -130,9 +130,10 @@ namespace Norvelia
             }
             catch
             {
-                // Any failure, including a column name the detail table lacks, is swallowed here.
-                // Nothing is booked and the caller is not told.
+                // Any failure, including a column name the detail table lacks, closes the
+                // connection and is passed on to the caller.
                 baglanti.Close();
+                throw;
             }
         }
 
@@ -723,9 +724,9 @@ namespace Norvelia
                 }
                 catch
                 {
-                    // Any error ends here silently. No movement is written and the caller gets no
-                    // signal.
+                    // Any error closes the connection and is passed on to the caller.
                     baglanti.Close();
+                    throw;
                 }
             }
             else
