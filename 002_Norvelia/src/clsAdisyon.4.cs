@@ -469,9 +469,9 @@ namespace Norvelia
              catch
              {
                  baglanti.Close();
-                 // Any failure, including a value long.Parse cannot read, also gives 1, the same
-                 // as a new series.
-                 return (1);
+                 // Any failure, including a value long.Parse cannot read, is passed on to the
+                 // caller, so no number is handed out.
+                 throw;
              }
          }
 
