@@ -752,11 +752,10 @@ namespace Norvelia
             }
             else
             {
-                // There is no comma on this path, so two zeros are appended as the fraction. For
-                // example, "12" becomes "1200". This always appends two zeros, whatever uzunluk
-                // is.
+                // There is no comma on this path, so uzunluk zeros are appended as the fraction.
+                // For example, "12" with uzunluk 2 becomes "1200".
                 if (index == -1)
-                    return sayi + "00";
+                    return sayi + new string('0', uzunluk);
                 else
                     return sayi;
             }

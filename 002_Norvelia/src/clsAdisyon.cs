@@ -302,9 +302,9 @@ namespace Norvelia
                     datarow["ODEMETARIHI"] = odemeTarihi.ToShortDateString();
                     datarow["MALFAZLASIKDV"] = malfazlasıKdv;
 
-                    // On insert the customer discount total is always written as 0. The update
-                    // branch writes iskontomToplam instead.
-                    datarow["MUSTERIISKONTOTOPLAMI"] = 0;
+                    // On insert the customer discount total is written as iskontomToplam, the
+                    // same as in the update branch.
+                    datarow["MUSTERIISKONTOTOPLAMI"] = iskontomToplam;
                     datarow["EVRAKISKONTOTOPLAMI"] = faturaiskontoToplam;
                     datarow["URUNISKONTOSUTOPLAMI"] = uruniskontoToplam;
 
@@ -714,7 +714,7 @@ namespace Norvelia
             string sonuc = "0";
 
             // Only a comma counts as the decimal separator. "12.5" has no comma, so it takes the
-            // no-comma path and becomes "12.500".
+            // no-comma path and becomes "12.500" with uzunluk 2.
             int nokta = sayi.IndexOf(",");
             int ikinciSayi = 0;
             if (nokta != -1)
@@ -754,10 +754,10 @@ namespace Norvelia
             {
                 if (nokta == -1)
                 {
-                    // Without a comma, exactly two zeros are appended whatever uzunluk is, so "12"
+                    // Without a comma, uzunluk zeros are appended, so "12" with uzunluk 2
                     // becomes "1200". The else branch below is never reached, because nokta is
                     // always -1 here.
-                    return sayi + "00";
+                    return sayi + new string('0', uzunluk);
                 }
                 else
                 {
