@@ -760,11 +760,11 @@ namespace Norvelia
                     while (d.Read())
                     {
                         s = "";
-                        // A ROTAHAFTA1 value of "0" means the customer has no fixed day and is
+                        // A ROTAHAFTA1 value of "0", empty or NULL, means the customer has no fixed day and is
                         // visited every day, so the pattern is "1234567". Any other value n
                         // becomes a 7-character pattern with the digit n in position n and zeros
                         // elsewhere.
-                        if (d["ROTAHAFTA1"].ToString() != "0")
+                        if (d["ROTAHAFTA1"].ToString() != "0" && d["ROTAHAFTA1"].ToString().Trim() != "")
                         {
                             // Writes n-1 leading zeros so that the digit lands in its own
                             // position. For example, ROTAHAFTA1 = 3 gives "00".

@@ -1266,13 +1266,13 @@ namespace Norvelia
                             // then the digit n, then zeros up to seven characters. For example, 3
                             // gives "00" + "3" = "003", padded to "0030000". 1 gives "1000000" and
                             // 7 gives "0000007". The digit therefore sits in position n.
-                            if (dr3["ROTAHAFTA1"].ToString() != "0")
+                            if (dr3["ROTAHAFTA1"].ToString() != "0" && dr3["ROTAHAFTA1"].ToString().Trim() != "")
                             {
-                                // The loop bound is parsed again on every pass. int.Parse throws
-                                // on an empty or non-numeric value, and that includes a database
-                                // NULL, because DBNull.ToString returns an empty string and so
-                                // also passes the "0" test above. The throw jumps to the catch and
-                                // ends the conversion for every remaining customer.
+                                // The loop bound is parsed again on every pass. An empty value or
+                                // a database NULL, whose DBNull.ToString returns an empty string,
+                                // goes to the else branch instead. int.Parse still throws on a
+                                // non-numeric value. The throw jumps to the catch and ends the
+                                // conversion for every remaining customer.
                                 for (int i = 1; i < int.Parse(dr3["ROTAHAFTA1"].ToString()); i++)
                                 {
                                     rotagunleri = rotagunleri + "0";
@@ -1290,7 +1290,7 @@ namespace Norvelia
                             }
                             else
                             {
-                                // Only the exact text "0" selects every day. The all-days value is
+                                // The text "0", an empty value or a NULL selects every day. The all-days value is
                                 // written as the digits 1 to 7, not as a position mask.
                                 rotagunleri = "1234567";
                             }
