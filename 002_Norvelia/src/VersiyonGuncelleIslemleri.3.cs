@@ -205,7 +205,7 @@ namespace Norvelia
 "		END\r\n" +
 "	else\r\n" +
 "		BEGIN\r\n" +
-"			SELECT TOP 1 @cha_alt_doviz_kuru=DOVIZSATIS FROM DOVIZKURLARI where DOVIZKODU=@cha_doviz_cinsi AND TARIH<=GETDATE()\r\n" +
+"			SELECT TOP 1 @cha_alt_doviz_kuru=DOVIZSATIS FROM DOVIZKURLARI where DOVIZKODU=@cha_doviz_cinsi AND TARIH<=GETDATE() ORDER BY TARIH DESC\r\n" +
 "		END\r\n" +
 "\r\n" +
 "	if(@firmaDovizTipi=@cha_doviz_cinsi)\r\n" +
@@ -214,7 +214,7 @@ namespace Norvelia
 "		END\r\n" +
 "	else\r\n" +
 "		BEGIN\r\n" +
-"			SELECT TOP 1 @cha_doviz_kuru=DOVIZSATIS FROM DOVIZKURLARI where DOVIZKODU=@cha_doviz_cinsi AND TARIH<=GETDATE()\r\n" +
+"			SELECT TOP 1 @cha_doviz_kuru=DOVIZSATIS FROM DOVIZKURLARI where DOVIZKODU=@cha_doviz_cinsi AND TARIH<=GETDATE() ORDER BY TARIH DESC\r\n" +
 "		END\r\n" +
 "\r\n" +
 "		DECLARE @myid uniqueidentifier  \r\n" +
