@@ -124,7 +124,7 @@ DECLARE
 	
 
 	SELECT @yeniEvrakMi=COUNT(*) FROM FATURAMASTER2 WHERE EVRAKSERI=@sth_evrakno_seri and TIPI=@STOKHARTIPI and FISNO=@FICHENO
-	SET @sth_line_number=@yeniEvrakMi
+	SELECT @sth_line_number=COUNT(*) FROM STOKHAR2 WHERE EVRAKSERI=@sth_evrakno_seri and TIPI=@STOKHARTIPI and FISNO=@FICHENO
 	if @yeniEvrakMi=0
 		SELECT @yeniEvrakSiraNo=(ISNULL(MAX( CAST(EVRAKSIRA AS INT) ),0)+1) FROM FATURAMASTER2 WHERE EVRAKSERI=@sth_evrakno_seri and TIPI=@STOKHARTIPI --and FISNO=@FICHENO
 	ELSE
@@ -430,11 +430,11 @@ DECLARE
            ,@ProductPrice--<FIYAT, float,>
            ,@ProductPrice--<BIRIMFIYAT, float,>
            ,@STOKANABIRIMI--<BIRIMKODU, nvarchar(50),>
-           ,((@LineDiscountTotal1/@LineTotal)*100)--<ISKONTO1, float,>
-           ,((@LineDiscountTotal2/(@LineTotal-@LineDiscountTotal1))*100)--<ISKONTO2, float,>
-           ,((@LineDiscountTotal3/(@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2))*100)--<ISKONTO3, float,>
-           ,((@LineDiscountTotal4/(@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2-@LineDiscountTotal3))*100)--<ISKONTO4, float,>
-           ,((@LineDiscountTotal5/(@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2-@LineDiscountTotal3))*100)--<ISKONTOM, float,>
+           ,ISNULL(((@LineDiscountTotal1/NULLIF(@LineTotal,0))*100),0)--<ISKONTO1, float,>
+           ,ISNULL(((@LineDiscountTotal2/NULLIF((@LineTotal-@LineDiscountTotal1),0))*100),0)--<ISKONTO2, float,>
+           ,ISNULL(((@LineDiscountTotal3/NULLIF((@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2),0))*100),0)--<ISKONTO3, float,>
+           ,ISNULL(((@LineDiscountTotal4/NULLIF((@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2-@LineDiscountTotal3),0))*100),0)--<ISKONTO4, float,>
+           ,ISNULL(((@LineDiscountTotal5/NULLIF((@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2-@LineDiscountTotal3),0))*100),0)--<ISKONTOM, float,>
            ,@WareHouseNumber--<DEPOKODU, nvarchar(50),>
            ,'0'--<HEDEFDEPO, nvarchar(50),>
            ,@SalesManCode--<PLASIYERKODU, nvarchar(50),>
@@ -762,7 +762,7 @@ DECLARE
 		   SELECT @ISKONTOSUZGENELTOPLAM=ISNULL(SUM(ISKONTOTOPLAMI+GENELTOPLAM),0) FROM STOKHAR2 WHERE EVRAKSERI=@sth_evrakno_seri AND EVRAKSIRA=@sth_evrakno_sira AND GIRISCIKISTIPI=@STOKHARGIRISCIKISTIPI AND EVRAKTIPI=@EVRAKTIPI AND TIPI=@STOKHARTIPI 
 
 		   
-		   SELECT @EVRAKISKONTOTOPLAMI=ISNULL(SUM(ISKONTOTOPLAMI),0) FROM STOKHAR2 WHERE EVRAKSERI=@sth_evrakno_seri AND EVRAKSIRA=@sth_evrakno_sira AND GIRISCIKISTIPI='CIKIS' AND EVRAKTIPI=@EVRAKTIPI AND TIPI=@STOKHARTIPI 
+		   SELECT @EVRAKISKONTOTOPLAMI=ISNULL(SUM(ISKONTOTOPLAMI),0) FROM STOKHAR2 WHERE EVRAKSERI=@sth_evrakno_seri AND EVRAKSIRA=@sth_evrakno_sira AND GIRISCIKISTIPI=@STOKHARGIRISCIKISTIPI AND EVRAKTIPI=@EVRAKTIPI AND TIPI=@STOKHARTIPI 
 
 		   
 		   SELECT @EVRAKKDV1TOPLAMI=ISNULL(SUM(KDVTOPLAMI),0) FROM STOKHAR2 WHERE EVRAKSERI=@sth_evrakno_seri AND EVRAKSIRA=@sth_evrakno_sira AND GIRISCIKISTIPI=@STOKHARGIRISCIKISTIPI AND EVRAKTIPI=@EVRAKTIPI AND TIPI=@STOKHARTIPI AND KDVORANI=1
@@ -1010,7 +1010,7 @@ DECLARE
 	
 
 	SELECT @yeniEvrakMi=COUNT(*) FROM FATURAMASTER2 WHERE EVRAKSERI=@sth_evrakno_seri and TIPI=@STOKHARTIPI and FISNO=@FICHENO
-	SET @sth_line_number=@yeniEvrakMi
+	SELECT @sth_line_number=COUNT(*) FROM STOKHAR2 WHERE EVRAKSERI=@sth_evrakno_seri and TIPI=@STOKHARTIPI and FISNO=@FICHENO
 	if @yeniEvrakMi=0
 		SELECT @yeniEvrakSiraNo=(ISNULL(MAX(EVRAKSIRA),0)+1) FROM FATURAMASTER2 WHERE EVRAKSERI=@sth_evrakno_seri and TIPI=@STOKHARTIPI--and sip_belgeno=@FICHENO
 	ELSE
@@ -1316,11 +1316,11 @@ DECLARE
            ,@ProductPrice--<FIYAT, float,>
            ,@ProductPrice--<BIRIMFIYAT, float,>
            ,@STOKANABIRIMI--<BIRIMKODU, nvarchar(50),>
-           ,((@LineDiscountTotal1/@LineTotal)*100)--<ISKONTO1, float,>
-           ,((@LineDiscountTotal2/(@LineTotal-@LineDiscountTotal1))*100)--<ISKONTO2, float,>
-           ,((@LineDiscountTotal3/(@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2))*100)--<ISKONTO3, float,>
-           ,((@LineDiscountTotal4/(@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2-@LineDiscountTotal3))*100)--<ISKONTO4, float,>
-           ,((@LineDiscountTotal5/(@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2-@LineDiscountTotal3))*100)--<ISKONTOM, float,>
+           ,ISNULL(((@LineDiscountTotal1/NULLIF(@LineTotal,0))*100),0)--<ISKONTO1, float,>
+           ,ISNULL(((@LineDiscountTotal2/NULLIF(@LineTotal-@LineDiscountTotal1,0))*100),0)--<ISKONTO2, float,>
+           ,ISNULL(((@LineDiscountTotal3/NULLIF(@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2,0))*100),0)--<ISKONTO3, float,>
+           ,ISNULL(((@LineDiscountTotal4/NULLIF(@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2-@LineDiscountTotal3,0))*100),0)--<ISKONTO4, float,>
+           ,ISNULL(((@LineDiscountTotal5/NULLIF(@LineTotal-@LineDiscountTotal1-@LineDiscountTotal2-@LineDiscountTotal3,0))*100),0)--<ISKONTOM, float,>
            ,@WareHouseNumber--<DEPOKODU, nvarchar(50),>
            ,'0'--<HEDEFDEPO, nvarchar(50),>
            ,@SalesManCode--<PLASIYERKODU, nvarchar(50),>
