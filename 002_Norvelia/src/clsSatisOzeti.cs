@@ -16,8 +16,8 @@ namespace Norvelia
 {
     /// <summary>
     /// Each total opens its own connection from frmGiris.connString and runs one aggregate query.
-    /// It returns 0 when there is no row, when the sum is NULL, or when any exception occurs, so a
-    /// failed query looks the same as an empty period.
+    /// It returns 0 when there is no row or when the sum is NULL; any exception is passed on to the
+    /// caller after the connection is closed.
     /// </summary>
     class clsSatisOzeti
     {
@@ -144,10 +144,11 @@ namespace Norvelia
             }
             catch
             {
-                // Any failure, including a lost connection or a parse error, is swallowed and
-                // reported as 0.
+                // Any failure, including a lost connection or a parse error, closes the connection
+                // and is passed on to the caller.
                 toplam = 0;
                 myConnection.Close();
+                throw;
             }
             return toplam;
 
@@ -199,6 +200,7 @@ namespace Norvelia
             {
                 toplam = 0;
                 myConnection.Close();
+                throw;
             }
             return toplam;
 
@@ -254,6 +256,7 @@ namespace Norvelia
             {
                 toplam = 0;
                 myConnection.Close();
+                throw;
             }
             return toplam;
 
@@ -304,6 +307,7 @@ namespace Norvelia
             {
                 toplam = 0;
                 myConnection.Close();
+                throw;
             }
             return toplam;
 
@@ -354,6 +358,7 @@ namespace Norvelia
             {
                 toplam = 0;
                 myConnection.Close();
+                throw;
             }
             return toplam;
 
@@ -404,6 +409,7 @@ namespace Norvelia
             {
                 toplam = 0;
                 myConnection.Close();
+                throw;
             }
             return toplam;
 
@@ -452,6 +458,7 @@ namespace Norvelia
             {
                 toplam = 0;
                 myConnection.Close();
+                throw;
             }
             return toplam;
 
@@ -503,6 +510,7 @@ namespace Norvelia
             {
                 toplam = 0;
                 myConnection.Close();
+                throw;
             }
             return toplam;
 
@@ -553,6 +561,7 @@ namespace Norvelia
             {
                 toplam = 0;
                 myConnection.Close();
+                throw;
             }
             return toplam;
 
@@ -602,6 +611,7 @@ namespace Norvelia
             {
                 toplam = 0;
                 myConnection.Close();
+                throw;
             }
             return toplam;
 
@@ -658,6 +668,7 @@ namespace Norvelia
             {
                 toplam = 0;
                 myConnection.Close();
+                throw;
             }
             return toplam;
 
