@@ -132,7 +132,7 @@ namespace Norvelia
                             {
                                 parametreliCalistir("UPDATE BIRIMLER SET EN=@en,BOY=@boy,YUKSEKLIK=@yukseklik,AGIRLIK=@agirlik,DESI=@desi,PAY=@pay,PAYDA=@payda WHERE BIRIMKODU=@birimKodu AND STOKKODU=@stokKodu AND SIRANO=@siraNo ",
                                     "@en", Convert.ToString(en).Replace(",", "."), "@boy", Convert.ToString(boy).Replace(",", "."), "@yukseklik", Convert.ToString(yukseklik).Replace(",", "."), "@agirlik", Convert.ToString(agirlik).Replace(",", "."), "@desi", Convert.ToString(desi).Replace(",", "."),
-                                    "@pay", Convert.ToString(pay), "@payda", Convert.ToString(payda),
+                                    "@pay", Convert.ToString(pay).Replace(",", "."), "@payda", Convert.ToString(payda).Replace(",", "."),
                                     "@birimKodu", birimKodu, "@stokKodu", stokKodu, "@siraNo", siraNo);
                             }
                             else
