@@ -193,17 +193,16 @@ namespace Norvelia
                     {
                         connCls.Open();
                         SqlDataAdapter da = new SqlDataAdapter("SELECT * FROM STOK WHERE STOKKODU=@STOKKODU", frmGiris.connString);
-                        da.SelectCommand.Parameters.AddWithValue("@STOKKODU", stokKodu);
+                        da.SelectCommand.Parameters.AddWithValue("@STOKKODU", stokKodu.Trim());
                         DataSet dsdugumler = new DataSet("Norvelia");
                         // The schema load sets the primary key on the table. Rows.Find on the next
                         // lines depends on that key and throws without it.
                         da.FillSchema(dsdugumler, SchemaType.Source, "STOK");
                         da.Fill(dsdugumler, "STOK");
                         DataTable dttablo = dsdugumler.Tables["STOK"];
-                        // Find looks up the untrimmed stokKodu, while the existence check used the
-                        // trimmed one. With surrounding spaces the lookup can return null, and the
-                        // first assignment below then throws.
-                        DataRow dr = dttablo.Rows.Find(stokKodu);
+                        // Find looks up the trimmed stokKodu, the same code the existence check
+                        // used.
+                        DataRow dr = dttablo.Rows.Find(stokKodu.Trim());
 
                         dr["STOKKODU2"] = stokKodu2;
                         dr["STOKADI"] = stokAdi;
@@ -487,15 +486,14 @@ namespace Norvelia
                     {
                         connCls.Open();
                         SqlDataAdapter da = new SqlDataAdapter("SELECT * FROM STOK WHERE STOKKODU=@STOKKODU", frmGiris.connString);
-                        da.SelectCommand.Parameters.AddWithValue("@STOKKODU", stokKodu);
+                        da.SelectCommand.Parameters.AddWithValue("@STOKKODU", stokKodu.Trim());
                         DataSet dsdugumler = new DataSet("Norvelia");
                         // The key loaded here is what lets Rows.Find locate the row by STOKKODU.
                         da.FillSchema(dsdugumler, SchemaType.Source, "STOK");
                         da.Fill(dsdugumler, "STOK");
                         DataTable dttablo = dsdugumler.Tables["STOK"];
-                        // The lookup uses the untrimmed code while the check above trimmed it. A
-                        // code with outer spaces can return null here.
-                        DataRow dr = dttablo.Rows.Find(stokKodu);
+                        // The lookup uses the trimmed code, as the check above does.
+                        DataRow dr = dttablo.Rows.Find(stokKodu.Trim());
 
                         dr["STOKKODU2"] = stokKodu2;
                         dr["STOKADI"] = stokAdi;
