@@ -221,7 +221,7 @@ namespace Norvelia
                 "AS\r\n" +
                 "BEGIN\r\n" +
                 "  DECLARE @VAL As float\r\n" +
-                "         SELECT @VAL=SUM(SH.STHAR_GCMIK)  FROM  TBLSTHAR SH,TBLSIPATRA SD WITH (NOLOCK)  WHERE SH.STHAR_SIPNUM=SD.FISNO AND SH.STOK_KODU=SD.STOK_KODU AND SH.STHAR_SIPNUM=@fisNo AND SH.STOK_KODU=@stokKodu AND SH.STHAR_GCKOD=@stharGCKod                 \r\n" +
+                "         SELECT @VAL=SUM(SH.STHAR_GCMIK)  FROM  TBLSTHAR SH  WHERE EXISTS (SELECT 1 FROM TBLSIPATRA SD WITH (NOLOCK) WHERE SH.STHAR_SIPNUM=SD.FISNO AND SH.STOK_KODU=SD.STOK_KODU) AND SH.STHAR_SIPNUM=@fisNo AND SH.STOK_KODU=@stokKodu AND SH.STHAR_GCKOD=@stharGCKod                 \r\n" +
                 "  IF @VAL is NULL SET @VAL=0\r\n" +
                 "  RETURN @VAL\r\n" +
                 "END", 0);
@@ -236,7 +236,7 @@ namespace Norvelia
                 "  DECLARE @VAL As float\r\n" +
                 "  DECLARE @VAL2 As float\r\n" +
                 "  DECLARE @SONUC AS FLOAT\r\n" +
-                "         SELECT @VAL=SUM(SH.STHAR_GCMIK)  FROM  TBLSTHAR SH,TBLSIPATRA SD WITH (NOLOCK)  WHERE SH.STHAR_SIPNUM=SD.FISNO AND SH.STOK_KODU=SD.STOK_KODU AND SH.STHAR_SIPNUM=@fisNo AND SH.STHAR_GCKOD=@stharGCKod                 \r\n" +
+                "         SELECT @VAL=SUM(SH.STHAR_GCMIK)  FROM  TBLSTHAR SH  WHERE EXISTS (SELECT 1 FROM TBLSIPATRA SD WITH (NOLOCK) WHERE SH.STHAR_SIPNUM=SD.FISNO AND SH.STOK_KODU=SD.STOK_KODU) AND SH.STHAR_SIPNUM=@fisNo AND SH.STHAR_GCKOD=@stharGCKod                 \r\n" +
                 "         SELECT @VAL2=SUM(SH.STHAR_GCMIK) FROM TBLSIPATRA SH WHERE SH.FISNO=@fisNo AND SH.STHAR_GCKOD=@stharGCKod \r\n" +
                 "  IF @VAL is NULL SET @VAL=0\r\n" +
                 "  IF @VAL2 is NULL SET @VAL2=0\r\n" +
@@ -1216,7 +1216,7 @@ namespace Norvelia
                                 "      SELECT @SATIRID=ID, @SISTEMDEKIMIKTAR=MIKTAR FROM ZZZ_ADRESYERLESIM WHERE TIPI='REZERVE' AND TERMINALID=@TERMINALID\r\n" +
                                 "      AND STOKKODU=@STOKKODU AND ADRESKODU=@ADRESKODU AND PARTINO=@PARTINO \r\n" +
                                 "      AND CONVERT(NVARCHAR(10), URETIMTARIHI, 120)=@URETIMTARIHI AND FISNO=@FISNO\r\n" +
-                                "      AND ASILCARI=@ASILCARI AND ADRESCARI=@ADRESCARI\r\n" +
+                                "      AND ASILCARI=@ASILCARI AND ADRESCARI=@ADRESCARI AND ISNULL(SILINDIMI,0)=0\r\n" +
                                 "      INSERT INTO ZZZ_ADRESYERLESIM (STOKKODU,ADRESKODU,PARTINO,URETIMTARIHI,YERLESTIRMETARIHI,MIKTAR,BIRIMKODU,PAY,PAYDA,TERMINALID,GIRISCIKISTIPI,TIPI,FISNO,ASILCARI,ADRESCARI,SUBEKODU,DEPOKODU)\r\n" +
                                 "      VALUES (@STOKKODU,@ADRESKODU,@PARTINO,@URETIMTARIHI,@YERLESTIRMETARIHI,@MIKTAR,@BIRIMKODU,@PAY,@PAYDA,@TERMINALID,@GIRISCIKISTIPI,@TIPI,@FISNO,@ASILCARI,@ADRESCARI,@SUBEKODU,@DEPOKODU)\r\n" +
                                 "      IF @MIKTAR>=@SISTEMDEKIMIKTAR\r\n" +
@@ -1235,7 +1235,7 @@ namespace Norvelia
                                 "            UPDATE ZZZ_ADRESYERLESIM SET MIKTAR=MIKTAR-@MIKTAR WHERE TIPI='REZERVE' AND TERMINALID=@TERMINALID\r\n" +
                                 "            AND STOKKODU=@STOKKODU AND ADRESKODU=@ADRESKODU AND PARTINO=@PARTINO \r\n" +
                                 "            AND CONVERT(NVARCHAR(10), URETIMTARIHI, 120)=@URETIMTARIHI AND FISNO=@FISNO\r\n" +
-                                "            AND ASILCARI=@ASILCARI AND ADRESCARI=@ADRESCARI\r\n" +
+                                "            AND ASILCARI=@ASILCARI AND ADRESCARI=@ADRESCARI AND ISNULL(SILINDIMI,0)=0\r\n" +
                                 "      END\r\n" +
                                 "END\r\n", 0);
 
