@@ -636,7 +636,10 @@ FROM TBLSTSABIT S WHERE STOK_KODU=@STOKKODU";
                                 int EtiketMiktari = int.Parse(sqlSDReader["ETIKETMIKTARI"].ToString());
                                 if (EtiketMiktari > 1000) EtiketMiktari = 1;
                                 XTRAPRAPOR.ShowPrintStatusDialog = false;
-                                XTRAPRAPOR.Print(sqlSDReader["YAZICIADI"].ToString());
+                                for (int i = 0; i < EtiketMiktari; i++)
+                                {
+                                    XTRAPRAPOR.Print(sqlSDReader["YAZICIADI"].ToString());
+                                }
                                 VallaRo.Islemler.sqlCalistir("UPDATE MBTETIKETLER SET AKTIF=0 WHERE ID=" + sqlSDReader["ID"].ToString(), false, "", "");
 
                             }
