@@ -474,8 +474,20 @@ namespace Norvelia
             try
             {
                 Baglanti.Baglan();
-                string _strSql = "DELETE FROM ZZZ_ADRESYERLESIM WHERE GIRISCIKISTIPI=@girisCikisTipi ";
+                string _strSql = "DELETE FROM ZZZ_ADRESYERLESIM WHERE GIRISCIKISTIPI=@girisCikisTipi AND TIPI=@yerlestirmeTipi ";
                 string _strSql2 = "";
+                if (cbSilinenleriGoster.Checked == true)
+                {
+                    _strSql2 += " AND SILINDIMI=1";
+                }
+                else
+                {
+                    _strSql2 += " AND SILINDIMI=0";
+                }
+                if (txtAdresFisNo.Text != "")
+                {
+                    _strSql2 = _strSql2 + " AND FISNO=@fisNo";
+                }
                 if (cbUretimTarihi.Checked == true)
                 {
                     _strSql2 = _strSql2 + " AND URETIMTARIHI>@uretimTarihi ";
@@ -508,6 +520,8 @@ namespace Norvelia
                 _strSql = _strSql + _strSql2;
                 SqlCommand cmd = new SqlCommand(_strSql, Baglanti.conn);
                 cmd.Parameters.AddWithValue("@girisCikisTipi", cmbAdresGirisCikis.Text);
+                cmd.Parameters.AddWithValue("@yerlestirmeTipi", cmbYerlestirmeTipi.Text);
+                cmd.Parameters.AddWithValue("@fisNo", txtAdresFisNo.Text);
                 cmd.Parameters.AddWithValue("@uretimTarihi", dtpUretimTarihi.Value.ToString("MM/dd/yyyy"));
                 cmd.Parameters.AddWithValue("@yerlesimTarihi", dtpYerlesimTarihi.Value.ToString("MM/dd/yyyy"));
                 cmd.Parameters.AddWithValue("@stokKodu", txtAdresStokKodu.Text);
