@@ -55,8 +55,11 @@ namespace Norvelia
 		void ozel()
 		{
 			String kok = txtAdresKoduEkle.Text;
-			int bas = int.Parse(textBox1.Text);
-			int bit = int.Parse(textBox2.Text);
+			int bas, bit;
+			if (!int.TryParse(textBox1.Text, out bas) || !int.TryParse(textBox2.Text, out bit))
+			{
+				return;
+			}
 
 			for (int i = bas; i <= bit; i++)
 			{
@@ -264,22 +267,26 @@ namespace Norvelia
 			 {
 				 if (MessageBox.Show("SEÇTİĞİNİZ SAYIM FİŞİ BUGÜN OLARAK DEPO STOĞUNUZU EŞİTLEYECEKTİR.EMİNMİSİNİZ?", "DİKKAT", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2).ToString() == DialogResult.OK.ToString())
 				 {
+					 SqlTransaction tr = null;
+					 DbConnection cn = null;
 					 try
 					 {
 						 Baglanti.Baglan();
-						 string sorgu = "SELECT SUM(MIKTAR) AS MIKTAR,ADRESKODU,FISNO,PARTINO,DEPOKODU,URETIMTARIHI,STOKKODU,BIRIMKODU,PAY,PAYDA FROM ZZZ_ADRESSAYIM WHERE YERLESTIRMETARIHI=@tarih AND FISNO=@fisNo GROUP BY STOKKODU,PARTINO,ADRESKODU,DEPOKODU,MIKTAR,FISNO,URETIMTARIHI,BIRIMKODU,PAY,PAYDA ORDER BY STOKKODU ASC";
+						 string sorgu = "SELECT SUM(MIKTAR) AS MIKTAR,ADRESKODU,FISNO,PARTINO,DEPOKODU,URETIMTARIHI,STOKKODU,BIRIMKODU,PAY,PAYDA FROM ZZZ_ADRESSAYIM WHERE YERLESTIRMETARIHI=@tarih AND FISNO=@fisNo AND ISNULL(SILINDIMI,0)=0 GROUP BY STOKKODU,PARTINO,ADRESKODU,DEPOKODU,FISNO,URETIMTARIHI,BIRIMKODU,PAY,PAYDA ORDER BY STOKKODU ASC";
 						 SqlCommand cmd = new SqlCommand(sorgu, Baglanti.conn);
 						 cmd.Parameters.AddWithValue("@tarih", String.Format("{0:yyyy-MM-dd}", dtSayimTariihi.Value));
 						 cmd.Parameters.AddWithValue("@fisNo", cmbSayimFisno.Text);
 						 SqlDataReader reader = cmd.ExecuteReader();
-						 DbConnection cn = new DbConnection();
+						 cn = new DbConnection();
 						 cn.Baglan();
+						 tr = cn.conn.BeginTransaction();
 						 while (reader.Read())
 						 {
 							 decimal sayim = decimal.Parse(reader["MIKTAR"].ToString());
 							 decimal yerlestirme = 0;
 							 string yerlestirmeQry = "SELECT (dbo.adresGirenMiktar(ADRESKODU,STOKKODU,PARTINO,URETIMTARIHI,BIRIMKODU,DEPOKODU,SUBEKODU,YERLESTIRMETARIHI,'G')-dbo.adresGirenMiktar(ADRESKODU,STOKKODU,PARTINO,URETIMTARIHI,BIRIMKODU,DEPOKODU,SUBEKODU,YERLESTIRMETARIHI,'C')) AS MIKTAR FROM ZZZ_ADRESYERLESIM WHERE STOKKODU=@stokKodu AND ADRESKODU=@adresKodu AND PARTINO=@partiNo AND DEPOKODU=@depoKodu AND SILINDIMI=0";
 							 SqlCommand ycmd = new SqlCommand(yerlestirmeQry, cn.conn);
+							 ycmd.Transaction = tr;
 							 ycmd.Parameters.AddWithValue("@stokKodu", reader["STOKKODU"].ToString());
 							 ycmd.Parameters.AddWithValue("@adresKodu", reader["ADRESKODU"].ToString());
 							 ycmd.Parameters.AddWithValue("@partiNo", reader["PARTINO"].ToString());
@@ -302,6 +309,7 @@ namespace Norvelia
 								 ekleQuery = "INSERT INTO ZZZ_ADRESYERLESIM(ADRESKODU,STOKKODU,PARTINO,URETIMTARIHI,BIRIMKODU,MIKTAR,PAY,PAYDA,YERLESTIRMETARIHI,GIRISCIKISTIPI,TIPI,TERMINALID,SUBEKODU,DEPOKODU,GELENID,FISNO,ASILCARI,ADRESCARI,SILINDIMI) VALUES ('100',@stokKodu,@partiNo,@uretimTarihi,@birimKodu,@miktar,@pay,@payda,GETDATE(),'C','ADRESLEME','',0,@depoKodu,0,@fisNo,'','',0)";
 							 }
 							 SqlCommand ekleCommand = new SqlCommand(ekleQuery, cn.conn);
+							 ekleCommand.Transaction = tr;
 							 ekleCommand.Parameters.AddWithValue("@stokKodu", reader["STOKKODU"].ToString());
 							 ekleCommand.Parameters.AddWithValue("@partiNo", reader["PARTINO"].ToString());
 							 ekleCommand.Parameters.AddWithValue("@uretimTarihi", String.Format("{0:yyyy-MM-dd}", reader["URETIMTARIHI"]));
@@ -316,15 +324,24 @@ namespace Norvelia
 						 reader.Close();
 						 string sayimGuncelle = "UPDATE ZZZ_ADRESSAYIM SET SILINDIMI=1 WHERE FISNO=@fisNo AND YERLESTIRMETARIHI=@tarih";
 						 SqlCommand updCommand = new SqlCommand(sayimGuncelle, cn.conn);
+						 updCommand.Transaction = tr;
 						 updCommand.Parameters.AddWithValue("@fisNo", cmbSayimFisno.Text);
 						 updCommand.Parameters.AddWithValue("@tarih", String.Format("{0:yyyy-MM-dd}", dtSayimTariihi.Value));
 						 updCommand.ExecuteNonQuery();
+						 tr.Commit();
 						 cn.Kapat();
 						 Baglanti.Kapat();
 					 }
 					 catch
 					 {
+						 if (tr != null)
+						 {
+							 try { tr.Rollback(); } catch { }
+						 }
+						 if (cn != null)
+							 cn.Kapat();
 						 Baglanti.Kapat();
+						 MessageBox.Show("Sayım Kesinleştirme Hatası", "...:::Hata:::...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					 }
 				 }
 			 }
