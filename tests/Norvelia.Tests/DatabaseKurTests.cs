@@ -25,6 +25,8 @@ namespace Norvelia.Tests
             Assert.Equal("DENEME_SIRKETI", veritabani);
             Assert.Equal("TL", SirketKurulumu.Calistir("SELECT DOVIZTIPI FROM SIRKETLER WHERE SIRKETADI='DENEME_SIRKETI'", "NORVELIA"));
             Assert.Equal(979, SirketKurulumu.Calistir("SELECT COUNT(*) FROM [_ILCELER]", veritabani));
+            // İlçe kodunun ilk haneleri ilinin kodudur.
+            Assert.Equal(0, SirketKurulumu.Calistir("SELECT COUNT(*) FROM [_ILCELER] WHERE CAST(LEFT(ILCEKODU,LEN(ILCEKODU)-2) AS int)<>CAST(ILKODU AS int)", veritabani));
             Assert.Equal(6, SirketKurulumu.Calistir("SELECT COUNT(*) FROM ODEMETIPLERI", veritabani));
             Assert.Equal(5, SirketKurulumu.Calistir("SELECT COUNT(*) FROM KASAKODLARI WHERE DOVIZTIPI='TL'", veritabani));
             Assert.Equal(4, SirketKurulumu.Calistir("SELECT COUNT(*) FROM OZELKODLAR", veritabani));
