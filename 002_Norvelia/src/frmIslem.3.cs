@@ -140,6 +140,9 @@ namespace Norvelia
                     TextWriter tw = new StreamWriter(str);
                     // This export opens its own connection for the reader.
                     DbConnection mbt = new DbConnection();
+                    SqlCeDataReader dr = null;
+                    try
+                    {
                     mbt.Baglan();
                     string komut = "";
                     if (chkTumDosyalar.Checked == false)
@@ -162,7 +165,7 @@ namespace Norvelia
                         // but is empty.
                         myCommand1.Parameters.AddWithValue("@evrakSira", int.Parse(txtEvrakSira.Text));
                     }
-                    SqlCeDataReader dr = myCommand1.ExecuteReader();
+                    dr = myCommand1.ExecuteReader();
                     string depo = "0";
                     string hedefDepo = "0";
                     
@@ -352,6 +355,17 @@ namespace Norvelia
                                 tw.WriteLine(basliklar + siparis + satirBitti + genelToplam);
                             }
                         }
+                    }
+                    }
+                    catch
+                    {
+                        if (dr != null)
+                        {
+                            dr.Close();
+                        }
+                        mbt.Kapat();
+                        tw.Close();
+                        throw;
                     }
                     // The reader and connection are closed before kayitlariSil runs, because
                     // kayitlariSil opens the connection again. The writer is closed so the file is
