@@ -491,9 +491,9 @@ namespace Norvelia
                     {
                         this.renkTakibiVarmi = 0;
                     }
-                    // The loop visits KOD1 to KOD10. Boxes are only made visible here and never
-                    // hidden again, so labels from a previous item with more colours stay on
-                    // screen.
+                    // The loop visits KOD1 to KOD10. All boxes are hidden and emptied first, so
+                    // labels and quantities from a previous item with more colours do not stay.
+                    this.renkleriGizle();
                     if (this.renkTakibiVarmi == 1)
                     {
                         int num = 1;
@@ -590,6 +590,16 @@ namespace Norvelia
                 this.mbt.Kapat();
             }
             return result;
+        }
+
+        private void renkleriGizle()
+        {
+            Control[] kutular = { this.lblRenk1, this.txtRenkMiktar1, this.lblRenk2, this.txtRenkMiktar2, this.lblRenk3, this.txtRenkMiktar3, this.lblRenk4, this.txtRenkMiktar4, this.lblRenk5, this.txtRenkMiktar5, this.lblRenk6, this.txtRenkMiktar6, this.lblRenk7, this.txtRenkMiktar7, this.lblRenk8, this.txtRenkMiktar8, this.lblRenk9, this.txtRenkMiktar9, this.lblRenk10, this.txtRenkMiktar10 };
+            foreach (Control kutu in kutular)
+            {
+                kutu.Visible = false;
+                kutu.Text = kutu is TextBox ? "0" : "";
+            }
         }
     }
 }

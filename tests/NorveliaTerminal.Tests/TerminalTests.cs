@@ -78,6 +78,17 @@ namespace Norvelia.Tests
                 Bul<CheckBox>(f, "chkKontrol").Checked = true;
                 Bul<TextBox>(f, "txtMusteriKodu").Text = "M001";
                 Bul<TextBox>(f, "txtUnvan").Text = "ACME";
+                // Okutulup vazgeçilen renk takipli ürünün renk adları sonraki ürünün satırına geçmez.
+                using (SqlCeConnection b = new SqlCeConnection("DataSource=" + Form1.dosyayolu))
+                {
+                    b.Open();
+                    new SqlCeCommand("INSERT INTO STOK (BARKOD,STOKKODU,STOKADI,FIYAT,KDVORANI,BIRIM,RENKTAKIP,KOD1) VALUES ('8690000000035','RENKLI','RENKLI',1,18,'AD',1,'KIRMIZI')", b).ExecuteNonQuery();
+                }
+                TabControl sekmeler = Bul<TabControl>(f, "tabControl1");
+                int sekme = sekmeler.SelectedIndex;
+                Bul<TextBox>(f, "txtBarkod").Text = "8690000000035";
+                Cagir(f, "txtBarkod_KeyPress", Bul<TextBox>(f, "txtBarkod"), new KeyPressEventArgs('\r'));
+                sekmeler.SelectedIndex = sekme;
                 Oku(f, elma, "2");
                 Oku(f, armut, "4");
                 Oku(f, elma, "1");
