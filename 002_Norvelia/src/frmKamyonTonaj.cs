@@ -96,9 +96,10 @@ namespace Norvelia
                 reader.Close();
                 connection.Kapat();
             }
-            catch
+            catch (Exception ex)
             {
                 connection.Kapat();
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -215,9 +216,10 @@ namespace Norvelia
                 item2.SubItems.Add("");
                 this.lv_Liste.Items.Add(item2);
             }
-            catch
+            catch (Exception ex)
             {
                 connection.Kapat();
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -299,9 +301,10 @@ namespace Norvelia
                 item2.SubItems.Add("");
                 this.lv_Liste.Items.Add(item2);
             }
-            catch
+            catch (Exception ex)
             {
                 connection.Kapat();
+                MessageBox.Show(ex.Message);
             }
         }
 
