@@ -523,6 +523,11 @@ namespace Norvelia
                 Baglan.Close();
                 MessageBox.Show(hata.Message.ToString() + hata.NativeError.ToString());
             }
+            catch (FormatException hata)
+            {
+                Baglan.Close();
+                MessageBox.Show(hata.Message.ToString());
+            }
             btnParametreKaydet.Enabled = true;
         }
 
