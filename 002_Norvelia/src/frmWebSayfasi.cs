@@ -328,9 +328,9 @@ namespace Norvelia
             // The cutoff is the last recorded update time for this table and source, which
             // replaces the value set just above.
             guncellemeAraligi = sonGuncellemeZamaniAktarimTablosu("CARIHAREKETLER", "MIKRO");
-            // When the delete box is checked, the cutoff moves back 5555 days, so older movements
+            // When old movements are deleted, the cutoff moves back 5555 days, so older movements
             // qualify again after the delete.
-            if (chkBakiyeSilMikro.Checked)
+            if (eskiBakiyelerSilinsinmi)
                 guncellemeAraligi = string.Format("{0:yyyy-MM-dd HH:mm:ss}", DateTime.Today.AddDays(-5555));
 
             // A movement qualifies if it was created or last updated at or after the cutoff.
@@ -420,9 +420,9 @@ namespace Norvelia
                     connCariKodlariBul = new SqlConnection(frmGiris.connStringTicariSistem);
                     connCariKodlariBul.Open();
 
-                    // The join returns one row per matching movement, so a customer with several
-                    // movements is queried once per row.
-                    string strCariKodlari = "SELECT C.* FROM CARI_HESAPLAR C,CARI_HESAP_HAREKETLERI CH  WHERE  cari_kod=cha_kod " + kisit + sqlDateAra;
+                    // The join returns one row per matching movement, so the codes are made
+                    // distinct and each customer is queried once.
+                    string strCariKodlari = "SELECT DISTINCT C.cari_kod FROM CARI_HESAPLAR C,CARI_HESAP_HAREKETLERI CH  WHERE  cari_kod=cha_kod " + kisit + sqlDateAra;
                     SqlCommand cmdCariKodlari = new SqlCommand(strCariKodlari, connCariKodlariBul);
                     SqlDataReader dataCariKodlari = cmdCariKodlari.ExecuteReader();
 
@@ -516,12 +516,12 @@ namespace Norvelia
                         alacak = 0;
                     }
 
-                    // The sign decides the side. A negative amount, such as -250, is made positive
-                    // (250) and recorded as an A movement. Zero or a positive amount is recorded
+                    // A credit movement, or a negative amount such as -250, is recorded as an A
+                    // movement with a positive amount (250). Any other movement is recorded
                     // as a B movement.
-                    if (alacak < 0)
+                    if (alacak < 0 || v_hareketTipi == "A")
                     {
-                        alacak = alacak * -1;
+                        alacak = Math.Abs(alacak);
                         clsDevir.cariHareketKaydetEkle(dataMikro["MUSTERIKODU"].ToString().Trim(), DateTime.Parse(dataMikro["TARIH"].ToString()), DateTime.Parse(dataMikro["TARIH"].ToString()), evrakNo, dataMikro["ACIKLAMA"].ToString(), 0, alacak, 0, NorveliaEnums.CariHareketTuru.A.ToString(), 0, plasiyer, "0", decDovizKuru, alacak, 0, 1, dataMikro["EVRAKSERI"].ToString(), dataMikro["EVRAKSIRA"].ToString(), aciklama, v_HesapHareketTipi, 0, "", "", "", "", "", DateTime.Parse(dataMikro["TARIH"].ToString()), "", "", 0);
                     }
                     else

@@ -198,9 +198,26 @@ namespace Norvelia.Tests
                 f.Close();
             }));
 
-            // Tutar kendi sütunundan okunur; pozitif tutar, alacak da olsa, B hareketi olarak yazılır.
-            Assert.Equal("1|B|120|0|A|1|Satis|P1|01/05/" + yil + " 00:00:00;2|B|45|0|B|2|Iade|P1|02/10/" + yil + " 00:00:00",
-                satir(sirket, "SELECT FISNO,HAREKETTURU,BORC,ALACAK,EVRAKSERI,EVRAKSIRANO,ACIKLAMA,PLASIYERKODU,TARIH FROM CARIHAREKETLER WHERE MUSTERIKODU='MH-1' ORDER BY TARIH"));
+            // Tutar kendi sütunundan okunur; borç B, alacak A hareketi olarak yazılır.
+            string beklenen = "1|B|120|0|A|1|Satis|P1|01/05/" + yil + " 00:00:00;2|A|0|45|B|2|Iade|P1|02/10/" + yil + " 00:00:00";
+            string sorgu = "SELECT FISNO,HAREKETTURU,BORC,ALACAK,EVRAKSERI,EVRAKSIRANO,ACIKLAMA,PLASIYERKODU,TARIH FROM CARIHAREKETLER WHERE MUSTERIKODU='MH-1' ORDER BY TARIH";
+            Assert.Equal(beklenen, satir(sirket, sorgu));
+
+            // v15 carileri hareketleriyle birleştirerek bulur: üç hareketi olan cari yine bir kez aktarılır (eskiler silinerek;
+            // bölge kısıtı öbür testin kur bilgisi eksik carilerini dışarıda bırakır).
+            SirketKurulumu.Calistir("INSERT INTO CARI_HESAPLAR (cari_kod,cari_unvan1,cari_unvan2,cari_doviz_cinsi,cari_bolge_kodu) VALUES ('MH-1','Hareketli Musteri','',0,'MH')", "MIKRO");
+            Ekran.Calistir(() => Ekran.MesajKutusunuKapat(() =>
+            {
+                frmWebSayfasi.mikroCariKisit = "'MH'";
+                Form f = mikroyaBaglan();
+                k<RadioButton>(f, "radioMikrov15").Checked = true;
+                k<CheckBox>(f, "chkCariHesapHareketleriTumHareketler").Checked = true;
+                k<CheckBox>(f, "chkBakiyeSilMikro").Checked = true;
+                k<Button>(f, "btnBakiyeCekMikro").PerformClick();
+                f.Close();
+                frmWebSayfasi.mikroCariKisit = "";
+            }));
+            Assert.Equal(beklenen, satir(sirket, sorgu));
         }
 
         [Fact]
