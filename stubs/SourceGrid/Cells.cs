@@ -1,5 +1,5 @@
 // Stand-in for SourceGrid's cells, cell models and controller container, holding only the members
-// LeerGridView (001_QuasaVanTools) and the SourceGrid stand-in use.
+// LeerGridView (QuasaVan.Tools) and the SourceGrid stand-in use.
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,5 @@
 // Stand-in for the DevAge library (the drawing, converter and edit-control pieces that SourceGrid
-// builds on), holding only the members LeerGridView (001_QuasaVanTools) and the SourceGrid stand-in use.
+// builds on), holding only the members LeerGridView (QuasaVan.Tools) and the SourceGrid stand-in use.
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in for SourceGrid's cell editors, holding only the members LeerGridView (001_QuasaVanTools) and the
+// Stand-in for SourceGrid's cell editors, holding only the members LeerGridView (QuasaVan.Tools) and the
 // SourceGrid stand-in use. An editor shows its WinForms control over the cell being edited, and on Enter, on
 // leaving the control or on a click elsewhere in the grid writes the control's value back to the cell
 // (Escape drops it).

@@ -1,5 +1,5 @@
 // Stand-in for SourceGrid's grid control (SourceGrid.Grid and the position, range, selection, row and
-// column types around it), holding only the members LeerGridView (001_QuasaVanTools) calls or overrides.
+// column types around it), holding only the members LeerGridView (QuasaVan.Tools) calls or overrides.
 // A WinForms control that paints its cells with fixed header rows, edits them through the cells' editors,
 // selects rows, scrolls, sorts on header clicks and lets the user drag column widths.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for SourceGrid's cell views (how a cell is painted), holding only the members LeerGridView
-// (001_QuasaVanTools) and the SourceGrid stand-in use.
+// (QuasaVan.Tools) and the SourceGrid stand-in use.
 using System;
 using System.Drawing;
 

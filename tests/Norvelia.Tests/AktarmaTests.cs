@@ -132,7 +132,7 @@ namespace Norvelia.Tests
             // çalışma klasörünün altındaki C:/Program Files/Norvelia/NetsisDepo/ klasörüne eşler.
             string sablonKlasoru = Path.Combine(Environment.CurrentDirectory, "C:", "Program Files", "Norvelia", "NetsisDepo");
             Directory.CreateDirectory(sablonKlasoru);
-            File.Copy(Path.Combine(kok(), "002_Norvelia", "NetsisDepo", "PALET.prn"), Path.Combine(sablonKlasoru, "PALET.prn"), true);
+            File.Copy(Path.Combine(kok(), "Norvelia", "NetsisDepo", "PALET.prn"), Path.Combine(sablonKlasoru, "PALET.prn"), true);
 
             Ekran.Calistir(() =>
             {
