@@ -92,7 +92,7 @@ namespace Norvelia.Tests
         }
 
         [Fact]
-        public void ZamanlayicilarSayimVeDatFisiniNetsiseBirKezAktarir()
+        public void ZamanlayicilarSayimDatVeIrsaliyeFisleriniNetsiseBirKezAktarir()
         {
             string bekleyenDat = null;
             Ekran.Calistir(() =>
