@@ -27,18 +27,6 @@ namespace Norvelia.Tests
             using (SqlConnection c = new SqlConnection(frmGiris.connString)) { c.Open(); return new SqlCommand(sql, c).ExecuteScalar(); }
         }
 
-        static string satirlar(string sql)
-        {
-            string s = "";
-            using (SqlConnection c = new SqlConnection(frmGiris.connString))
-            {
-                c.Open();
-                SqlDataReader oku = new SqlCommand(sql, c).ExecuteReader();
-                while (oku.Read()) s += (s == "" ? "" : ";") + oku[0];
-            }
-            return s;
-        }
-
         static string surum(string sirket)
         {
             using (SqlConnection c = new SqlConnection(frmGiris.connStringNorvelia))
@@ -148,11 +136,11 @@ namespace Norvelia.Tests
             }
 
             // 4541'in irsaliye yordamı: bir fişin satırları tek irsaliyede sırayla (bedelsiz satır da), yeni fiş sonraki numarayla.
-            foreach (string satir in new[] { "'F1',0,20", "'F1',1,0", "'F2',0,20" })
-                calistir(sirket, "EXEC sp_SMN_SaveDispatch " + satir.Split(',')[0] + ",'2024-03-01'," + satir.Split(',')[1] + ",'2024-03-01','P1','C1','S1',10,2,1," + satir.Split(',')[2] +
+            foreach (string[] satir in new[] { new[] { "'F1'", "0", "20" }, new[] { "'F1'", "1", "0" }, new[] { "'F2'", "0", "20" } })
+                calistir(sirket, "EXEC sp_SMN_SaveDispatch " + satir[0] + ",'2024-03-01'," + satir[1] + ",'2024-03-01','P1','C1','S1',10,2,1," + satir[2] +
                     ",0,0,0,0,0,0,18,0,'','',1,'TL','',0,'TL',1,1,1,'',0,0,0");
-            Assert.Equal("F1|1|2|0|1;F2|2|1|0|0", satirlar("SELECT M.FISNO+'|'+CAST(M.EVRAKSIRA AS nvarchar)+'|'+CAST(COUNT(S.ID) AS nvarchar)+'|'+CAST(MIN(S.SIRANO) AS nvarchar)+'|'+CAST(MAX(S.SIRANO) AS nvarchar) " +
-                "FROM IRSALIYEMASTER2 M JOIN STOKHAR2 S ON S.FISNO=M.FISNO GROUP BY M.FISNO,M.EVRAKSIRA ORDER BY M.FISNO"));
+            Assert.Equal("F1|1|2|0|1;F2|2|1|0|0", SirketKurulumu.Satirlar("SELECT M.FISNO,M.EVRAKSIRA,COUNT(S.ID),MIN(S.SIRANO),MAX(S.SIRANO) " +
+                "FROM IRSALIYEMASTER2 M JOIN STOKHAR2 S ON S.FISNO=M.FISNO GROUP BY M.FISNO,M.EVRAKSIRA ORDER BY M.FISNO", sirket));
         }
 
         [Fact]

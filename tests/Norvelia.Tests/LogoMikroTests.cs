@@ -36,23 +36,6 @@ namespace Norvelia.Tests
             frmGiris.kullaniciKodu = "TEST";
         }
 
-        static string satir(string veritabani, string sql)
-        {
-            using (SqlConnection c = new SqlConnection(frmGiris.baglantiCumlesi(veritabani)))
-            {
-                c.Open();
-                SqlDataReader oku = new SqlCommand(sql, c).ExecuteReader();
-                string sonuc = "";
-                while (oku.Read())
-                {
-                    string[] degerler = new string[oku.FieldCount];
-                    for (int i = 0; i < oku.FieldCount; i++) degerler[i] = Convert.ToString(oku[i], CultureInfo.InvariantCulture);
-                    sonuc += (sonuc == "" ? "" : ";") + string.Join("|", degerler);
-                }
-                return sonuc;
-            }
-        }
-
         static T k<T>(Form f, string ad) where T : Control { return SirketKurulumu.Kontrol<T>(f, ad); }
 
         static TreeNode dugum(TreeNodeCollection dugumler, string metin)
@@ -114,13 +97,13 @@ namespace Norvelia.Tests
                 k<TextBox>(f, "txtEvrakSira").Text = "1";
                 k<TextBox>(f, "txtIrsaliyeRef").Text = "77";
                 k<Button>(f, "btnAktar").PerformClick();
-                sonuclar[0] = satir("LOGO", satirlar);
+                sonuclar[0] = SirketKurulumu.Satirlar(satirlar, "LOGO");
                 k<Button>(f, "btnAktar").PerformClick();
-                sonuclar[1] = satir("LOGO", satirlar);
+                sonuclar[1] = SirketKurulumu.Satirlar(satirlar, "LOGO");
                 f.Close();
             }));
 
-            Assert.Equal("LM-1|ADET|Firma 1|71;LM-1|ADET|Firma 1|71;LM-2|ADET|Firma 1|72;LM-2|ADET|Firma 1|72", satir("LOGO", referanslar));
+            Assert.Equal("LM-1|ADET|Firma 1|71;LM-1|ADET|Firma 1|71;LM-2|ADET|Firma 1|72;LM-2|ADET|Firma 1|72", SirketKurulumu.Satirlar(referanslar, "LOGO"));
             Assert.Equal("3|1|0|1|2|20|25|03/05/2024 00:00:00;2|1|1|0|2|20|25|03/05/2024 00:00:00;" +
                 "3|2|0|1|3|15|25|03/05/2024 00:00:00;2|2|1|0|3|15|25|03/05/2024 00:00:00", sonuclar[0]);
             Assert.Equal(sonuclar[0], sonuclar[1]);
@@ -155,19 +138,19 @@ namespace Norvelia.Tests
                 acildi = k<GroupBox>(f, "grpLogo").Enabled;
                 MethodInfo tick = f.GetType().GetMethod("tmMikroAktarim_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
                 tick.Invoke(f, new object[] { f, EventArgs.Empty });
-                foreach (string sorgu in new[] { musteri, bakiye, stok, birimler, fiyat, barkod, transfer }) hepsi += satir(sirket, sorgu) + "\n";
+                foreach (string sorgu in new[] { musteri, bakiye, stok, birimler, fiyat, barkod, transfer }) hepsi += SirketKurulumu.Satirlar(sorgu, sirket) + "\n";
                 ilk = hepsi;
                 hepsi = "";
                 // Sonradan eklenen bir hareket: carinin bakiyesi yeniden okunur, devir hareketinin üzerine yazılır.
                 SirketKurulumu.Calistir("INSERT INTO CARI_HESAP_HAREKETLERI (cha_kod,cha_tip,cha_meblag,cha_tarihi,cha_create_date,cha_lastup_date) VALUES ('LM-C1',0,25,GETDATE(),DATEADD(day,1,GETDATE()),DATEADD(day,1,GETDATE()))", "MIKRO");
                 tick.Invoke(f, new object[] { f, EventArgs.Empty });
-                foreach (string sorgu in new[] { musteri, bakiye, stok, birimler, fiyat, barkod, transfer }) hepsi += satir(sirket, sorgu) + "\n";
+                foreach (string sorgu in new[] { musteri, bakiye, stok, birimler, fiyat, barkod, transfer }) hepsi += SirketKurulumu.Satirlar(sorgu, sirket) + "\n";
                 f.Close();
             }));
 
             Assert.StartsWith("Baglantınız Mevcut", mesaj);
             Assert.True(acildi);
-            Assert.Equal("MIKRO|MIKRO|" + sirket, satir("NORVELIA", "SELECT SISTEM,VERITABANI,SIRKETADI FROM TICARISISTEM WHERE SIRKETADI='" + sirket + "'"));
+            Assert.Equal("MIKRO|MIKRO|" + sirket, SirketKurulumu.Satirlar("SELECT SISTEM,VERITABANI,SIRKETADI FROM TICARISISTEM WHERE SIRKETADI='" + sirket + "'", "NORVELIA"));
             Assert.Equal(
                 "LM-C1|Borclu Musteri|;LM-C2|Alacakli Musteri|Ltd\n" +
                 "LM-C1|DEVIR|B|100|0|True;LM-C2|DEVIR|A|0|40|True\n" +
@@ -201,7 +184,7 @@ namespace Norvelia.Tests
             // Tutar kendi sütunundan okunur; borç B, alacak A hareketi olarak yazılır.
             string beklenen = "1|B|120|0|A|1|Satis|P1|01/05/" + yil + " 00:00:00;2|A|0|45|B|2|Iade|P1|02/10/" + yil + " 00:00:00";
             string sorgu = "SELECT FISNO,HAREKETTURU,BORC,ALACAK,EVRAKSERI,EVRAKSIRANO,ACIKLAMA,PLASIYERKODU,TARIH FROM CARIHAREKETLER WHERE MUSTERIKODU='MH-1' ORDER BY TARIH";
-            Assert.Equal(beklenen, satir(sirket, sorgu));
+            Assert.Equal(beklenen, SirketKurulumu.Satirlar(sorgu, sirket));
 
             // v15 carileri hareketleriyle birleştirerek bulur: üç hareketi olan cari yine bir kez aktarılır (eskiler silinerek;
             // bölge kısıtı öbür testin kur bilgisi eksik carilerini dışarıda bırakır).
@@ -217,7 +200,7 @@ namespace Norvelia.Tests
                 f.Close();
                 frmWebSayfasi.mikroCariKisit = "";
             }));
-            Assert.Equal(beklenen, satir(sirket, sorgu));
+            Assert.Equal(beklenen, SirketKurulumu.Satirlar(sorgu, sirket));
         }
 
         [Fact]
