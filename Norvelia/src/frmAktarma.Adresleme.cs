@@ -10,7 +10,7 @@ namespace Norvelia
     {
         void timerAktarma2_Tick(object sender, EventArgs e)
         {
-            timerAtarma2.Enabled = false;
+            timerAktarma2.Enabled = false;
             System.Windows.Forms.Application.DoEvents();
             lblTimer.BackColor = System.Drawing.Color.Green;
             Norvelia mob_ = new Norvelia();
@@ -65,7 +65,7 @@ namespace Norvelia
             ss = ss - 1;
             txtSayac.BackColor = System.Drawing.Color.Green;
             txtSayac.Text = ss.ToString();
-            timerAtarma2.Enabled = true;
+            timerAktarma2.Enabled = true;
         }
 
         void chkHata_CheckedChanged(object sender, EventArgs e)

@@ -391,12 +391,12 @@ namespace Norvelia
 			   if (chkAktarimlar.Checked)
 			   {
 				   timerAktarma.Enabled = false;
-				   timerAtarma2.Enabled = false;
+				   timerAktarma2.Enabled = false;
 			   }
 			   else
 			   {
 				   timerAktarma.Enabled = true;
-				   timerAtarma2.Enabled = true;
+				   timerAktarma2.Enabled = true;
 			   }
 		   }
 

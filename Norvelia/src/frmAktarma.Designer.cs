@@ -158,7 +158,7 @@ namespace Norvelia
         private System.Windows.Forms.ToolStripMenuItem satırSilToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem listeyiSilToolStripMenuItem;
         private System.Windows.Forms.Timer timerAktarma;
-        private System.Windows.Forms.Timer timerAtarma2;
+        private System.Windows.Forms.Timer timerAktarma2;
         private System.Windows.Forms.Timer timerEtiket;
         private System.Windows.Forms.NotifyIcon ntfmbt;
 
@@ -338,7 +338,7 @@ namespace Norvelia
             this.satırSilToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.listeyiSilToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.timerAktarma = new System.Windows.Forms.Timer(this.components);
-            this.timerAtarma2 = new System.Windows.Forms.Timer(this.components);
+            this.timerAktarma2 = new System.Windows.Forms.Timer(this.components);
             this.timerEtiket = new System.Windows.Forms.Timer(this.components);
             this.ntfmbt = new System.Windows.Forms.NotifyIcon(this.components);
             this.tabControl1.SuspendLayout();
@@ -1221,8 +1221,8 @@ namespace Norvelia
             this.listeyiSilToolStripMenuItem.Click += new System.EventHandler(this.listeyiSilToolStripMenuItem_Click);
             this.timerAktarma.Interval = 5000;
             this.timerAktarma.Tick += new System.EventHandler(this.timerAktarma_Tick);
-            this.timerAtarma2.Interval = 10000;
-            this.timerAtarma2.Tick += new System.EventHandler(this.timerAktarma2_Tick);
+            this.timerAktarma2.Interval = 10000;
+            this.timerAktarma2.Tick += new System.EventHandler(this.timerAktarma2_Tick);
             this.timerEtiket.Enabled = true;
             this.timerEtiket.Interval = 10000;
             this.timerEtiket.Tick += new System.EventHandler(this.timerEtiket_Tick);

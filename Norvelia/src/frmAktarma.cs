@@ -45,7 +45,7 @@ namespace Norvelia
                 sayisalOzet();
                 
                 timerAktarma.Enabled = frmGiris.aktarimAcik;
-                timerAtarma2.Enabled = frmGiris.aktarimAcik;
+                timerAktarma2.Enabled = frmGiris.aktarimAcik;
                 // This reverses the value set four lines above, so after load chkAktarimlar shows
                 // the opposite of aktarimAcik while both timers follow aktarimAcik itself.
                 chkAktarimlar.Checked = !frmGiris.aktarimAcik;
@@ -63,7 +63,7 @@ namespace Norvelia
                 // Re-enables the timer only when transfers are open, so the preceding disable
                 // matters only when aktarimAcik is false.
                 timerAktarma.Enabled = frmGiris.aktarimAcik;
-                timerAtarma2.Enabled = frmGiris.aktarimAcik;
+                timerAktarma2.Enabled = frmGiris.aktarimAcik;
                 // As in the Server branch, this overrides the earlier assignment, leaving
                 // chkAktarimlar as the negation of aktarimAcik.
                 chkAktarimlar.Checked = !frmGiris.aktarimAcik;
