@@ -66,7 +66,7 @@ namespace Norvelia
         }
         /// <summary>
         /// Rewrites a numeric string with uzunluk digits after the separator
-        /// frmGiris.clsParseDegeri. With "," as the separator, ("12,5", 2) gives "12,50" and
+        /// frmGiris.ondalikAyirici. With "," as the separator, ("12,5", 2) gives "12,50" and
         /// ("12,5", 0) gives "12". A value without the separator gets "00" appended, so ("7", 2)
         /// gives "7,00".
         /// </summary>
@@ -86,7 +86,7 @@ namespace Norvelia
 	        {
 		        sayiRakam = 0;
 	        }
-            int indexOku = sayi.IndexOf(frmGiris.clsParseDegeri);
+            int indexOku = sayi.IndexOf(frmGiris.ondalikAyirici);
             int virgulSonrasiAdet = 0;
             
             if (indexOku != -1)
@@ -111,11 +111,11 @@ namespace Norvelia
                     {
                         virgulSonrasi = sayi.Substring(indexOku + 1, virgulSonrasiAdet);
                     }
-                    gelen = virgulOncesi + frmGiris.clsParseDegeri + virgulSonrasi;
+                    gelen = virgulOncesi + frmGiris.ondalikAyirici + virgulSonrasi;
                 }
                 catch
                 {
-                    gelen = "0" + frmGiris.clsParseDegeri + "00";
+                    gelen = "0" + frmGiris.ondalikAyirici + "00";
                 }
                 // A width of 0 means an integer-only result, even after the catch branch.
                 if (uzunluk == 0)
@@ -130,7 +130,7 @@ namespace Norvelia
                 {
                     if(uzunluk!=0)
                     {
-                        return sayi + frmGiris.clsParseDegeri + "00";
+                        return sayi + frmGiris.ondalikAyirici + "00";
                     }
                     else
                     {

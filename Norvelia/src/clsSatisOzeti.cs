@@ -22,7 +22,7 @@ namespace Norvelia
     class clsSatisOzeti
     {
         /// <summary>
-        /// Returns sayi as text with at most uzunluk digits after the frmGiris.clsParseDegeri
+        /// Returns sayi as text with at most uzunluk digits after the frmGiris.ondalikAyirici
         /// separator. Extra digits are cut off, never rounded.
         /// </summary>
         public string sayiCevir(string sayi, int uzunluk)
@@ -32,7 +32,7 @@ namespace Norvelia
             string Noktadan_Sonra = "0";
 
 
-            int NoktaIsareti = sayi.IndexOf(frmGiris.clsParseDegeri);
+            int NoktaIsareti = sayi.IndexOf(frmGiris.ondalikAyirici);
             int SayiUzunlugu = 0;
             if (NoktaIsareti != -1)
             {
@@ -64,13 +64,13 @@ namespace Norvelia
                     }
 
 
-                    DonusenSayi = Noktadan_Once + frmGiris.clsParseDegeri + Noktadan_Sonra;
+                    DonusenSayi = Noktadan_Once + frmGiris.ondalikAyirici + Noktadan_Sonra;
                 }
                 catch
                 {
                     // Any parse or substring failure gives zero with two decimals, whatever
                     // uzunluk is.
-                    DonusenSayi = "0" + frmGiris.clsParseDegeri + "00";
+                    DonusenSayi = "0" + frmGiris.ondalikAyirici + "00";
                 }
 
             }
@@ -80,7 +80,7 @@ namespace Norvelia
                 {
                     // Without a separator, two zero decimals are appended and uzunluk is ignored,
                     // so "15" becomes "15S00".
-                    DonusenSayi = sayi + frmGiris.clsParseDegeri + "00";
+                    DonusenSayi = sayi + frmGiris.ondalikAyirici + "00";
                 }
                 else
                 {

@@ -21,7 +21,7 @@ namespace Norvelia
         public static string sirketDovizTipi;
         public static string sirketKodu;
         public static string kullaniciKodu;
-        public static string clsParseDegeri = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+        public static string ondalikAyirici = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
         public static int virguldenSonraKacHaneFiyat = 2;
         public static bool aktarimAcik;
         public static string pcTipi;
