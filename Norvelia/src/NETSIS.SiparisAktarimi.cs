@@ -9,7 +9,7 @@ namespace Norvelia
         /// Bir siparişi (SIPARISDETAY'da seri, sıra ve tipiyle) verilen Netsis numarasıyla Netsis'e yazar:
         /// TBLSIPAMAS'a başlık, her satır için TBLSIPATRA'ya bir kalem; sonra yerel satırlar aktarıldı olur.
         /// </summary>
-        public void NetsisSIPARISAktarFisno(string evrakseri, string evrakSira, string tipi, string girisCikisTipi, int STHAR_FTIRSIP, int odemeGunu, string NETISFISNO)
+        public void NetsisSIPARISAktarFisno(string evrakseri, string evrakSira, string tipi, string girisCikisTipi, int STHAR_FTIRSIP, int odemeGunu, string netsisFisNo)
         {
             string SQLstr = "SET DATEFORMAT ymd SELECT STOKKODU,MUSTERIKODU,MIKTAR FROM SIPARISDETAY WHERE EVRAKSERI=@EVRAKSERI AND EVRAKSIRA=@EVRAKSIRA AND TIPI=@TIPI";
             SqlConnection mbtSis = new SqlConnection(frmGiris.connString);
@@ -30,7 +30,7 @@ namespace Norvelia
                     {
                         SQLstr = "INSERT INTO TBLSIPAMAS (FATIRS_NO,FTIRSIP,CARI_KODU) VALUES (@FATIRSNO,@FTIRSIP,@CARIKODU)";
                         SqlCommand masCmd = new SqlCommand(SQLstr, mbtSis2);
-                        masCmd.Parameters.AddWithValue("@FATIRSNO", NETISFISNO);
+                        masCmd.Parameters.AddWithValue("@FATIRSNO", netsisFisNo);
                         masCmd.Parameters.AddWithValue("@FTIRSIP", STHAR_FTIRSIP.ToString());
                         masCmd.Parameters.AddWithValue("@CARIKODU", dr["MUSTERIKODU"].ToString());
                         masCmd.ExecuteNonQuery();
@@ -38,7 +38,7 @@ namespace Norvelia
                     SQLstr = "INSERT INTO TBLSIPATRA (STOK_KODU,FISNO,STHAR_GCMIK,STHAR_GCKOD,STHAR_FTIRSIP,STHAR_CARIKOD,STHAR_ODEGUN) VALUES (@STOKKODU,@FISNO,@MIKTAR,@GCKOD,@FTIRSIP,@CARIKODU,@ODEGUN)";
                     SqlCommand traCmd = new SqlCommand(SQLstr, mbtSis2);
                     traCmd.Parameters.AddWithValue("@STOKKODU", dr["STOKKODU"].ToString());
-                    traCmd.Parameters.AddWithValue("@FISNO", NETISFISNO);
+                    traCmd.Parameters.AddWithValue("@FISNO", netsisFisNo);
                     traCmd.Parameters.AddWithValue("@MIKTAR", dr["MIKTAR"].ToString().Replace(",", "."));
                     traCmd.Parameters.AddWithValue("@GCKOD", girisCikisTipi ?? "");
                     traCmd.Parameters.AddWithValue("@FTIRSIP", STHAR_FTIRSIP.ToString());

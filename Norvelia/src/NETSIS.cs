@@ -238,24 +238,24 @@ namespace Norvelia
             }
             NetsisFisNumaraTakip a = new NetsisFisNumaraTakip(frmGiris.connStringTicariSistem);
             // The next document number comes from the number tracker for this FTIRSIP.
-            string NETISFISNO = a.GetNextFisNo(32767, STHAR_FTIRSIP.ToString());
+            string netsisFisNo = a.GetNextFisNo(32767, STHAR_FTIRSIP.ToString());
 
 
             // The number is checked against TBLSIPAMAS before use, so an already taken number
             // stops the transfer instead of duplicating it.
-            if (!siparisEvragiNetsisdeVarmi(NETISFISNO, STHAR_FTIRSIP))
+            if (!siparisEvragiNetsisdeVarmi(netsisFisNo, STHAR_FTIRSIP))
             {
-                NetsisSIPARISAktarFisno(evrakseri, evrakSira, tipi, girisCikisTipi, STHAR_FTIRSIP, 0, NETISFISNO);
+                NetsisSIPARISAktarFisno(evrakseri, evrakSira, tipi, girisCikisTipi, STHAR_FTIRSIP, 0, netsisFisNo);
                 // The tracker's last used number is advanced only after the order has been
                 // written.
-                a.UpdateLastUsedFisNo(32767, STHAR_FTIRSIP.ToString(), NETISFISNO);
+                a.UpdateLastUsedFisNo(32767, STHAR_FTIRSIP.ToString(), netsisFisNo);
             }
             else
             {
-                MessageBox.Show(evrakseri + " " + evrakSira + " Nolu Siparis Netsis e aktarılamaz. Son kaldığımız Fiş No:" + NETISFISNO + " Netsisde Kayıtlıdır.");
+                MessageBox.Show(evrakseri + " " + evrakSira + " Nolu Siparis Netsis e aktarılamaz. Son kaldığımız Fiş No:" + netsisFisNo + " Netsisde Kayıtlıdır.");
             }
         }
-        private bool siparisEvragiNetsisdeVarmi(string NETISFISNO, int STHAR_FTIRSIP)
+        private bool siparisEvragiNetsisdeVarmi(string netsisFisNo, int STHAR_FTIRSIP)
         {
             bool sonuc = true;
             //evrakno netsisde varmı kontrolü
@@ -272,7 +272,7 @@ namespace Norvelia
                 SQLstr2 = "SET DATEFORMAT ymd SELECT COUNT(*) AS SONUC FROM TBLSIPAMAS WHERE FTIRSIP=@FTIRSIP AND FATIRS_NO=@FATIRSNO";
                 SQL_Komut2 = new SqlCommand(SQLstr2, sqlCon2);
                 SQL_Komut2.Parameters.AddWithValue("@FTIRSIP", STHAR_FTIRSIP.ToString());
-                SQL_Komut2.Parameters.AddWithValue("@FATIRSNO", NETISFISNO);
+                SQL_Komut2.Parameters.AddWithValue("@FATIRSNO", netsisFisNo);
                 dr2 = SQL_Komut2.ExecuteReader();
                 if (dr2.Read())
                 {
@@ -304,7 +304,7 @@ namespace Norvelia
             //evrakno netsisde varmı kontrolü
 
             SqlConnection sqlCon2 = new SqlConnection(frmGiris.connStringTicariSistem);
-            string SQLstr2, NETISFISNO;
+            string SQLstr2, netsisFisNo;
             SqlCommand SQL_Komut2;
             SqlDataReader dr2;
             try
@@ -314,14 +314,14 @@ namespace Norvelia
                 // then keeping the rightmost 15 characters. For series "A" and sequence "123" this
                 // gives "00000000000A123". If series plus sequence exceed 15 characters, the
                 // leftmost characters are dropped.
-                NETISFISNO = "000000000000000000000000000000000000000000000";
-                NETISFISNO = NETISFISNO + evrakseri + evrakSira;
-                NETISFISNO = sagdanOku(NETISFISNO, 15);
+                netsisFisNo = "000000000000000000000000000000000000000000000";
+                netsisFisNo = netsisFisNo + evrakseri + evrakSira;
+                netsisFisNo = sagdanOku(netsisFisNo, 15);
 
                 SQLstr2 = "SET DATEFORMAT ymd SELECT COUNT(*) AS SONUC FROM TBLSIPAMAS WHERE FTIRSIP=@FTIRSIP AND FATIRS_NO=@FATIRSNO";
                 SQL_Komut2 = new SqlCommand(SQLstr2, sqlCon2);
                 SQL_Komut2.Parameters.AddWithValue("@FTIRSIP", STHAR_FTIRSIP.ToString());
-                SQL_Komut2.Parameters.AddWithValue("@FATIRSNO", NETISFISNO);
+                SQL_Komut2.Parameters.AddWithValue("@FATIRSNO", netsisFisNo);
                 dr2 = SQL_Komut2.ExecuteReader();
                 if (dr2.Read())
                 {
@@ -350,7 +350,7 @@ namespace Norvelia
             //evrakno netsisde varmı kontrolü
 
             SqlConnection sqlCon2 = new SqlConnection(frmGiris.connStringTicariSistem);
-            string SQLstr2, NETISFISNO;
+            string SQLstr2, netsisFisNo;
             SqlCommand SQL_Komut2;
             SqlDataReader dr2;
             try
@@ -358,14 +358,14 @@ namespace Norvelia
                 sqlCon2.Open();
                 // Same 15-character numbering as for orders, but the number is checked against
                 // TBLFATUIRS.
-                NETISFISNO = "000000000000000000000000000000000000000000000";
-                NETISFISNO = NETISFISNO + evrakseri + evrakSira;
-                NETISFISNO = sagdanOku(NETISFISNO, 15);
+                netsisFisNo = "000000000000000000000000000000000000000000000";
+                netsisFisNo = netsisFisNo + evrakseri + evrakSira;
+                netsisFisNo = sagdanOku(netsisFisNo, 15);
 
                 SQLstr2 = "SET DATEFORMAT ymd SELECT COUNT(*) AS SONUC FROM TBLFATUIRS WHERE FTIRSIP=@FTIRSIP AND FATIRS_NO=@FATIRSNO";
                 SQL_Komut2 = new SqlCommand(SQLstr2, sqlCon2);
                 SQL_Komut2.Parameters.AddWithValue("@FTIRSIP", STHAR_FTIRSIP.ToString());
-                SQL_Komut2.Parameters.AddWithValue("@FATIRSNO", NETISFISNO);
+                SQL_Komut2.Parameters.AddWithValue("@FATIRSNO", netsisFisNo);
                 dr2 = SQL_Komut2.ExecuteReader();
                 if (dr2.Read())
                 {
@@ -407,14 +407,14 @@ namespace Norvelia
         public string netsisIcinFisYap(string evrakSeri, string evrakSira, BICIM b)
         {
             string sonuc = "";
-            string NETISFISNO = "000000000000000000000000000000000000000000000";
+            string netsisFisNo = "000000000000000000000000000000000000000000000";
             // This form puts zeros in front of both parts, for example "AB" and "45" give
             // "0000000000AB45"... more precisely, the series is padded from the left together with
             // the sequence.
             if (b == BICIM.EVRAKSERIORTADA)
             {
-                NETISFISNO = NETISFISNO + evrakSeri + evrakSira;
-                NETISFISNO = sagdanOku(NETISFISNO, 15);
+                netsisFisNo = netsisFisNo + evrakSeri + evrakSira;
+                netsisFisNo = sagdanOku(netsisFisNo, 15);
             }
             else
             {
@@ -430,9 +430,9 @@ namespace Norvelia
                 {
                     a = a + "0";
                 }
-                NETISFISNO = evrakSeri + a + evrakSira;
+                netsisFisNo = evrakSeri + a + evrakSira;
             }
-            sonuc = NETISFISNO;
+            sonuc = netsisFisNo;
             return sonuc;
         }
 
