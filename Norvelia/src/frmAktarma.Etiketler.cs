@@ -145,7 +145,7 @@ namespace Norvelia
                     string stretiketSablonYolu = "";
                     stretiketSablonYolu = VallaRo.clsGuncelle.kayitliSablonDosyaYolu(stretiketSablonAdi + ".repx");
 
-                    string stretiketsorgusu = VallaRo.clsGuncelle.kayitliSablonSorguCumlesiVarmi(stretiketSablonAdi+ ".repx");
+                    string stretiketsorgusu = VallaRo.clsGuncelle.kayitliSablonSorguCumlesi(stretiketSablonAdi+ ".repx");
 
                     // A registered layout file with no query takes precedence over every named
                     // branch below. A RafEtiketi or UrunEtiketiPartiLotlu template that also has a

@@ -79,7 +79,7 @@ namespace VallaRo
         /// <summary>
         /// Adı verilen şablonun sorgu cümlesi; kayıtlı değilse ya da sorgusu yoksa "".
         /// </summary>
-        public static string kayitliSablonSorguCumlesiVarmi(string dosyaAdi)
+        public static string kayitliSablonSorguCumlesi(string dosyaAdi)
         {
             return sablonOku(dosyaAdi, "SORGUCUMLESI");
         }
