@@ -190,7 +190,7 @@ namespace Norvelia
         }
         void btnAdresSorgula_Click(object sender, EventArgs e)
         {
-            adreslemeListele_();
+            adreslemeListele();
         }
         void adreslemeListeleMiktarli()
         {
@@ -340,7 +340,7 @@ namespace Norvelia
             }
         }
 
-        void adreslemeListele_()
+        void adreslemeListele()
         {
 
             try

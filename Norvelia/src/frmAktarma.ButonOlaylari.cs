@@ -141,7 +141,7 @@ namespace Norvelia
 		
 		private string musteriAdiNe(string musteriKodu)
 		{
-			// Its own connection: adreslemeListele_ calls it while its reader is open on the form's Baglanti.
+			// Its own connection: adreslemeListele calls it while its reader is open on the form's Baglanti.
 			DbConnection Baglanti = new DbConnection();
 			string musteriAdi = "";
 			try

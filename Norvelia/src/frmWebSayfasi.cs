@@ -277,7 +277,7 @@ namespace Norvelia
 
             stokTablosuMikro();
             stokFiyatTablosuMikro();
-            stokBarkodTablosuMikro_ORJ();
+            stokBarkodTablosuMikro();
 
             MikrodanDatAktar();
 
