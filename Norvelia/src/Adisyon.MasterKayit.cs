@@ -227,7 +227,7 @@ namespace Norvelia
             catch (SqlException sqlEx)
             {
                 connSiparisHaraketleri.Close();
-                MessageBox.Show("IRSALIYEMASTER Kaydet" + sqlEx.Message.ToString());
+                MessageBox.Show("IRSALIYEMASTER Kaydet" + sqlEx.Message);
             }
 
         }
@@ -439,7 +439,7 @@ namespace Norvelia
                 // The connection is closed here in case the failure happened after Open. Otherwise
                 // the error is only shown to the user and not rethrown.
                 connSiparisHaraketleri.Close();
-                MessageBox.Show(tabloMaster + " Kaydet" + sqlEx.Message.ToString());
+                MessageBox.Show(tabloMaster + " Kaydet" + sqlEx.Message);
             }
 
         }

@@ -198,7 +198,7 @@ namespace Norvelia
                 // Only SqlException is caught; the message is shown to the user and the line is
                 // not saved, while any other exception goes to the caller.
                 con.Close();
-                MessageBox.Show(Ex.Message.ToString());
+                MessageBox.Show(Ex.Message);
             }
         }
 
@@ -360,7 +360,7 @@ namespace Norvelia
             catch (SqlException Ex)
             {
                 con.Close();
-                MessageBox.Show(Ex.Message.ToString());
+                MessageBox.Show(Ex.Message);
             }
         }
 
@@ -529,7 +529,7 @@ namespace Norvelia
             catch (SqlException Ex)
             {
                 con.Close();
-                MessageBox.Show(Ex.Message.ToString());
+                MessageBox.Show(Ex.Message);
             }
         }
         #endregion

@@ -76,7 +76,7 @@ namespace Norvelia
             }
             catch (SqlException Ex)
             {
-                MessageBox.Show(Ex.Message.ToString(), "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(Ex.Message, "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 con.Close();
             }
         }

@@ -377,7 +377,7 @@ namespace Norvelia
             catch (SqlException ex)
             {
                 connCls.Close();
-                MessageBox.Show("PLASIYERLER Kaydet" + ex.Message.ToString());
+                MessageBox.Show("PLASIYERLER Kaydet" + ex.Message);
 
             }
         }

@@ -192,7 +192,7 @@ namespace Norvelia
             {
                 con.Close();
                 veli = "";
-                MessageBox.Show("tablodanKolonOku KODU Hatası" + err.Message.ToString());
+                MessageBox.Show("tablodanKolonOku KODU Hatası" + err.Message);
             }
             return veli;
         }
@@ -224,7 +224,7 @@ namespace Norvelia
             {
                 con.Close();
                 veli = "";
-                MessageBox.Show("tablodanKolonOku KODU Hatası" + err.Message.ToString());
+                MessageBox.Show("tablodanKolonOku KODU Hatası" + err.Message);
             }
             return veli;
         }

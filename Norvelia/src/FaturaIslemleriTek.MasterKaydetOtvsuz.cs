@@ -296,7 +296,7 @@ namespace Norvelia
                 connCls.Close();
                 // The error is only shown to the user and is not rethrown, so callers cannot tell
                 // whether the save failed.
-                MessageBox.Show(masterTabloAdi + " Kaydet" + hata.Message.ToString());
+                MessageBox.Show(masterTabloAdi + " Kaydet" + hata.Message);
             }
         }
 

@@ -348,7 +348,7 @@ namespace Norvelia
                 // Only SqlException is caught here. Other exceptions, such as a null row from Find
                 // or a failing helper call, propagate to the caller and leave connCls open.
                 connCls.Close();
-                MessageBox.Show(masterTabloAdi + " Kaydet" + e.Message.ToString());
+                MessageBox.Show(masterTabloAdi + " Kaydet" + e.Message);
             }
        }
     }

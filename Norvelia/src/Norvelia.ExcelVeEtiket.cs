@@ -261,7 +261,7 @@ namespace Norvelia
             {
                 // Errors are shown to the user and not rethrown, so the caller cannot tell the
                 // export failed.
-                MessageBox.Show(ex.Message.ToString(), "Excel Olusturma Hatası");
+                MessageBox.Show(ex.Message, "Excel Olusturma Hatası");
             }
         }
 
@@ -361,7 +361,7 @@ namespace Norvelia
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString(), "Excel Olusturma Hatası");
+                MessageBox.Show(ex.Message, "Excel Olusturma Hatası");
             }
         }
 
@@ -567,12 +567,12 @@ namespace Norvelia
             catch (SqlException ex)
             {
                 baglanti.Kapat();
-                MessageBox.Show("BILGI : " + ex.Message.ToString(), "NORVELIA", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                MessageBox.Show("BILGI : " + ex.Message, "NORVELIA", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
             }
             catch (Exception ex)
             {
                 baglanti.Kapat();
-                MessageBox.Show("BILGI : " + ex.Message.ToString(), "NORVELIA", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                MessageBox.Show("BILGI : " + ex.Message, "NORVELIA", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
             }
         }
 

@@ -205,7 +205,7 @@ namespace Norvelia
                 {
                     // Only SQL errors on insert are reported to the user. Any other exception goes
                     // to the caller.
-                    MessageBox.Show(ex.Message.ToString(), "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex.Message, "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     cnUser.Close();
                 }
             }

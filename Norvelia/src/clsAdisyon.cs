@@ -254,7 +254,7 @@ namespace Norvelia
                 // Both the insert and the update branch use a single message prefix, so the
                 // message does not tell which branch failed.
                 conn.Close();
-                MessageBox.Show("IRSALIYEMASTER Kaydet" + err.Message.ToString());
+                MessageBox.Show("IRSALIYEMASTER Kaydet" + err.Message);
 
             }
         }
@@ -460,7 +460,7 @@ namespace Norvelia
             catch (System.Data.SqlClient.SqlException err)
             {
                 conn.Close();
-                MessageBox.Show(tabloMaster + " Kaydet" + err.Message.ToString());
+                MessageBox.Show(tabloMaster + " Kaydet" + err.Message);
             }
         }
 

@@ -43,7 +43,7 @@ namespace Norvelia
             {
                 myConnection.Close();
                 instance = 1;
-                System.Windows.Forms.MessageBox.Show("sonGibKaldigiSira Hatası" + ex.Message.ToString());
+                System.Windows.Forms.MessageBox.Show("sonGibKaldigiSira Hatası" + ex.Message);
             }
             return instance;
         }
@@ -71,7 +71,7 @@ namespace Norvelia
             {
                 myConnection.Close();
                 instance = 1;
-                System.Windows.Forms.MessageBox.Show("sonGibKaldigiSira Hatası" + ex.Message.ToString());
+                System.Windows.Forms.MessageBox.Show("sonGibKaldigiSira Hatası" + ex.Message);
             }
             return instance;
         }
@@ -222,7 +222,7 @@ namespace Norvelia
                 myConnection.Close();
                 if (mesajCiksinmi)
                 {
-                    System.Windows.Forms.MessageBox.Show(mesajBasarisiz + " " + ex.Message.ToString(), "...:::Bilgi:::...", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                    System.Windows.Forms.MessageBox.Show(mesajBasarisiz + " " + ex.Message, "...:::Bilgi:::...", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 }
             }
 
@@ -435,7 +435,7 @@ namespace Norvelia
             {
                 myConnection.Close();
                 instance = "";
-                System.Windows.Forms.MessageBox.Show("tablodanKolonOku KODU Hatası " + kolon + " " + tabloAdi + " " + whereCumlesi + ex.Message.ToString());
+                System.Windows.Forms.MessageBox.Show("tablodanKolonOku KODU Hatası " + kolon + " " + tabloAdi + " " + whereCumlesi + ex.Message);
             }
             return instance;
         }
@@ -464,7 +464,7 @@ namespace Norvelia
             {
                 myConnection.Close();
                 instance = "";
-                System.Windows.Forms.MessageBox.Show("tablodanKolonOku KODU Hatası " + kolon + " " + tabloAdi + " " + whereCumlesi + ex.Message.ToString());
+                System.Windows.Forms.MessageBox.Show("tablodanKolonOku KODU Hatası " + kolon + " " + tabloAdi + " " + whereCumlesi + ex.Message);
             }
             return instance;
         }

@@ -321,7 +321,7 @@ namespace Norvelia
             {
                 Baglanti.Close();
                 Sonuc = false;
-                MessageBox.Show("PROJETAKIP Varmı Hatası" + hata.Message.ToString());
+                MessageBox.Show("PROJETAKIP Varmı Hatası" + hata.Message);
             }
             return Sonuc;
         }
@@ -360,7 +360,7 @@ namespace Norvelia
             {
                 Baglanti.Close();
                 Sonuc = false;
-                MessageBox.Show("PROJETAKIP Varmı Hatası" + hata.Message.ToString());
+                MessageBox.Show("PROJETAKIP Varmı Hatası" + hata.Message);
             }
             return Sonuc;
         }
@@ -397,7 +397,7 @@ namespace Norvelia
             {
                 Baglanti.Close();
                 Sonuc = 0;
-                MessageBox.Show("PROJETAKIP Varmı Hatası" + hata.Message.ToString());
+                MessageBox.Show("PROJETAKIP Varmı Hatası" + hata.Message);
             }
             return Sonuc;
         }
@@ -423,7 +423,7 @@ namespace Norvelia
             {
                 Baglanti.Close();
                 Sonuc = false;
-                MessageBox.Show("PROJETAKIP Sil Hatası" + hata.Message.ToString());
+                MessageBox.Show("PROJETAKIP Sil Hatası" + hata.Message);
             }
             return Sonuc;
         }

@@ -187,7 +187,7 @@ namespace Norvelia
                 // The error goes to the log and is not rethrown, so the caller cannot tell whether
                 // the save happened.
                 connCls.Close();
-                clsDiger.kayitKaydet("BIRIMLER KAYDET" + ex.Message.ToString(),"clsStok.birimlerKaydet");
+                clsDiger.kayitKaydet("BIRIMLER KAYDET" + ex.Message,"clsStok.birimlerKaydet");
             }
 
 
@@ -280,7 +280,7 @@ namespace Norvelia
                 connCls.Close();
                 // Logged under the same label as birimlerKaydet, so entries from both methods look
                 // alike.
-                clsDiger.kayitKaydet("BIRIMLER KAYDET" + ex.Message.ToString(),"clsStok.birimlerKaydet");
+                clsDiger.kayitKaydet("BIRIMLER KAYDET" + ex.Message,"clsStok.birimlerKaydet");
             }
 
 

@@ -97,7 +97,7 @@ namespace Norvelia
             catch (SqlException ex)
             {
                 conn.Close();
-                clsDiger.kayitKaydet("SAYIMGUNUSONUCLARI KAYDET" + ex.Message.ToString(), "clsStok.sayimGunuSonucKaydet");
+                clsDiger.kayitKaydet("SAYIMGUNUSONUCLARI KAYDET" + ex.Message, "clsStok.sayimGunuSonucKaydet");
             }
         }
     }

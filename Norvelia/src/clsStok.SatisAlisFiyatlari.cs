@@ -123,7 +123,7 @@ namespace Norvelia {
             catch (SqlException hata)
             {
                 conn.Close();
-                MessageBox.Show("ETIKET_PARAMETRELERI Kaydet" + hata.Message.ToString());
+                MessageBox.Show("ETIKET_PARAMETRELERI Kaydet" + hata.Message);
             }
         }
         #region KARMA KOLİ
@@ -281,7 +281,7 @@ namespace Norvelia {
             catch (SqlException hata)
             {
                 connCls.Close();
-                MessageBox.Show("KARMAKOLI Kaydet" + hata.Message.ToString());
+                MessageBox.Show("KARMAKOLI Kaydet" + hata.Message);
             }
         }
 

@@ -368,7 +368,7 @@ namespace Norvelia
             catch (SqlException ex)
             {
                 connCls.Close();
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -659,7 +659,7 @@ FROM TBLSTSABIT S WHERE STOK_KODU=@STOKKODU";
             }
             catch (Exception hata)
             {
-                System.Windows.Forms.MessageBox.Show(hata.Message.ToString());
+                System.Windows.Forms.MessageBox.Show(hata.Message);
                 // The outer connection is closed here so a failed job does not leave it open
                 // before the next call.
                 sqlCon.Close();

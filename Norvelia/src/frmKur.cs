@@ -415,7 +415,7 @@ namespace Norvelia
             }
             catch (SqlCeException hata)
             {
-                MessageBox.Show(hata.Message.ToString() + hata.NativeError.ToString());
+                MessageBox.Show(hata.Message + hata.NativeError.ToString());
             }
             btnKur.Enabled = true;
         }
@@ -521,12 +521,12 @@ namespace Norvelia
             catch (SqlCeException hata)
             {
                 Baglan.Close();
-                MessageBox.Show(hata.Message.ToString() + hata.NativeError.ToString());
+                MessageBox.Show(hata.Message + hata.NativeError.ToString());
             }
             catch (FormatException hata)
             {
                 Baglan.Close();
-                MessageBox.Show(hata.Message.ToString());
+                MessageBox.Show(hata.Message);
             }
             btnParametreKaydet.Enabled = true;
         }

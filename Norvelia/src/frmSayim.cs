@@ -792,7 +792,7 @@ namespace Norvelia
             catch (SqlException Err2)
             {
                 Baglanti.Kapat();
-                MessageBox.Show(Err2.Message.ToString() + Err2.Message.ToString());
+                MessageBox.Show(Err2.Message + Err2.Message);
             }
         }
         /// <summary>
@@ -884,7 +884,7 @@ namespace Norvelia
             catch (SqlException Err)
             {
                 Baglanti.Kapat();
-                MessageBox.Show(Err.Message.ToString());
+                MessageBox.Show(Err.Message);
             }
 
         }
@@ -1251,7 +1251,7 @@ namespace Norvelia
             catch (SqlException Err3)
             {
                 Baglanti.Kapat();
-                MessageBox.Show(Err3.Message.ToString() + Err3.Message.ToString());
+                MessageBox.Show(Err3.Message + Err3.Message);
             }
         }
 
@@ -1392,7 +1392,7 @@ namespace Norvelia
             catch (SqlException Err)
             {
                 Baglanti.Kapat();
-                MessageBox.Show(Err.Message.ToString() + Err.Message.ToString());
+                MessageBox.Show(Err.Message + Err.Message);
             }
             Doldur();
             txtBarkod.Text = "";
@@ -1424,7 +1424,7 @@ namespace Norvelia
             catch (SqlException Err)
             {
                 Baglanti.Kapat();
-                MessageBox.Show(Err.Message.ToString());
+                MessageBox.Show(Err.Message);
             }
             txtMiktar.SelectAll();
             txtMiktar.Focus();
@@ -1449,7 +1449,7 @@ namespace Norvelia
             catch (SqlException Err)
             {
                 Baglanti.Kapat();
-                MessageBox.Show(Err.Message.ToString());
+                MessageBox.Show(Err.Message);
             }
 
 
