@@ -120,7 +120,7 @@ namespace Norvelia
 
 		private void txtAra_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (e.KeyChar == (char)13)
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				btnBul_Click(sender, e);
 			}

@@ -232,7 +232,7 @@ namespace Norvelia
 
 		private void txtMiktar_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if (e.KeyChar == (char)13)
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				ekle(txtBarkod.Text);
 

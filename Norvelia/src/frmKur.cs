@@ -533,7 +533,7 @@ namespace Norvelia
 
         private void txtSifre_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 btnKontrol_Click(sender, e);
             }

@@ -1010,7 +1010,7 @@ namespace Norvelia
         private void txtBarkod_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             string Data;
-            if (e.KeyChar == Convert.ToChar(13))
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 Data = txtBarkod.Text;
                 if (chkel.Checked == true)
@@ -1260,7 +1260,7 @@ namespace Norvelia
         /// </summary>
         private void txtMiktar_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (e.KeyChar == Convert.ToChar(13))
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 this.button1_Click(sender, e);
             }
