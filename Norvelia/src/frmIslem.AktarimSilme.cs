@@ -434,9 +434,9 @@ namespace Norvelia
 
         private void txtEvrakSeri_TextChanged(object sender, System.EventArgs e)
         {
-            // A new series gets its sequence number from MAxEvrakSira. When that changes the text,
+            // A new series gets its sequence number from MaxEvrakSira. When that changes the text,
             // txtEvrakSira_TextChanged also runs, so the grid is loaded twice.
-            txtEvrakSira.Text = MAxEvrakSira(tipi, txtEvrakSeri.Text);
+            txtEvrakSira.Text = MaxEvrakSira(tipi, txtEvrakSeri.Text);
             string vtAdi = "NORVELIA";
             string sqlCumle = "SELECT * FROM " + vtAdi + " WHERE TIPI='" + sqlMetni(tipi) + "' AND EVRAKSERINO='"
                 + sqlMetni(txtEvrakSeri.Text) + "' AND EVRAKSIRANO=" + sqlSayi(txtEvrakSira.Text) + " AND SILINDI=" + silindi +" ORDER BY ID DESC";

@@ -26,10 +26,10 @@ namespace Norvelia
             this.parametreler();
             // The series must be read before the sequence, because the next sequence number is
             // looked up within that series.
-            this.txtEvrakSeri.Text = this.MAxEvrakSeri(tipi);
-            this.txtEvrakSira.Text = this.MAxEvrakSira(tipi, this.txtEvrakSeri.Text);
+            this.txtEvrakSeri.Text = this.MaxEvrakSeri(tipi);
+            this.txtEvrakSira.Text = this.MaxEvrakSira(tipi, this.txtEvrakSeri.Text);
             // Only TIPI and EVRAKSERINO are quote-escaped here. EVRAKSIRANO is appended unquoted,
-            // so it must stay a bare integer, which MAxEvrakSira always returns. The list is
+            // so it must stay a bare integer, which MaxEvrakSira always returns. The list is
             // newest first by ID.
             string stringSql = "SELECT * FROM NORVELIA WHERE TIPI='" + (tipi ?? "").Replace("'", "''") + "' AND EVRAKSERINO='" + (this.txtEvrakSeri.Text ?? "").Replace("'", "''") + "' AND EVRAKSIRANO=" + this.txtEvrakSira.Text + " AND SILINDI=" + silindi.ToString() + " ORDER BY ID DESC";
             this.dataGridDoldur("NORVELIA", stringSql);
@@ -129,7 +129,7 @@ namespace Norvelia
         /// This gives the highest existing series for the document type. Documents continue in the
         /// latest series rather than starting a new one.
         /// </summary>
-        public string MAxEvrakSeri(string evrakTipi)
+        public string MaxEvrakSeri(string evrakTipi)
         {
             try
             {
@@ -175,7 +175,7 @@ namespace Norvelia
         /// This returns the next free sequence number in the series as text, one above the current
         /// maximum. An empty series starts at 1, so a series whose max is 7 yields "8".
         /// </summary>
-        public string MAxEvrakSira(string evrakTipi, string evrakSeri)
+        public string MaxEvrakSira(string evrakTipi, string evrakSeri)
         {
             try
             {
