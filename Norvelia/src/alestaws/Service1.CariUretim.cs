@@ -9,16 +9,16 @@ namespace Norvelia.alestaws {
     public partial class Service1 : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <summary>
-        /// Builds AsyncCompletedEventArgs without results, so a handler of qe sees only Error,
+        /// Builds AsyncCompletedEventArgs without results, so a handler of faturaMasterKaydetCompleted sees only Error,
         /// Cancelled and UserState. Errors must be read from Error, because nothing is thrown on
         /// this path.
         /// </summary>
         private void OnfaturaMasterKaydetOperationCompleted(object arg) {
-            if ((this.qe != null)) {
+            if ((this.faturaMasterKaydetCompleted != null)) {
                 // InvokeAsync hands its callback an InvokeCompletedEventArgs, so this cast holds
                 // for callbacks registered through it.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.qe(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.faturaMasterKaydetCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -74,11 +74,11 @@ namespace Norvelia.alestaws {
         /// only Error, Cancelled and UserState.
         /// </summary>
         private void OnfaturaMasteridBulOperationCompleted(object arg) {
-            // When qf is null the completed call is dropped silently, including any Error it
+            // When faturaMasteridBulCompleted is null the completed call is dropped silently, including any Error it
             // carried.
-            if ((this.qf != null)) {
+            if ((this.faturaMasteridBulCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.qf(this, new faturaMasteridBulCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.faturaMasteridBulCompleted(this, new faturaMasteridBulCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -115,9 +115,9 @@ namespace Norvelia.alestaws {
         }
         
         private void OnfaturaMasterVarmiOperationCompleted(object arg) {
-            if ((this.qg != null)) {
+            if ((this.faturaMasterVarmiCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.qg(this, new faturaMasterVarmiCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.faturaMasterVarmiCompleted(this, new faturaMasterVarmiCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -218,9 +218,9 @@ namespace Norvelia.alestaws {
         /// false.
         /// </summary>
         private void OncariHareketKaydetOperationCompleted(object arg) {
-            if ((this.qh != null)) {
+            if ((this.cariHareketKaydetCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.qh(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cariHareketKaydetCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -248,9 +248,9 @@ namespace Norvelia.alestaws {
         }
         
         private void OnstokEsZamanliUretilsinmiOperationCompleted(object arg) {
-            if ((this.qi != null)) {
+            if ((this.stokEsZamanliUretilsinmiCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.qi(this, new stokEsZamanliUretilsinmiCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.stokEsZamanliUretilsinmiCompleted(this, new stokEsZamanliUretilsinmiCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -366,13 +366,13 @@ namespace Norvelia.alestaws {
         }
         
         /// <summary>
-        /// As with the other void operations, qj is passed no result values, and a failure appears
+        /// As with the other void operations, uretimSonuKaydiCompleted is passed no result values, and a failure appears
         /// only in Error.
         /// </summary>
         private void OnuretimSonuKaydiOperationCompleted(object arg) {
-            if ((this.qj != null)) {
+            if ((this.uretimSonuKaydiCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.qj(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.uretimSonuKaydiCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -489,13 +489,13 @@ namespace Norvelia.alestaws {
         }
         
         /// <summary>
-        /// A failure here appears only in the Error of the arguments passed to qk. Nothing is
+        /// A failure here appears only in the Error of the arguments passed to receteyiStokdanDusCompleted. Nothing is
         /// thrown to the starter.
         /// </summary>
         private void OnreceteyiStokdanDusOperationCompleted(object arg) {
-            if ((this.qk != null)) {
+            if ((this.receteyiStokdanDusCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.qk(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.receteyiStokdanDusCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -525,12 +525,12 @@ namespace Norvelia.alestaws {
         }
         
         /// <summary>
-        /// The float result travels in Results. It reaches ql only when ql is non-null.
+        /// The float result travels in Results. It reaches stokSATISKDVNeCompleted only when stokSATISKDVNeCompleted is non-null.
         /// </summary>
         private void OnstokSATISKDVNeOperationCompleted(object arg) {
-            if ((this.ql != null)) {
+            if ((this.stokSATISKDVNeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ql(this, new stokSATISKDVNeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.stokSATISKDVNeCompleted(this, new stokSATISKDVNeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -32,13 +32,13 @@ namespace Norvelia.alestaws {
         }
         
         private void OnbaglantiTestiOperationCompleted(object arg) {
-            // When no handler is attached to pq, the completed result and any Error are discarded.
-            if ((this.pq != null)) {
+            // When no handler is attached to baglantiTestiCompleted, the completed result and any Error are discarded.
+            if ((this.baglantiTestiCompleted != null)) {
                 // The library passes an InvokeCompletedEventArgs here. It carries the Results
                 // array, Error, Cancelled and the caller's UserState, which are copied into the
                 // typed event args.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.pq(this, new baglantiTestiCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.baglantiTestiCompleted(this, new baglantiTestiCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -70,11 +70,11 @@ namespace Norvelia.alestaws {
         }
         
         private void OnlokasyonlarOperationCompleted(object arg) {
-            // pr is the completed event for lokasyonlar. Without a handler, the DataSet and any
+            // lokasyonlarCompleted is the completed event for lokasyonlar. Without a handler, the DataSet and any
             // Error are discarded.
-            if ((this.pr != null)) {
+            if ((this.lokasyonlarCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.pr(this, new lokasyonlarCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.lokasyonlarCompleted(this, new lokasyonlarCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -104,10 +104,10 @@ namespace Norvelia.alestaws {
         }
         
         private void OnmasalarOperationCompleted(object arg) {
-            // ps is the completed event for masalar. Without a handler, the result is discarded.
-            if ((this.ps != null)) {
+            // masalarCompleted is the completed event for masalar. Without a handler, the result is discarded.
+            if ((this.masalarCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ps(this, new masalarCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.masalarCompleted(this, new masalarCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -133,11 +133,11 @@ namespace Norvelia.alestaws {
         }
         
         private void OnanaKategoriDoldurOperationCompleted(object arg) {
-            // pt is the completed event for anaKategoriDoldur. Without a handler, the result is
+            // anaKategoriDoldurCompleted is the completed event for anaKategoriDoldur. Without a handler, the result is
             // discarded.
-            if ((this.pt != null)) {
+            if ((this.anaKategoriDoldurCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.pt(this, new anaKategoriDoldurCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.anaKategoriDoldurCompleted(this, new anaKategoriDoldurCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -176,11 +176,11 @@ namespace Norvelia.alestaws {
         }
         
         private void OnlisteUrunlerOperationCompleted(object arg) {
-            // pu is the completed event for listeUrunler. Without a handler, the result is
+            // listeUrunlerCompleted is the completed event for listeUrunler. Without a handler, the result is
             // discarded.
-            if ((this.pu != null)) {
+            if ((this.listeUrunlerCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.pu(this, new listeUrunlerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.listeUrunlerCompleted(this, new listeUrunlerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -219,11 +219,11 @@ namespace Norvelia.alestaws {
         }
         
         private void OnlisteAdisyonUrunlerOperationCompleted(object arg) {
-            // pw is the completed event for listeAdisyonUrunler. Without a handler, the result is
+            // listeAdisyonUrunlerCompleted is the completed event for listeAdisyonUrunler. Without a handler, the result is
             // discarded.
-            if ((this.pw != null)) {
+            if ((this.listeAdisyonUrunlerCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.pw(this, new listeAdisyonUrunlerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.listeAdisyonUrunlerCompleted(this, new listeAdisyonUrunlerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -251,11 +251,11 @@ namespace Norvelia.alestaws {
         }
         
         private void OnstokAciklamalariOperationCompleted(object arg) {
-            // pz is the completed event for stokAciklamalari. Without a handler, the result is
+            // stokAciklamalariCompleted is the completed event for stokAciklamalari. Without a handler, the result is
             // discarded.
-            if ((this.pz != null)) {
+            if ((this.stokAciklamalariCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.pz(this, new stokAciklamalariCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.stokAciklamalariCompleted(this, new stokAciklamalariCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -287,11 +287,11 @@ namespace Norvelia.alestaws {
         }
         
         private void OncariListesiOperationCompleted(object arg) {
-            // qa is the completed event for cariListesi. Without a handler, the result is
+            // cariListesiCompleted is the completed event for cariListesi. Without a handler, the result is
             // discarded.
-            if ((this.qa != null)) {
+            if ((this.cariListesiCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.qa(this, new cariListesiCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cariListesiCompleted(this, new cariListesiCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -317,11 +317,11 @@ namespace Norvelia.alestaws {
         }
         
         private void OnplasiyerlerListeleOperationCompleted(object arg) {
-            // qb is the completed event for plasiyerlerListele. Without a handler, the result is
+            // plasiyerlerListeleCompleted is the completed event for plasiyerlerListele. Without a handler, the result is
             // discarded.
-            if ((this.qb != null)) {
+            if ((this.plasiyerlerListeleCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.qb(this, new plasiyerlerListeleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.plasiyerlerListeleCompleted(this, new plasiyerlerListeleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -447,14 +447,14 @@ namespace Norvelia.alestaws {
         /// has no return value.
         /// </summary>
         private void OnfaturaKaydetOperationCompleted(object arg) {
-            // qc is the completed event for faturaKaydet. Without a handler, a failed save started
+            // faturaKaydetCompleted is the completed event for faturaKaydet. Without a handler, a failed save started
             // through faturaKaydetAsync raises nothing.
-            if ((this.qc != null)) {
+            if ((this.faturaKaydetCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // faturaKaydet returns nothing, so completion raises a plain
                 // AsyncCompletedEventArgs with no result. The caller learns of success only from
                 // Error being null and Cancelled being false.
-                this.qc(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.faturaKaydetCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -496,12 +496,12 @@ namespace Norvelia.alestaws {
         }
         
         private void OnEvrakSiraNoBulOperationCompleted(object arg) {
-            // qd is the completed event for EvrakSiraNoBul.
-            if ((this.qd != null)) {
+            // EvrakSiraNoBulCompleted is the completed event for EvrakSiraNoBul.
+            if ((this.EvrakSiraNoBulCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The sequence number is carried in EvrakSiraNoBulCompletedEventArgs. As with the
-                // other operations, it is dropped when qd has no handler.
-                this.qd(this, new EvrakSiraNoBulCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                // other operations, it is dropped when EvrakSiraNoBulCompleted has no handler.
+                this.EvrakSiraNoBulCompleted(this, new EvrakSiraNoBulCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
