@@ -20,21 +20,21 @@ namespace Norvelia
         /// </summary>
         public static string soldanOkuSolaDayali(string gelenYazi, int kacKarakterOlucak)
         {
-              string veli="";
+              string sonuc="";
               // The '*' filler makes the Substring below safe up to the filler length. A gelenYazi
               // that already contains '*' has it turned into a space as well.
               gelenYazi = gelenYazi + "*******************************************************************************************************************************************************************************************************************************";
               if (gelenYazi.Length < kacKarakterOlucak)
               {
-                  veli = gelenYazi.Substring(0, gelenYazi.Length);
+                  sonuc = gelenYazi.Substring(0, gelenYazi.Length);
               }
               else
               {
-                  veli = gelenYazi.Substring(0,kacKarakterOlucak);
+                  sonuc = gelenYazi.Substring(0,kacKarakterOlucak);
               }
-              veli = veli.Replace("*", " ");
+              sonuc = sonuc.Replace("*", " ");
             
-              return veli;
+              return sonuc;
         }
         
         /// <summary>
@@ -61,8 +61,7 @@ namespace Norvelia
         /// </summary>
         public static string sagdanOku(string param, int length)
         {
-            string result = param.Substring(param.Length - length, length);
-            return result;
+            return param.Substring(param.Length - length, length);
         }
         /// <summary>
         /// Rewrites a numeric string with uzunluk digits after the separator
@@ -173,7 +172,7 @@ namespace Norvelia
         /// </summary>
         public static string tablodanKolonOku(string kolon, string tabloAdi,string whereCumlesi)
         {
-            string veli = "";
+            string sonuc = "";
             SqlConnection con = new SqlConnection(frmGiris.connString);
             try
             {
@@ -183,7 +182,7 @@ namespace Norvelia
                 SqlDataReader dr = com.ExecuteReader();
                 if (dr.Read())
                 {
-                    veli = dr[kolon].ToString();
+                    sonuc = dr[kolon].ToString();
                 }
                 dr.Close();
                 con.Close();
@@ -191,10 +190,10 @@ namespace Norvelia
             catch (SqlException err)
             {
                 con.Close();
-                veli = "";
+                sonuc = "";
                 MessageBox.Show("tablodanKolonOku KODU Hatası" + err.Message);
             }
-            return veli;
+            return sonuc;
         }
         /// <summary>
         /// Reads one column of the address row with the given customer code and SIRA number. Only
@@ -203,7 +202,7 @@ namespace Norvelia
         /// </summary>
         private static string musteriAdresKolonOku(string kolon, string musteriKodu, string sira)
         {
-            string veli = "";
+            string sonuc = "";
             SqlConnection con = new SqlConnection(frmGiris.connString);
             try
             {
@@ -215,7 +214,7 @@ namespace Norvelia
                 SqlDataReader dr = com.ExecuteReader();
                 if (dr.Read())
                 {
-                    veli = dr[kolon].ToString();
+                    sonuc = dr[kolon].ToString();
                 }
                 dr.Close();
                 con.Close();
@@ -223,10 +222,10 @@ namespace Norvelia
             catch (SqlException err)
             {
                 con.Close();
-                veli = "";
+                sonuc = "";
                 MessageBox.Show("tablodanKolonOku KODU Hatası" + err.Message);
             }
-            return veli;
+            return sonuc;
         }
         /// <summary>
         /// Wraps each dot-separated part of a table name in brackets and doubles any ']'. For
@@ -291,7 +290,7 @@ namespace Norvelia
         }
         /// <summary>
         /// Draws the document at four times the base layout, with all coordinates and font sizes
-        /// multiplied by ccc. It saves the result as &lt;exe dir&gt;\Evraklar\&lt;detail
+        /// multiplied by olcek. It saves the result as &lt;exe dir&gt;\Evraklar\&lt;detail
         /// table&gt;\&lt;title&gt;_&lt;series&gt;_&lt;number&gt;.jpg. Any exception after the
         /// connection opens closes the connection, is shown, and null is returned.
         /// </summary>
@@ -304,7 +303,7 @@ namespace Norvelia
             string alisSatisTipi = alisSatisTipi_;
             string normalIade = normalIade_;
             string evrakTipi = evrakTipi_;
-            FaturaIslemleriTek iskontoTipi = new FaturaIslemleriTek();
+            FaturaIslemleriTek faturaIslemleri = new FaturaIslemleriTek();
             string dosyaAdi = "";
             string dosyaKagitBasligi = "INVOICE";
             // The file title depends on evrakTipi: "SIPARIS" gives ORDER, "IRSALIYE" gives FICHE,
@@ -326,33 +325,33 @@ namespace Norvelia
             // The background file path comes from the settings row ARKAPLAN and is relative to the
             // executable's folder.
             string s = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ARKAPLAN'");
-            string dpr_yolu = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\" + s;
-            if (!System.IO.File.Exists(dpr_yolu))
+            string arkaPlanYolu = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\" + s;
+            if (!System.IO.File.Exists(arkaPlanYolu))
             {
                 MyMessageBox.ShowBoxOkCancel("Arka Plan Resmi Bulunamadı", "Bilgi", 3);
                 return null;
             }
-            string arailikFont = "Courier New";
+            string sabitAralikliFont = "Courier New";
 
             // Scale factor for the whole layout. For example, the customer code x of 500 lands at
             // pixel 2000, and a 9-point font becomes 36.
-            int ccc = 4;
-            int fontboyutu = 9 * ccc;
-            int fontboyutu2 = 12 * ccc;
+            int olcek = 4;
+            int fontboyutu = 9 * olcek;
+            int fontboyutu2 = 12 * olcek;
          
 
-            // Vertical offset of the header block. Header rows sit at boraAtla + 20 to + 160
-            // before scaling.
-            int boraAtla = 70;
+            // Vertical offset of the header block. Header rows sit at baslikUstBosluk + 20 to
+            // + 160 before scaling.
+            int baslikUstBosluk = 70;
             // The picture is read and written through managed file calls: under Mono, GDI+ opens file names itself and
             // does not map the "\\" paths that MONO_IOMAP maps for managed calls.
-            Bitmap artPlanResmi = new Bitmap(new MemoryStream(File.ReadAllBytes(dpr_yolu)));
+            Bitmap arkaPlanResmi = new Bitmap(new MemoryStream(File.ReadAllBytes(arkaPlanYolu)));
             //Bu yöntem ile grafik zemini oluşturuyoruz.
 
-            Graphics grafik_yaz = Graphics.FromImage(artPlanResmi);
+            Graphics grafik_yaz = Graphics.FromImage(arkaPlanResmi);
             //Üst satırın kalemini tanımlıyoruz.
-            Pen ustSatVurgulu = new Pen(Color.LightGray, 25 * ccc);
-            Pen kalem = new Pen(Color.LightGray, 10 * ccc);//Alt satırın kalemini tanımlıyoruz.
+            Pen ustSatVurgulu = new Pen(Color.LightGray, 25 * olcek);
+            Pen kalem = new Pen(Color.LightGray, 10 * olcek);//Alt satırın kalemini tanımlıyoruz.
             SqlConnection conn = new SqlConnection(frmGiris.connString);
 
             //********************************************************************************************************************
@@ -390,14 +389,14 @@ namespace Norvelia
                 // Each printed label (customer code, payment, invoice number, date, column heads,
                 // total captions) is read from OZELKODLAR, so wording changes need no code change.
                 string musteriKodu = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='MUSTERIKODU'");
-                grafik_yaz.DrawString(musteriKodu + musteriKodu_, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(500 * ccc, (boraAtla + 70) * ccc));
-                grafik_yaz.DrawString(mUNVAN, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * ccc , (boraAtla + 20) * ccc));
-                grafik_yaz.DrawString(mUNVAN2, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * ccc, (boraAtla + 40) * ccc));
-                grafik_yaz.DrawString(mADRES1, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * ccc , (boraAtla + 60) * ccc));
-                grafik_yaz.DrawString(mPOSTAKODU, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * ccc , (boraAtla + 80) * ccc));
-                grafik_yaz.DrawString(mIL, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(85 * ccc , (boraAtla + 80) * ccc));
-                grafik_yaz.DrawString(mVDAIRESI, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * ccc , (boraAtla + 100) * ccc));
-                grafik_yaz.DrawString(mVERGINUMARASI, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(120 * ccc , (boraAtla + 100) * ccc));
+                grafik_yaz.DrawString(musteriKodu + musteriKodu_, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(500 * olcek, (baslikUstBosluk + 70) * olcek));
+                grafik_yaz.DrawString(mUNVAN, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * olcek , (baslikUstBosluk + 20) * olcek));
+                grafik_yaz.DrawString(mUNVAN2, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * olcek, (baslikUstBosluk + 40) * olcek));
+                grafik_yaz.DrawString(mADRES1, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * olcek , (baslikUstBosluk + 60) * olcek));
+                grafik_yaz.DrawString(mPOSTAKODU, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * olcek , (baslikUstBosluk + 80) * olcek));
+                grafik_yaz.DrawString(mIL, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(85 * olcek , (baslikUstBosluk + 80) * olcek));
+                grafik_yaz.DrawString(mVDAIRESI, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * olcek , (baslikUstBosluk + 100) * olcek));
+                grafik_yaz.DrawString(mVERGINUMARASI, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(120 * olcek , (baslikUstBosluk + 100) * olcek));
 
 
                 string sevkAdresiA1 = "";
@@ -411,7 +410,7 @@ namespace Norvelia
 
 
 
-                grafik_yaz.DrawString(mVERGINUMARASI, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * ccc , (boraAtla + 120) * ccc));
+                grafik_yaz.DrawString(mVERGINUMARASI, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * olcek , (baslikUstBosluk + 120) * olcek));
 
 
 
@@ -421,35 +420,35 @@ namespace Norvelia
                 if (sevkAdresiSira != "0")
                 {
                     sevkAdresiA4 = sevkAdresiA1.Trim() + " " + sevkAdresiA2 + " " + sevkAdresiA3;
-                    grafik_yaz.DrawString(sevkAdresiA4, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * ccc , (boraAtla + 140) * ccc));
+                    grafik_yaz.DrawString(sevkAdresiA4, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * olcek , (baslikUstBosluk + 140) * olcek));
 
                 }
                 else
                 {
-                    grafik_yaz.DrawString("", new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * ccc , (boraAtla + 140) * ccc));
+                    grafik_yaz.DrawString("", new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * olcek , (baslikUstBosluk + 140) * olcek));
                 }
 
                 string sevkYeriAdres5 = "";
                 sevkYeriAdres5 = musteriAdresKolonOku("SEMT", musteriKodu_, sevkAdresiSira);
-                grafik_yaz.DrawString(sevkYeriAdres5, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(500 * ccc , (boraAtla + 160) * ccc));
+                grafik_yaz.DrawString(sevkYeriAdres5, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(500 * olcek , (baslikUstBosluk + 160) * olcek));
 
 
 
-                string OZELKOD = iskontoTipi.faturaMasterKolonDegerOkuString(tabloMaster_, evrakSeri_, evrakSira_, alisSatisTipi_, evrakTipi_, normalIade_, "OZELKOD");
+                string OZELKOD = faturaIslemleri.faturaMasterKolonDegerOkuString(tabloMaster_, evrakSeri_, evrakSira_, alisSatisTipi_, evrakTipi_, normalIade_, "OZELKOD");
                 string odemeShr = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ODEMEKODU'");
-                grafik_yaz.DrawString(odemeShr + degerBosIse(OZELKOD, "REKENING"), new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(500 * ccc , (boraAtla + 130) * ccc));
+                grafik_yaz.DrawString(odemeShr + degerBosIse(OZELKOD, "REKENING"), new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(500 * olcek , (baslikUstBosluk + 130) * olcek));
 
                 // The thick gray band is drawn before the two header texts, so they print on top
                 // of it.
-                grafik_yaz.DrawLine(ustSatVurgulu, new Point(5 * ccc, (boraAtla + 192) * ccc), new Point(741 * ccc, (boraAtla + 192) * ccc));
+                grafik_yaz.DrawLine(ustSatVurgulu, new Point(5 * olcek, (baslikUstBosluk + 192) * olcek), new Point(741 * olcek, (baslikUstBosluk + 192) * olcek));
 
                 string ustSatirBosluk = "";
                 ustSatirBosluk = "                                                Normaal Inc.     Normal  Bedrag        ";
                 string ustSatirSatir1 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='USTSATIR1'");
-                grafik_yaz.DrawString(ustSatirSatir1, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(5 * ccc, (boraAtla + 180) * ccc));
+                grafik_yaz.DrawString(ustSatirSatir1, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(5 * olcek, (baslikUstBosluk + 180) * olcek));
                 ustSatirBosluk = "Art.nr.   Artikel                     %Krt Aant bedr.  kort. BTW bedrag incl.korting           ";
                 string ustSatirSatir2 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='USTSATIR2'");
-                grafik_yaz.DrawString(ustSatirSatir2, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(5 * ccc, (boraAtla + 190) * ccc));
+                grafik_yaz.DrawString(ustSatirSatir2, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(5 * olcek, (baslikUstBosluk + 190) * olcek));
                 // Only STOK rows that are not cancelled (IPTAL=0) are read, joined to STOK for the
                 // item name. The table name is bracket-quoted by tabloAdiYaz, and all other
                 // filters are parameters.
@@ -485,7 +484,7 @@ namespace Norvelia
                 string sISKONTOMTUTAR = "";
                 // Each item row advances the y position by 13 units. The first row lands at 260 +
                 // 13 = 273, which is 1092 pixels after scaling.
-                int satirFontu = 13;
+                int satirAraligi = 13;
                 int satirlarinBaslayacagiPixel = 260;
                 int satirSayisi = 0;
                 while (dtr1.Read())
@@ -519,14 +518,14 @@ namespace Norvelia
                     string ARATOPLAM1 = dtr1["ARATOPLAM"].ToString();
 
 
-                    satirlarinBaslayacagiPixel = satirlarinBaslayacagiPixel + satirFontu;
+                    satirlarinBaslayacagiPixel = satirlarinBaslayacagiPixel + satirAraligi;
 
                     // This is a 95-character fixed row: code 8, name 38, discount % 3, quantity 4,
                     // price 7, VAT 2, gross 9, net 9, plus spaces. Right-aligned amounts longer
                     // than their field lose their leading digits.
-                    string asd = soldanOkuSolaDayali(sSTOKKODU, 8) + BoslukVer(1) + soldanOkuSolaDayali(sSTOKADI, 38) + BoslukVer(1) + soldanOkuSolaDayali(sayiCevir(sISKONTO1, 0), 3) + BoslukVer(2) + sagdanOkuSagaDayali(sayiCevir(sMIKTAR, 0), 4) + BoslukVer(2) + sagdanOkuSagaDayali(sayiCevir(sFIYAT, 2), 7) + BoslukVer(3) + sagdanOkuSagaDayali(sayiCevir(sKDVORANI, 0), 2) + BoslukVer(3) + sagdanOkuSagaDayali(sayiCevir(ARATOPLAM2, 2), 9) + BoslukVer(3) + sagdanOkuSagaDayali(sayiCevir(ARATOPLAM1, 2), 9);
+                    string kalemSatiri = soldanOkuSolaDayali(sSTOKKODU, 8) + BoslukVer(1) + soldanOkuSolaDayali(sSTOKADI, 38) + BoslukVer(1) + soldanOkuSolaDayali(sayiCevir(sISKONTO1, 0), 3) + BoslukVer(2) + sagdanOkuSagaDayali(sayiCevir(sMIKTAR, 0), 4) + BoslukVer(2) + sagdanOkuSagaDayali(sayiCevir(sFIYAT, 2), 7) + BoslukVer(3) + sagdanOkuSagaDayali(sayiCevir(sKDVORANI, 0), 2) + BoslukVer(3) + sagdanOkuSagaDayali(sayiCevir(ARATOPLAM2, 2), 9) + BoslukVer(3) + sagdanOkuSagaDayali(sayiCevir(ARATOPLAM1, 2), 9);
 
-                    grafik_yaz.DrawString(asd , new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(10 * ccc , satirlarinBaslayacagiPixel * ccc));
+                    grafik_yaz.DrawString(kalemSatiri , new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(10 * olcek , satirlarinBaslayacagiPixel * olcek));
                     satirSayisi = satirSayisi + 1;
                     string acikl = dtr1["ACIKLAMA"].ToString();
                     // A line description is printed 10 units lower and indented nine spaces. It
@@ -534,7 +533,7 @@ namespace Norvelia
                     if (acikl != "")
                     {
 
-                        grafik_yaz.DrawString(BoslukVer(9) + acikl, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(10 * ccc, (satirlarinBaslayacagiPixel + 10) * ccc));
+                        grafik_yaz.DrawString(BoslukVer(9) + acikl, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(10 * olcek, (satirlarinBaslayacagiPixel + 10) * olcek));
                         satirlarinBaslayacagiPixel = satirlarinBaslayacagiPixel + 10;
                         satirSayisi = satirSayisi + 1;
                     }
@@ -551,13 +550,13 @@ namespace Norvelia
                 {
                     for (int i = 0; i < 40 - satirSayisi; i++)
                     {
-                        satirlarinBaslayacagiPixel = satirlarinBaslayacagiPixel + satirFontu;
-                        grafik_yaz.DrawString(" ", new Font(arailikFont, fontboyutu), Brushes.Black, new PointF(20 * ccc, (satirlarinBaslayacagiPixel + 20) * ccc));
+                        satirlarinBaslayacagiPixel = satirlarinBaslayacagiPixel + satirAraligi;
+                        grafik_yaz.DrawString(" ", new Font(sabitAralikliFont, fontboyutu), Brushes.Black, new PointF(20 * olcek, (satirlarinBaslayacagiPixel + 20) * olcek));
                     }
 
                 }
                 satirlarinBaslayacagiPixel = satirlarinBaslayacagiPixel + 20;
-                grafik_yaz.DrawLine(kalem, new Point(5 * ccc, (satirlarinBaslayacagiPixel + 20) * ccc), new Point(741 * ccc, (satirlarinBaslayacagiPixel + 20) * ccc));
+                grafik_yaz.DrawLine(kalem, new Point(5 * olcek, (satirlarinBaslayacagiPixel + 20) * olcek), new Point(741 * olcek, (satirlarinBaslayacagiPixel + 20) * olcek));
 
 
 
@@ -565,8 +564,8 @@ namespace Norvelia
 
 
 
-                string fisacik = iskontoTipi.faturaMasterKolonDegerOkuString(tabloMaster_, evrakSeri_, evrakSira_, alisSatisTipi_, evrakTipi_, normalIade_, "ACIKLAMA");
-                grafik_yaz.DrawString(fisacik, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * ccc , (satirlarinBaslayacagiPixel + 20) * ccc));
+                string fisacik = faturaIslemleri.faturaMasterKolonDegerOkuString(tabloMaster_, evrakSeri_, evrakSira_, alisSatisTipi_, evrakTipi_, normalIade_, "ACIKLAMA");
+                grafik_yaz.DrawString(fisacik, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20 * olcek , (satirlarinBaslayacagiPixel + 20) * olcek));
 
                 satirlarinBaslayacagiPixel = satirlarinBaslayacagiPixel + 20;
 
@@ -580,50 +579,50 @@ namespace Norvelia
 
 
 
-                string evraKTURU = tabloDetay_;
+                string detayTabloAdi = tabloDetay_;
 
-                topAratoplam = iskontoTipi.iskontosuzAraToplam(evraKTURU, evrakSeri_, evrakSira_, alisSatisTipi, normalIade, evrakTipi);
-                topiskonto = iskontoTipi.satirIskontosuToplami(evraKTURU, evrakSeri_, evrakSira_, alisSatisTipi, normalIade, evrakTipi);
+                topAratoplam = faturaIslemleri.iskontosuzAraToplam(detayTabloAdi, evrakSeri_, evrakSira_, alisSatisTipi, normalIade, evrakTipi);
+                topiskonto = faturaIslemleri.satirIskontosuToplami(detayTabloAdi, evrakSeri_, evrakSira_, alisSatisTipi, normalIade, evrakTipi);
                 // Subtotal after line discounts, for example 100 - 10 = 90. The grand total then
                 // adds VAT, so 90 + 18 = 108.
                 topAraraToplam = topAratoplam - topiskonto;
 
-                topKdv = iskontoTipi.kdvToplami(evraKTURU, evrakSeri_, evrakSira_, alisSatisTipi, normalIade, evrakTipi);
+                topKdv = faturaIslemleri.kdvToplami(detayTabloAdi, evrakSeri_, evrakSira_, alisSatisTipi, normalIade, evrakTipi);
                 topGenelToplam = topAraraToplam + topKdv;
 
 
 
-                string fisTARIH = iskontoTipi.faturaMasterKolonDegerOkuString(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "TARIH");
+                string fisTARIH = faturaIslemleri.faturaMasterKolonDegerOkuString(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "TARIH");
                 // String.Format applies the pattern only to IFormattable values. fisTARIH is a
                 // string, so both results are its text as read.
-                String gatew1u = String.Format("{0:HH:mm}", fisTARIH);
-                String gatew2u = String.Format("{0:dd-MM-yyyy}", fisTARIH);
+                String fisSaatiYazisi = String.Format("{0:HH:mm}", fisTARIH);
+                String fisTarihiYazisi = String.Format("{0:dd-MM-yyyy}", fisTARIH);
 
                 string faturaNumarasiKisaTXT = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='FATURANUMARASI'");
                 // The number text is cut to 27 characters so it stays within the right-hand header
                 // column.
-                grafik_yaz.DrawString(soldanOkuSolaDayali(faturaNumarasiKisaTXT.Trim() + evrakSeri_.Trim() + "-" + evrakSira_.Trim(), 27), new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(500 * ccc , (boraAtla + 90) * ccc));
+                grafik_yaz.DrawString(soldanOkuSolaDayali(faturaNumarasiKisaTXT.Trim() + evrakSeri_.Trim() + "-" + evrakSira_.Trim(), 27), new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(500 * olcek , (baslikUstBosluk + 90) * olcek));
 
                 string tarihKisaTXT = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='TARIH'");
-                grafik_yaz.DrawString(soldanOkuSolaDayali(tarihKisaTXT + gatew2u, 27), new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(500 * ccc , (boraAtla + 110) * ccc));
+                grafik_yaz.DrawString(soldanOkuSolaDayali(tarihKisaTXT + fisTarihiYazisi, 27), new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(500 * olcek , (baslikUstBosluk + 110) * olcek));
 
 
 
-                float ikdvay = 0;
-                ikdvay = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV1TOPLAM");
-                String sonuc23 = String.Format("{0:#,##0.00}", ikdvay);
-                float ikdvay2 = 0;
-                ikdvay2 = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV2TOPLAM");
-                String sonuc24 = String.Format("{0:#,##0.00}", ikdvay2);
-                float ikdvay3 = 0;
-                ikdvay3 = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV3TOPLAM");
-                String sonuc232 = String.Format("{0:#,##0.00}", ikdvay3);
-                float ikdvay4 = 0;
-                ikdvay4 = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV4TOPLAM");
-                String sonuc234 = String.Format("{0:#,##0.00}", ikdvay4);
-                float ikdvay5 = 0;
-                ikdvay5 = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV5TOPLAM");
-                String sonuc2345 = String.Format("{0:#,##0.00}", ikdvay5);
+                float kdv1Toplam = 0;
+                kdv1Toplam = faturaIslemleri.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV1TOPLAM");
+                String sonuc23 = String.Format("{0:#,##0.00}", kdv1Toplam);
+                float kdv2Toplam = 0;
+                kdv2Toplam = faturaIslemleri.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV2TOPLAM");
+                String sonuc24 = String.Format("{0:#,##0.00}", kdv2Toplam);
+                float kdv3Toplam = 0;
+                kdv3Toplam = faturaIslemleri.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV3TOPLAM");
+                String sonuc232 = String.Format("{0:#,##0.00}", kdv3Toplam);
+                float kdv4Toplam = 0;
+                kdv4Toplam = faturaIslemleri.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV4TOPLAM");
+                String sonuc234 = String.Format("{0:#,##0.00}", kdv4Toplam);
+                float kdv5Toplam = 0;
+                kdv5Toplam = faturaIslemleri.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV5TOPLAM");
+                String sonuc2345 = String.Format("{0:#,##0.00}", kdv5Toplam);
 
                 string sonuc1;
                 string sonuc2;
@@ -636,12 +635,12 @@ namespace Norvelia
                 float kdvyuzdesi2 = 0;
 
 
-                kdvyuzdesi = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV1");
-                kdvyuzdesi2 = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV2");
-                topaltiiskonto = iskontoTipi.faturaAltiiskontoToplam(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade);
+                kdvyuzdesi = faturaIslemleri.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV1");
+                kdvyuzdesi2 = faturaIslemleri.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV2");
+                topaltiiskonto = faturaIslemleri.faturaAltiiskontoToplam(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade);
 
                 // This is the grand total minus the under-invoice discounts.
-                float fonTvRksn = topGenelToplam - topaltiiskonto;
+                float altIskontoluGenelToplam = topGenelToplam - topaltiiskonto;
                 sonuc1 = String.Format("{0:#,##0.00}", topAratoplam);
                 sonuc2 = String.Format("{0:#,##0.00}", topiskonto);
                 sonuc121 = String.Format("{0:#,##0.00}", topAraraToplam);
@@ -656,38 +655,38 @@ namespace Norvelia
                 string sTK5 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ALTSATIR5'");
                 string sTK6 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ALTSATIR6'");
                 string sTK7 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ALTSATIR7'");
-                string asds = sTK1 + BoslukVer(2) + sagdanOkuSagaDayali(sonuc1, 15);
-                string asda = sTK2 + BoslukVer(2) + sagdanOkuSagaDayali(sonuc2, 15);
-                string asd1 = sTK3 + BoslukVer(2) + sagdanOkuSagaDayali(sonuc121, 15);
-                string asd2 = "";
+                string araToplamSatiri = sTK1 + BoslukVer(2) + sagdanOkuSagaDayali(sonuc1, 15);
+                string iskontoSatiri = sTK2 + BoslukVer(2) + sagdanOkuSagaDayali(sonuc2, 15);
+                string netAraToplamSatiri = sTK3 + BoslukVer(2) + sagdanOkuSagaDayali(sonuc121, 15);
+                string kdv1Satiri = "";
                 // A VAT rate whose text is two characters (for example "21") and any other rate
                 // are given the same spacing on this row.
                 if(kdvyuzdesi.ToString().Length==2)
                 {
-                    asd2 = sTK4+ kdvyuzdesi + sTK5 + BoslukVer(2) + sagdanOkuSagaDayali(sonuc23, 15);
+                    kdv1Satiri = sTK4+ kdvyuzdesi + sTK5 + BoslukVer(2) + sagdanOkuSagaDayali(sonuc23, 15);
                 }
                 else
                 {
-                      asd2 = sTK4 + kdvyuzdesi + sTK5 + BoslukVer(2) + sagdanOkuSagaDayali(sonuc23, 15);
+                      kdv1Satiri = sTK4 + kdvyuzdesi + sTK5 + BoslukVer(2) + sagdanOkuSagaDayali(sonuc23, 15);
                 }
-                string asd3 = "";
+                string kdv2Satiri = "";
                 // A rate whose text is not two characters gets one extra space, which keeps the
                 // amount field of this row in line with the others.
                 if (kdvyuzdesi2.ToString().Length == 2)
                 {
-                    asd3 = sTK4 + kdvyuzdesi2 + sTK6 + BoslukVer(2) + sagdanOkuSagaDayali(sonuc24, 15);
+                    kdv2Satiri = sTK4 + kdvyuzdesi2 + sTK6 + BoslukVer(2) + sagdanOkuSagaDayali(sonuc24, 15);
                 }
                 else
                 {
-                    asd3 = sTK4 + kdvyuzdesi2 + sTK6 + BoslukVer(3) + sagdanOkuSagaDayali(sonuc24, 15);
+                    kdv2Satiri = sTK4 + kdvyuzdesi2 + sTK6 + BoslukVer(3) + sagdanOkuSagaDayali(sonuc24, 15);
                 }
-                string asd4 = sTK7 + BoslukVer(2) + sagdanOkuSagaDayali(sonuc123, 15);
-                grafik_yaz.DrawString(asds, new Font(arailikFont, fontboyutu2, FontStyle.Bold), Brushes.Black, new PointF(200 * ccc, (satirlarinBaslayacagiPixel + 20) * ccc));
-                grafik_yaz.DrawString(asda, new Font(arailikFont, fontboyutu2, FontStyle.Bold), Brushes.Black, new PointF(200 * ccc, (satirlarinBaslayacagiPixel + 40) * ccc));
-                grafik_yaz.DrawString(asd1, new Font(arailikFont, fontboyutu2, FontStyle.Bold), Brushes.Black, new PointF(200 * ccc, (satirlarinBaslayacagiPixel + 60) * ccc));
-                grafik_yaz.DrawString(asd2, new Font(arailikFont, fontboyutu2, FontStyle.Bold), Brushes.Black, new PointF(200 * ccc, (satirlarinBaslayacagiPixel + 80) * ccc));
-                grafik_yaz.DrawString(asd3, new Font(arailikFont, fontboyutu2, FontStyle.Bold), Brushes.Black, new PointF(200 * ccc, (satirlarinBaslayacagiPixel + 100) * ccc));
-                grafik_yaz.DrawString(asd4, new Font(arailikFont, fontboyutu2, FontStyle.Bold), Brushes.Black, new PointF(200 * ccc, (satirlarinBaslayacagiPixel + 120) * ccc));
+                string genelToplamSatiri = sTK7 + BoslukVer(2) + sagdanOkuSagaDayali(sonuc123, 15);
+                grafik_yaz.DrawString(araToplamSatiri, new Font(sabitAralikliFont, fontboyutu2, FontStyle.Bold), Brushes.Black, new PointF(200 * olcek, (satirlarinBaslayacagiPixel + 20) * olcek));
+                grafik_yaz.DrawString(iskontoSatiri, new Font(sabitAralikliFont, fontboyutu2, FontStyle.Bold), Brushes.Black, new PointF(200 * olcek, (satirlarinBaslayacagiPixel + 40) * olcek));
+                grafik_yaz.DrawString(netAraToplamSatiri, new Font(sabitAralikliFont, fontboyutu2, FontStyle.Bold), Brushes.Black, new PointF(200 * olcek, (satirlarinBaslayacagiPixel + 60) * olcek));
+                grafik_yaz.DrawString(kdv1Satiri, new Font(sabitAralikliFont, fontboyutu2, FontStyle.Bold), Brushes.Black, new PointF(200 * olcek, (satirlarinBaslayacagiPixel + 80) * olcek));
+                grafik_yaz.DrawString(kdv2Satiri, new Font(sabitAralikliFont, fontboyutu2, FontStyle.Bold), Brushes.Black, new PointF(200 * olcek, (satirlarinBaslayacagiPixel + 100) * olcek));
+                grafik_yaz.DrawString(genelToplamSatiri, new Font(sabitAralikliFont, fontboyutu2, FontStyle.Bold), Brushes.Black, new PointF(200 * olcek, (satirlarinBaslayacagiPixel + 120) * olcek));
 
 
 
@@ -697,7 +696,7 @@ namespace Norvelia
                 {
                     File.Delete(dosyaAdi);
                 }
-                using (FileStream dosya = File.Create(dosyaAdi)) { artPlanResmi.Save(dosya, artPlanResmi.RawFormat); }
+                using (FileStream dosya = File.Create(dosyaAdi)) { arkaPlanResmi.Save(dosya, arkaPlanResmi.RawFormat); }
             }
             catch (Exception err)
             {
@@ -706,7 +705,7 @@ namespace Norvelia
                 return null;
             }
 
-            return artPlanResmi;
+            return arkaPlanResmi;
         }
         /// <summary>
         /// Unscaled version of the drawing at 1:1 coordinates, with a right edge of 670. The file
@@ -722,22 +721,22 @@ namespace Norvelia
             string alisSatisTipi = alisSatisTipi_;
             string normalIade = normalIade_;
             string evrakTipi = evrakTipi_;
-            FaturaIslemleriTek iskontoTipi = new FaturaIslemleriTek();
+            FaturaIslemleriTek faturaIslemleri = new FaturaIslemleriTek();
 
             string dosyaAdi = "";
             dosyaAdi = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\Evraklar\\" + tabloDetay_ + "\\" + frmGiris.dbSirket + "_" + evrakSeri_ + "_" + evrakSira_ + ".jpg";
             
             string s = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ARKAPLAN'");
-            string dpr_yolu = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\" + s;
-            string arailikFont = "Courier New";
+            string arkaPlanYolu = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\" + s;
+            string sabitAralikliFont = "Courier New";
             int fontboyutu = 9;
-            int boraAtla = 70;
+            int baslikUstBosluk = 70;
             // The background path is not checked here. The Bitmap constructor sits outside the
             // try, so its failure reaches the caller.
-            Bitmap artPlanResmi = new Bitmap(dpr_yolu);
+            Bitmap arkaPlanResmi = new Bitmap(arkaPlanYolu);
             //Bu yöntem ile grafik zemini oluşturuyoruz.
 
-            Graphics grafik_yaz = Graphics.FromImage(artPlanResmi);
+            Graphics grafik_yaz = Graphics.FromImage(arkaPlanResmi);
             //Üst satırın kalemini tanımlıyoruz.
             Pen ustSatVurgulu = new Pen(Color.LightGray, 25);
             Pen kalem = new Pen(Color.LightGray, 10);//Alt satırın kalemini tanımlıyoruz.
@@ -774,14 +773,14 @@ namespace Norvelia
                 }
                 dtr.Close();
                 string musteriKodu = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='MUSTERIKODU'");
-                grafik_yaz.DrawString(musteriKodu + musteriKodu_, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(400, boraAtla + 70));
-                grafik_yaz.DrawString(mUNVAN, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, boraAtla + 20));
-                grafik_yaz.DrawString(mUNVAN2, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, boraAtla + 40));
-                grafik_yaz.DrawString(mADRES1, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, boraAtla + 60));
-                grafik_yaz.DrawString(mPOSTAKODU, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, boraAtla + 80));
-                grafik_yaz.DrawString(mIL, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(85, boraAtla + 80));
-                grafik_yaz.DrawString(mVDAIRESI, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, boraAtla + 100));
-                grafik_yaz.DrawString(mVERGINUMARASI, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(120, boraAtla + 100));
+                grafik_yaz.DrawString(musteriKodu + musteriKodu_, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(400, baslikUstBosluk + 70));
+                grafik_yaz.DrawString(mUNVAN, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, baslikUstBosluk + 20));
+                grafik_yaz.DrawString(mUNVAN2, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, baslikUstBosluk + 40));
+                grafik_yaz.DrawString(mADRES1, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, baslikUstBosluk + 60));
+                grafik_yaz.DrawString(mPOSTAKODU, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, baslikUstBosluk + 80));
+                grafik_yaz.DrawString(mIL, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(85, baslikUstBosluk + 80));
+                grafik_yaz.DrawString(mVDAIRESI, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, baslikUstBosluk + 100));
+                grafik_yaz.DrawString(mVERGINUMARASI, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(120, baslikUstBosluk + 100));
 
 
                 string sevkAdresiA1 = "";
@@ -795,7 +794,7 @@ namespace Norvelia
 
 
 
-                grafik_yaz.DrawString(mVERGINUMARASI, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, boraAtla + 120));
+                grafik_yaz.DrawString(mVERGINUMARASI, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, baslikUstBosluk + 120));
 
 
 
@@ -803,26 +802,26 @@ namespace Norvelia
                 // The delivery address row is always drawn, including when the address number is
                 // "0".
                 sevkAdresiA4 = sevkAdresiA1.Trim() + " " + sevkAdresiA2 + " " + sevkAdresiA3;
-                grafik_yaz.DrawString(sevkAdresiA4, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, boraAtla + 140));
+                grafik_yaz.DrawString(sevkAdresiA4, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, baslikUstBosluk + 140));
                 string sevkYeriAdres5 = "";
                 sevkYeriAdres5 = musteriAdresKolonOku("SEMT", musteriKodu_, sevkAdresiSira);
-                grafik_yaz.DrawString(sevkYeriAdres5, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(400, boraAtla + 160));
+                grafik_yaz.DrawString(sevkYeriAdres5, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(400, baslikUstBosluk + 160));
 
 
 
-                string OZELKOD = iskontoTipi.faturaMasterKolonDegerOkuString(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade_, "OZELKOD");
+                string OZELKOD = faturaIslemleri.faturaMasterKolonDegerOkuString(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade_, "OZELKOD");
                 string odemeShr = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ODEMEKODU'");
-                grafik_yaz.DrawString(odemeShr + degerBosIse(OZELKOD, "REKENING"), new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(400, boraAtla + 130));
+                grafik_yaz.DrawString(odemeShr + degerBosIse(OZELKOD, "REKENING"), new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(400, baslikUstBosluk + 130));
 
-                grafik_yaz.DrawLine(ustSatVurgulu, new Point(5, boraAtla + 192), new Point(670, boraAtla + 192));
+                grafik_yaz.DrawLine(ustSatVurgulu, new Point(5, baslikUstBosluk + 192), new Point(670, baslikUstBosluk + 192));
 
                 string ustSatirBosluk = "";
                 ustSatirBosluk = "                                                Normaal Inc.     Normal  Bedrag        ";
                 string ustSatirSatir1 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='USTSATIR1'");
-                grafik_yaz.DrawString(ustSatirSatir1, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(5, boraAtla + 180));
+                grafik_yaz.DrawString(ustSatirSatir1, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(5, baslikUstBosluk + 180));
                 ustSatirBosluk = "Art.nr.   Artikel                     %Krt Aant bedr.  kort. BTW bedrag incl.korting           ";
                 string ustSatirSatir2 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='USTSATIR2'");
-                grafik_yaz.DrawString(ustSatirSatir2, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(5, boraAtla + 190));
+                grafik_yaz.DrawString(ustSatirSatir2, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(5, baslikUstBosluk + 190));
                 // Unlike the scaled version, this reads STOK rows regardless of IPTAL.
                 string komut1 = "SET DATEFORMAT ymd SELECT SH.*,S.STOKADI FROM " + tabloAdiYaz(tabloDetay_) + " SH,STOK S WHERE SH.STOKKODU=S.STOKKODU AND SH.EVRAKSERI=@EVRAKSERI"
                 + " AND SH.EVRAKSIRA=@EVRAKSIRA AND SH.EVRAKTIPI=@EVRAKTIPI AND SH.TIPI=@TIPI AND SH.MUSTERIKODU=@MUSTERIKODU"
@@ -855,7 +854,7 @@ namespace Norvelia
                 string sISKONTO4TUTAR = "";
                 string sISKONTOMTUTAR = "";
                 // Rows here are 15 units apart, with no description rows.
-                int satirFontu = 15;
+                int satirAraligi = 15;
                 int satirlarinBaslayacagiPixel = 260;
                 int satirSayisi = 0;
                 while (dtr1.Read())
@@ -886,14 +885,14 @@ namespace Norvelia
                     string ARATOPLAM1 = dtr1["ARATOPLAM"].ToString();
 
 
-                    satirlarinBaslayacagiPixel = satirlarinBaslayacagiPixel + satirFontu;
+                    satirlarinBaslayacagiPixel = satirlarinBaslayacagiPixel + satirAraligi;
 
                     // This is an 81-character row with narrower fields: name 32, price 6 and
                     // amounts 6. Net or gross values over six characters, such as "1234,56", lose
                     // their leading digits.
-                    string asd = soldanOkuSolaDayali(sSTOKKODU, 8) + BoslukVer(1) + soldanOkuSolaDayali(sSTOKADI, 32) + BoslukVer(1) + soldanOkuSolaDayali(sayiCevir(sISKONTO1, 0), 3) + sagdanOkuSagaDayali(sayiCevir(sMIKTAR, 0), 4) + BoslukVer(3) + sagdanOkuSagaDayali(sayiCevir(sFIYAT, 2), 6) + BoslukVer(3) + sagdanOkuSagaDayali(sayiCevir(sKDVORANI, 0), 2) + BoslukVer(3) + sagdanOkuSagaDayali(sayiCevir(ARATOPLAM2, 2), 6) + BoslukVer(3) + sagdanOkuSagaDayali(sayiCevir(ARATOPLAM1, 2), 6);
+                    string kalemSatiri = soldanOkuSolaDayali(sSTOKKODU, 8) + BoslukVer(1) + soldanOkuSolaDayali(sSTOKADI, 32) + BoslukVer(1) + soldanOkuSolaDayali(sayiCevir(sISKONTO1, 0), 3) + sagdanOkuSagaDayali(sayiCevir(sMIKTAR, 0), 4) + BoslukVer(3) + sagdanOkuSagaDayali(sayiCevir(sFIYAT, 2), 6) + BoslukVer(3) + sagdanOkuSagaDayali(sayiCevir(sKDVORANI, 0), 2) + BoslukVer(3) + sagdanOkuSagaDayali(sayiCevir(ARATOPLAM2, 2), 6) + BoslukVer(3) + sagdanOkuSagaDayali(sayiCevir(ARATOPLAM1, 2), 6);
 
-                    grafik_yaz.DrawString(asd, new Font(arailikFont, fontboyutu), Brushes.Black, new PointF(10, satirlarinBaslayacagiPixel));
+                    grafik_yaz.DrawString(kalemSatiri, new Font(sabitAralikliFont, fontboyutu), Brushes.Black, new PointF(10, satirlarinBaslayacagiPixel));
                     satirSayisi = satirSayisi + 1;
 
 
@@ -907,8 +906,8 @@ namespace Norvelia
                 {
                     for (int i = 0; i < 22 - satirSayisi; i++)
                     {
-                        satirlarinBaslayacagiPixel = satirlarinBaslayacagiPixel + satirFontu;
-                        grafik_yaz.DrawString(" ", new Font(arailikFont, fontboyutu), Brushes.Black, new PointF(20, satirlarinBaslayacagiPixel + 20));
+                        satirlarinBaslayacagiPixel = satirlarinBaslayacagiPixel + satirAraligi;
+                        grafik_yaz.DrawString(" ", new Font(sabitAralikliFont, fontboyutu), Brushes.Black, new PointF(20, satirlarinBaslayacagiPixel + 20));
                     }
 
                 }
@@ -918,8 +917,8 @@ namespace Norvelia
 
 
                 satirlarinBaslayacagiPixel = satirlarinBaslayacagiPixel + 20;
-                string fisacik = iskontoTipi.faturaMasterKolonDegerOkuString(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "ACIKLAMA");
-                grafik_yaz.DrawString(fisacik, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, satirlarinBaslayacagiPixel + 20));
+                string fisacik = faturaIslemleri.faturaMasterKolonDegerOkuString(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "ACIKLAMA");
+                grafik_yaz.DrawString(fisacik, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(20, satirlarinBaslayacagiPixel + 20));
                 //***********************************ALT**********************************
                 float topAratoplam = 0;
                 float topiskonto = 0;
@@ -929,44 +928,44 @@ namespace Norvelia
                 float topaltiiskonto = 0;
 
                 satirlarinBaslayacagiPixel = satirlarinBaslayacagiPixel + 20;
-                string evraKTURU = tabloDetay_;
+                string detayTabloAdi = tabloDetay_;
 
-                topAratoplam = iskontoTipi.iskontosuzAraToplam(evraKTURU, evrakSeri_, evrakSira_, alisSatisTipi, normalIade, evrakTipi);
-                topiskonto = iskontoTipi.satirIskontosuToplami(evraKTURU, evrakSeri_, evrakSira_, alisSatisTipi, normalIade, evrakTipi);
+                topAratoplam = faturaIslemleri.iskontosuzAraToplam(detayTabloAdi, evrakSeri_, evrakSira_, alisSatisTipi, normalIade, evrakTipi);
+                topiskonto = faturaIslemleri.satirIskontosuToplami(detayTabloAdi, evrakSeri_, evrakSira_, alisSatisTipi, normalIade, evrakTipi);
                 topAraraToplam = topAratoplam - topiskonto;
 
-                topKdv = iskontoTipi.kdvToplami(evraKTURU, evrakSeri_, evrakSira_, alisSatisTipi, normalIade, evrakTipi);
+                topKdv = faturaIslemleri.kdvToplami(detayTabloAdi, evrakSeri_, evrakSira_, alisSatisTipi, normalIade, evrakTipi);
                 topGenelToplam = topAraraToplam + topKdv;
 
 
 
-                string fisTARIH = iskontoTipi.faturaMasterKolonDegerOkuString(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "TARIH");
-                String gatew1u = String.Format("{0:HH:mm}", fisTARIH);
-                String gatew2u = String.Format("{0:dd-MM-yyyy}", fisTARIH);
+                string fisTARIH = faturaIslemleri.faturaMasterKolonDegerOkuString(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "TARIH");
+                String fisSaatiYazisi = String.Format("{0:HH:mm}", fisTARIH);
+                String fisTarihiYazisi = String.Format("{0:dd-MM-yyyy}", fisTARIH);
 
                 string faturaNumarasiKisaTXT = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='FATURANUMARASI'");
-                grafik_yaz.DrawString(soldanOkuSolaDayali(faturaNumarasiKisaTXT.Trim() + evrakSeri_.Trim() + "-" + evrakSira_.Trim(), 27), new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(400, boraAtla + 90));
+                grafik_yaz.DrawString(soldanOkuSolaDayali(faturaNumarasiKisaTXT.Trim() + evrakSeri_.Trim() + "-" + evrakSira_.Trim(), 27), new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(400, baslikUstBosluk + 90));
 
                 string tarihKisaTXT = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='TARIH'");
-                grafik_yaz.DrawString(soldanOkuSolaDayali(tarihKisaTXT + gatew2u, 27), new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(400, boraAtla + 110));
+                grafik_yaz.DrawString(soldanOkuSolaDayali(tarihKisaTXT + fisTarihiYazisi, 27), new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(400, baslikUstBosluk + 110));
 
 
 
-                float ikdvay = 0;
-                ikdvay = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV1TOPLAM");
-                String sonuc23 = String.Format("{0:#,##0.00}", ikdvay);
-                float ikdvay2 = 0;
-                ikdvay2 = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV2TOPLAM");
-                String sonuc24 = String.Format("{0:#,##0.00}", ikdvay2);
-                float ikdvay3 = 0;
-                ikdvay3 = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV3TOPLAM");
-                String sonuc232 = String.Format("{0:#,##0.00}", ikdvay3);
-                float ikdvay4 = 0;
-                ikdvay4 = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV4TOPLAM");
-                String sonuc234 = String.Format("{0:#,##0.00}", ikdvay4);
-                float ikdvay5 = 0;
-                ikdvay5 = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV5TOPLAM");
-                String sonuc2345 = String.Format("{0:#,##0.00}", ikdvay5);
+                float kdv1Toplam = 0;
+                kdv1Toplam = faturaIslemleri.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV1TOPLAM");
+                String sonuc23 = String.Format("{0:#,##0.00}", kdv1Toplam);
+                float kdv2Toplam = 0;
+                kdv2Toplam = faturaIslemleri.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV2TOPLAM");
+                String sonuc24 = String.Format("{0:#,##0.00}", kdv2Toplam);
+                float kdv3Toplam = 0;
+                kdv3Toplam = faturaIslemleri.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV3TOPLAM");
+                String sonuc232 = String.Format("{0:#,##0.00}", kdv3Toplam);
+                float kdv4Toplam = 0;
+                kdv4Toplam = faturaIslemleri.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV4TOPLAM");
+                String sonuc234 = String.Format("{0:#,##0.00}", kdv4Toplam);
+                float kdv5Toplam = 0;
+                kdv5Toplam = faturaIslemleri.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV5TOPLAM");
+                String sonuc2345 = String.Format("{0:#,##0.00}", kdv5Toplam);
 
                 string sonuc1;
                 string sonuc2;
@@ -980,12 +979,12 @@ namespace Norvelia
 
 
 
-                kdvyuzdesi = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV1");
-                kdvyuzdesi2 = iskontoTipi.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV2");
+                kdvyuzdesi = faturaIslemleri.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV1");
+                kdvyuzdesi2 = faturaIslemleri.faturaMasterKolonDegerOkuFloat(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade, "KDV2");
 
-                topaltiiskonto = iskontoTipi.faturaAltiiskontoToplam(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade);
+                topaltiiskonto = faturaIslemleri.faturaAltiiskontoToplam(tabloMaster, evrakSeri_, evrakSira_, alisSatisTipi, evrakTipi, normalIade);
 
-                float fonTvRksn = topGenelToplam - topaltiiskonto;
+                float altIskontoluGenelToplam = topGenelToplam - topaltiiskonto;
                 sonuc1 = String.Format("{0:#,##0.00}", topAratoplam);
                 sonuc2 = String.Format("{0:#,##0.00}", topiskonto);
                 sonuc121 = String.Format("{0:#,##0.00}", topAraraToplam);
@@ -1002,18 +1001,18 @@ namespace Norvelia
                 string sTK7 = tablodanKolonOku("ACIKLAMA2", "OZELKODLAR", " WHERE MODULKODU='OZELKOD' AND KOD='ALTSATIR7'");
                 // Captions and amounts are joined without spaces between them. Any gap must come
                 // from the caption text in OZELKODLAR.
-                string asds = sTK1 + sagdanOkuSagaDayali(sonuc1, 15);
-                string asda = sTK2 + sagdanOkuSagaDayali(sonuc2, 15);
-                string asd1 = sTK3 + sagdanOkuSagaDayali(sonuc121, 15);
-                string asd2 = sTK4 + kdvyuzdesi + sTK5 + sagdanOkuSagaDayali(sonuc23, 15);
-                string asd3 = sTK4 + kdvyuzdesi2 + sTK6 + sagdanOkuSagaDayali(sonuc24, 15);
-                string asd4 = sTK7 + sagdanOkuSagaDayali(sonuc123, 15);
-                grafik_yaz.DrawString(asds, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(210, satirlarinBaslayacagiPixel + 20));
-                grafik_yaz.DrawString(asda, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(210, satirlarinBaslayacagiPixel + 40));
-                grafik_yaz.DrawString(asd1, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(210, satirlarinBaslayacagiPixel + 60));
-                grafik_yaz.DrawString(asd2, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(210, satirlarinBaslayacagiPixel + 80));
-                grafik_yaz.DrawString(asd3, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(210, satirlarinBaslayacagiPixel + 100));
-                grafik_yaz.DrawString(asd4, new Font(arailikFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(210, satirlarinBaslayacagiPixel + 120));
+                string araToplamSatiri = sTK1 + sagdanOkuSagaDayali(sonuc1, 15);
+                string iskontoSatiri = sTK2 + sagdanOkuSagaDayali(sonuc2, 15);
+                string netAraToplamSatiri = sTK3 + sagdanOkuSagaDayali(sonuc121, 15);
+                string kdv1Satiri = sTK4 + kdvyuzdesi + sTK5 + sagdanOkuSagaDayali(sonuc23, 15);
+                string kdv2Satiri = sTK4 + kdvyuzdesi2 + sTK6 + sagdanOkuSagaDayali(sonuc24, 15);
+                string genelToplamSatiri = sTK7 + sagdanOkuSagaDayali(sonuc123, 15);
+                grafik_yaz.DrawString(araToplamSatiri, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(210, satirlarinBaslayacagiPixel + 20));
+                grafik_yaz.DrawString(iskontoSatiri, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(210, satirlarinBaslayacagiPixel + 40));
+                grafik_yaz.DrawString(netAraToplamSatiri, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(210, satirlarinBaslayacagiPixel + 60));
+                grafik_yaz.DrawString(kdv1Satiri, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(210, satirlarinBaslayacagiPixel + 80));
+                grafik_yaz.DrawString(kdv2Satiri, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(210, satirlarinBaslayacagiPixel + 100));
+                grafik_yaz.DrawString(genelToplamSatiri, new Font(sabitAralikliFont, fontboyutu, FontStyle.Bold), Brushes.Black, new PointF(210, satirlarinBaslayacagiPixel + 120));
 
 
 
@@ -1022,14 +1021,14 @@ namespace Norvelia
                 {
                     File.Delete(dosyaAdi);
                 }
-                artPlanResmi.Save(dosyaAdi.ToString());
+                arkaPlanResmi.Save(dosyaAdi);
             }
             catch
             {
                 conn.Close();
             }
 
-            return artPlanResmi;
+            return arkaPlanResmi;
         }
 
 
