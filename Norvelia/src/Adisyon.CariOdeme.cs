@@ -23,18 +23,18 @@ namespace Norvelia
                 cmd.Parameters.AddWithValue("@kodu", kodu ?? "");
                 SqlDataReader dr = cmd.ExecuteReader();
                 // The initial "0" is always replaced, by the column value or by an empty string.
-                string stokkodu = "0";
+                string kasaKodu = "0";
                 if (dr.Read())
                 {
-                    stokkodu = dr["KASAKODU"].ToString();
+                    kasaKodu = dr["KASAKODU"].ToString();
                 }
                 else
                 {
-                    stokkodu = "";
+                    kasaKodu = "";
                 }
                 dr.Close();
                 con.Close();
-                return stokkodu;
+                return kasaKodu;
             }
             catch
             {
@@ -413,9 +413,9 @@ namespace Norvelia
                 {
                     // Gross price example: fiyat 118, kdvOrani 18 gives a divisor of 1.18 and a
                     // net price of 100. With miktar 2 that is aratoplam 200, KDV 36 and total 236.
-                    float toplamFiyat = 0;
-                    toplamFiyat = 1 + kdvOrani / 100;
-                    fiyatKdvsiz_ = fiyat / toplamFiyat;
+                    float kdvBoleni = 0;
+                    kdvBoleni = 1 + kdvOrani / 100;
+                    fiyatKdvsiz_ = fiyat / kdvBoleni;
                     araToplamX_ = miktarX_ * fiyatKdvsiz_;
                     kdvToplamiX_ = araToplamX_ * kdvOrani / 100;
                     genelToplamX_ = kdvToplamiX_ + araToplamX_;

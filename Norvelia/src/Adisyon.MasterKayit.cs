@@ -8,9 +8,11 @@ namespace Norvelia
     partial class Adisyon
     {
         /// <summary>
-        /// Inserts the delivery note header when no header matches series, sequence, customer,
-        /// type, return flag and document type. Otherwise it rewrites every column of the existing
-        /// row. Only SqlException is caught, so any other exception reaches the caller.
+        /// Inserts the delivery note header when no header matches series, sequence, type, return
+        /// flag and document type (irsaliyeMasterVarmi does not look at the customer). Otherwise it
+        /// rewrites the row found by series, sequence, customer, type, document type and return
+        /// flag; when that customer has no such row, nothing is written. Only SqlException is
+        /// caught, so any other exception reaches the caller.
         /// </summary>
         public void irsaliyeMasterKaydetProjeKodlu(string evrakSeri, string evrakSira, string musteriKodu, string tipi, string fisNo
            , DateTime tarih, float araToplam, float iskontomToplam, float evrakIskontosuToplami,
@@ -23,18 +25,18 @@ namespace Norvelia
         {
 
 
-            SqlConnection connSiparisHaraketleri = new SqlConnection(frmGiris.connString);
+            SqlConnection conn = new SqlConnection(frmGiris.connString);
 
             try
             {
 
                 // The lookup key includes normalIade and evrakTipi. Passing a different value for
                 // either one leads to the insert path instead of the update path.
-                bool a = irsaliyeMasterVarmi(evrakSeri, evrakSira, musteriKodu, tipi, normalIade, evrakTipi);
-                if (a != true)
+                bool kayitVar = irsaliyeMasterVarmi(evrakSeri, evrakSira, musteriKodu, tipi, normalIade, evrakTipi);
+                if (kayitVar != true)
                 {
 
-                    connSiparisHaraketleri.Open();
+                    conn.Open();
 
                     SqlDataAdapter da = null;
                     DataSet ds = null;
@@ -120,16 +122,16 @@ namespace Norvelia
                     // command from the SELECT text above.
                     cb = new SqlCommandBuilder(da);
                     da.Update(ds, tabloMasterIrsaliye);
-                    connSiparisHaraketleri.Close();
+                    conn.Close();
 
                 }
-                else if (a != false)
+                else if (kayitVar != false)
                 {
 
                     // The header is looked up a second time just before the update. If it no
                     // longer matches, nothing is written.
-                    a = irsaliyeMasterVarmi(evrakSeri, evrakSira, musteriKodu, tipi, normalIade ,evrakTipi);
-                    if (a != false)
+                    kayitVar = irsaliyeMasterVarmi(evrakSeri, evrakSira, musteriKodu, tipi, normalIade ,evrakTipi);
+                    if (kayitVar != false)
                     {
                         string id = "";
 
@@ -137,7 +139,7 @@ namespace Norvelia
                         if (string.IsNullOrEmpty(id))
                             return;
 
-                        connSiparisHaraketleri.Open();
+                        conn.Open();
 
                         SqlDataAdapter da = null;
                         DataSet ds = null;
@@ -218,7 +220,7 @@ namespace Norvelia
 
                         cb = new SqlCommandBuilder(da);
                         da.Update(ds, tabloMasterIrsaliye);
-                        connSiparisHaraketleri.Close();
+                        conn.Close();
 
 
                     }
@@ -226,7 +228,7 @@ namespace Norvelia
             }
             catch (SqlException sqlEx)
             {
-                connSiparisHaraketleri.Close();
+                conn.Close();
                 MessageBox.Show("IRSALIYEMASTER Kaydet" + sqlEx.Message);
             }
 
@@ -247,16 +249,16 @@ namespace Norvelia
             , float SHkdvTutar, float SHgenelToplam, string normalIade, int kdvDahilMi,string alisSatisTipi)
         {
 
-            SqlConnection connSiparisHaraketleri = new SqlConnection(frmGiris.connString);
+            SqlConnection conn = new SqlConnection(frmGiris.connString);
 
             try
             {
 
-                bool a = faturaMasterVarmi(evrakSeri, evrakSira, musteriKodu, alisSatisTipi, evrakTipi, normalIade);
-                if (a != true)
+                bool kayitVar = faturaMasterVarmi(evrakSeri, evrakSira, musteriKodu, alisSatisTipi, evrakTipi, normalIade);
+                if (kayitVar != true)
                 {
 
-                    connSiparisHaraketleri.Open();
+                    conn.Open();
 
                     SqlDataAdapter da = null;
                     DataSet ds = null;
@@ -335,14 +337,14 @@ namespace Norvelia
                     dt.Rows.Add(dr);
                     cb = new SqlCommandBuilder(da);
                     da.Update(ds, tabloMaster);
-                    connSiparisHaraketleri.Close();
+                    conn.Close();
 
                 }
-                else if (a != false)
+                else if (kayitVar != false)
                 {
 
-                    a = faturaMasterVarmi(evrakSeri, evrakSira, musteriKodu, alisSatisTipi, evrakTipi, normalIade);
-                    if (a != false)
+                    kayitVar = faturaMasterVarmi(evrakSeri, evrakSira, musteriKodu, alisSatisTipi, evrakTipi, normalIade);
+                    if (kayitVar != false)
                     {
                         string id = "";
 
@@ -356,7 +358,7 @@ namespace Norvelia
                         if (id == "")
                             return;
 
-                        connSiparisHaraketleri.Open();
+                        conn.Open();
 
                         SqlDataAdapter da = null;
                         DataSet ds = null;
@@ -428,7 +430,7 @@ namespace Norvelia
 
                         cb = new SqlCommandBuilder(da);
                         da.Update(ds, tabloMaster);
-                        connSiparisHaraketleri.Close();
+                        conn.Close();
 
 
                     }
@@ -438,7 +440,7 @@ namespace Norvelia
             {
                 // The connection is closed here in case the failure happened after Open. Otherwise
                 // the error is only shown to the user and not rethrown.
-                connSiparisHaraketleri.Close();
+                conn.Close();
                 MessageBox.Show(tabloMaster + " Kaydet" + sqlEx.Message);
             }
 
@@ -710,9 +712,9 @@ namespace Norvelia
         {
             string sayiTamValue = "0";
             string sayiKusuratValue = "0";
-            string input = "0";
+            string sonuc = "0";
             int index = sayi.IndexOf(",");
-            int uzunluk1 = 0;
+            int kusuratUzunlugu = 0;
             if (index != -1)
             {
                 try
@@ -726,13 +728,13 @@ namespace Norvelia
                     sayiTamValue = float.Parse(sayi.Substring(0, index)).ToString();
                     // This counts the characters after the comma, including the padding, based on
                     // the reparsed whole part. For "12,50000" it is 8 - 2 - 1 = 5.
-                    uzunluk1 = sayi.Length - sayiTamValue.Length - 1;
+                    kusuratUzunlugu = sayi.Length - sayiTamValue.Length - 1;
                     // When that count fits within uzunluk, every remaining character is taken.
                     // Otherwise the count is cut to uzunluk.
-                    if (uzunluk1 <= uzunluk)
+                    if (kusuratUzunlugu <= uzunluk)
                     {
 
-                        sayiKusuratValue = sayi.Substring(index + 1, uzunluk1);
+                        sayiKusuratValue = sayi.Substring(index + 1, kusuratUzunlugu);
                     }
                     else
                     {
@@ -740,15 +742,15 @@ namespace Norvelia
                     }
                     // The result has no decimal separator, so the receipt printer side must know
                     // how many fractional digits were kept.
-                    input = sayiTamValue + sayiKusuratValue;
+                    sonuc = sayiTamValue + sayiKusuratValue;
                 }
                 catch
                 {
-                    input = "0000";
+                    sonuc = "0000";
                 }
 
 
-                return input;
+                return sonuc;
             }
             else
             {

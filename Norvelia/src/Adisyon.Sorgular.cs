@@ -614,7 +614,7 @@ namespace Norvelia
             }
         }
 
-        public bool cariHareketKaydiVarmi(string evrakSeri, string evrakSiraNo, string musteriKodu, string tipi, int portFoyNo)
+        public bool cariHareketKaydiVarmi(string evrakSeri, string evrakSiraNo, string musteriKodu, string aciklama, int portFoyNo)
         {
             SqlConnection baglanti = new SqlConnection(frmGiris.connString);
 
@@ -622,13 +622,13 @@ namespace Norvelia
             {
                 baglanti.Open();
 
-                // portFoyNo is an int, so concatenating it only adds digits. tipi is compared
-                // against the ACIKLAMA column, and musteriKodu is not used in this query.
+                // portFoyNo is an int, so concatenating it only adds digits. aciklama is compared
+                // against ACIKLAMA; musteriKodu is not used in this query.
                 string sorgu = "SET DATEFORMAT ymd SELECT COUNT(*) AS SAYI FROM " + tabloCariHareketler + " WHERE (EVRAKSERI=@EVRAKSERI AND EVRAKSIRANO=@EVRAKSIRANO AND ACIKLAMA=@ACIKLAMA AND PORTFOYNO="+portFoyNo+")";
                 SqlCommand cmd = new SqlCommand(sorgu, baglanti);
                 cmd.Parameters.AddWithValue("@EVRAKSERI", evrakSeri ?? "");
                 cmd.Parameters.AddWithValue("@EVRAKSIRANO", evrakSiraNo ?? "");
-                cmd.Parameters.AddWithValue("@ACIKLAMA", tipi ?? "");
+                cmd.Parameters.AddWithValue("@ACIKLAMA", aciklama ?? "");
                 SqlDataReader dr = cmd.ExecuteReader();
                 int sonuc = 0;
 

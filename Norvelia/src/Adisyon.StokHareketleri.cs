@@ -35,42 +35,39 @@ namespace Norvelia
         float isk1Tutar, float isk2Tutar, float isk3Tutar, float isk4Tutar, float iskMTutar, float iskontoToplami,
         int faturalastimi, string evrakTipi, string normalIade, int BagliSatirID)
         {
-            float kur = 0;
-            float fiyatdahilKdv = 0;
+            float eskiMiktar = 0;
+            float fiyatKdvsiz = 0;
 
             // Runs before the connection below is opened, so its own database work is finished
             // before this line is written.
-            kur = faturaKontrol(stokKodu, fisno, musteriKodu, evrakSeri, evrakSira, giriscikistipi, evrakTipi, normalIade);
+            eskiMiktar = faturaKontrol(stokKodu, fisno, musteriKodu, evrakSeri, evrakSira, giriscikistipi, evrakTipi, normalIade);
 
             SqlConnection con = new SqlConnection(frmGiris.connString);
             try
             {
                 con.Open();
-                float kdv, araToplam, genelToplam, XarakTL, XyaptiranSayi1;
+                float kdv, araToplam, genelToplam, kdvKatsayisi;
 
 
                 // When prices exclude VAT the totals come straight from the unit price: 2 units at
                 // 100 with 18% VAT give araToplam 200, kdv 36 and genelToplam 236.
                 if (kdvDahilmi == 0)
                 {
-                    fiyatdahilKdv = fiyat;
+                    fiyatKdvsiz = fiyat;
                     kdv = miktar * fiyat * kdvOrani / 100;
                     araToplam = miktar * fiyat;
                     genelToplam = kdv + araToplam;
                 }
                 else
                 {
-                    XarakTL = 0;
-                    XyaptiranSayi1 = 0;
                     // When the price includes VAT the net unit price is found first: 118 / (1 +
                     // 18/100) = 100. For 2 units that gives araToplam 200, kdv 36 and genelToplam
                     // 236, so the gross total matches the price entered.
-                    XyaptiranSayi1 = (kdvOrani / 100);
-                    XarakTL = fiyat / (1 + XyaptiranSayi1);
-                    fiyatdahilKdv = XarakTL;
+                    kdvKatsayisi = (kdvOrani / 100);
+                    fiyatKdvsiz = fiyat / (1 + kdvKatsayisi);
 
-                    kdv = miktar * fiyatdahilKdv * kdvOrani / 100;
-                    araToplam = miktar * fiyatdahilKdv;
+                    kdv = miktar * fiyatKdvsiz * kdvOrani / 100;
+                    araToplam = miktar * fiyatKdvsiz;
                     genelToplam = kdv + araToplam;
                 }
 
@@ -100,8 +97,8 @@ namespace Norvelia
 
                 dr["MIKTAR"] = miktar;
 
-                dr["FIYAT"] = fiyatdahilKdv;
-                dr["BIRIMFIYAT"] = fiyatdahilKdv;
+                dr["FIYAT"] = fiyatKdvsiz;
+                dr["BIRIMFIYAT"] = fiyatKdvsiz;
                 dr["ISKONTO1"] = iskonto1;
                 dr["ISKONTO2"] = iskonto2;
                 dr["ISKONTO3"] = iskonto3;
@@ -216,39 +213,36 @@ namespace Norvelia
         int faturalastimi, string evrakTipi, string normalIade
             )
         {
-            float kur = 0;
-            float fiyatdahilKdv = 0;
+            float eskiMiktar = 0;
+            float fiyatKdvsiz = 0;
 
-            kur = faturaKontrol(stokKodu, fisno, musteriKodu, evrakSeri, evrakSira, giriscikistipi, evrakTipi, normalIade);
+            eskiMiktar = faturaKontrol(stokKodu, fisno, musteriKodu, evrakSeri, evrakSira, giriscikistipi, evrakTipi, normalIade);
 
             SqlConnection con = new SqlConnection(frmGiris.connString);
             try
             {
                 con.Open();
-                float kdv, araToplam, genelToplam, XarakTL, XyaptiranSayi1;
+                float kdv, araToplam, genelToplam, kdvKatsayisi;
 
 
                 // Without VAT included: 2 units at 100 with 18% VAT give araToplam 200, kdv 36 and
                 // genelToplam 236.
                 if (kdvDahilmi == 0)
                 {
-                    fiyatdahilKdv = fiyat;
+                    fiyatKdvsiz = fiyat;
                     kdv = miktar * fiyat * kdvOrani / 100;
                     araToplam = miktar * fiyat;
                     genelToplam = kdv + araToplam;
                 }
                 else
                 {
-                    XarakTL = 0;
-                    XyaptiranSayi1 = 0;
                     // With VAT included the net price is backed out first: 118 / 1.18 = 100, so 2
                     // units give araToplam 200, kdv 36 and genelToplam 236.
-                    XyaptiranSayi1 = (kdvOrani / 100);
-                    XarakTL = fiyat / (1 + XyaptiranSayi1);
-                    fiyatdahilKdv = XarakTL;
+                    kdvKatsayisi = (kdvOrani / 100);
+                    fiyatKdvsiz = fiyat / (1 + kdvKatsayisi);
 
-                    kdv = miktar * fiyatdahilKdv * kdvOrani / 100;
-                    araToplam = miktar * fiyatdahilKdv;
+                    kdv = miktar * fiyatKdvsiz * kdvOrani / 100;
+                    araToplam = miktar * fiyatKdvsiz;
                     genelToplam = kdv + araToplam;
                 }
 
@@ -274,8 +268,8 @@ namespace Norvelia
 
                 dr["MIKTAR"] = miktar;
 
-                dr["FIYAT"] = fiyatdahilKdv;
-                dr["BIRIMFIYAT"] = fiyatdahilKdv;
+                dr["FIYAT"] = fiyatKdvsiz;
+                dr["BIRIMFIYAT"] = fiyatKdvsiz;
                 dr["ISKONTO1"] = iskonto1;
                 dr["ISKONTO2"] = iskonto2;
                 dr["ISKONTO3"] = iskonto3;
@@ -383,39 +377,36 @@ namespace Norvelia
             {
                 lotNo = "0";
             }
-            float kur = 0;
-            float fiyatdahilKdv = 0;
+            float eskiMiktar = 0;
+            float fiyatKdvsiz = 0;
 
-            kur = faturaKontrol(stokKodu, fisno, musteriKodu, evrakSeri, evrakSira, giriscikistipi, evrakTipi, normalIade);
+            eskiMiktar = faturaKontrol(stokKodu, fisno, musteriKodu, evrakSeri, evrakSira, giriscikistipi, evrakTipi, normalIade);
 
             SqlConnection con = new SqlConnection(frmGiris.connString);
             try
             {
                 con.Open();
-                float kdv, araToplam, genelToplam, XarakTL, XyaptiranSayi1;
+                float kdv, araToplam, genelToplam, kdvKatsayisi;
 
 
                 // Without VAT included: 2 units at 100 with 18% VAT give araToplam 200, kdv 36 and
                 // genelToplam 236.
                 if (kdvDahilmi == 0)
                 {
-                    fiyatdahilKdv = fiyat;
+                    fiyatKdvsiz = fiyat;
                     kdv = miktar * fiyat * kdvOrani / 100;
                     araToplam = miktar * fiyat;
                     genelToplam = kdv + araToplam;
                 }
                 else
                 {
-                    XarakTL = 0;
-                    XyaptiranSayi1 = 0;
                     // With VAT included the net price is backed out first: 118 / 1.18 = 100 per
                     // unit.
-                    XyaptiranSayi1 = (kdvOrani / 100);
-                    XarakTL = fiyat / (1 + XyaptiranSayi1);
-                    fiyatdahilKdv = XarakTL;
+                    kdvKatsayisi = (kdvOrani / 100);
+                    fiyatKdvsiz = fiyat / (1 + kdvKatsayisi);
 
-                    kdv = miktar * fiyatdahilKdv * kdvOrani / 100;
-                    araToplam = miktar * fiyatdahilKdv;
+                    kdv = miktar * fiyatKdvsiz * kdvOrani / 100;
+                    araToplam = miktar * fiyatKdvsiz;
                     genelToplam = kdv + araToplam;
                 }
 
@@ -441,8 +432,8 @@ namespace Norvelia
 
                 dr["MIKTAR"] = miktar;
 
-                dr["FIYAT"] = fiyatdahilKdv;
-                dr["BIRIMFIYAT"] = fiyatdahilKdv;
+                dr["FIYAT"] = fiyatKdvsiz;
+                dr["BIRIMFIYAT"] = fiyatKdvsiz;
                 dr["ISKONTO1"] = iskonto1;
                 dr["ISKONTO2"] = iskonto2;
                 dr["ISKONTO3"] = iskonto3;
@@ -818,13 +809,13 @@ namespace Norvelia
         /// </summary>
         public float FaturaNetToplami(string musteriKodu, string evrakSeri, string evrakSira, string evrakTipi, string normalIade)
         {
-            float aratoplam = 0;
+            float netToplam = 0;
             try
             {
-                aratoplam = (genelToplamFatura(musteriKodu, evrakSeri, evrakSira, evrakTipi, normalIade) -
+                netToplam = (genelToplamFatura(musteriKodu, evrakSeri, evrakSira, evrakTipi, normalIade) -
                 MusteriIndirimiFatura(musteriKodu, evrakSeri, evrakSira, evrakTipi, normalIade));
 
-                return (aratoplam);
+                return (netToplam);
             }
             catch
             {

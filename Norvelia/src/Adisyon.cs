@@ -279,9 +279,7 @@ namespace Norvelia
 
         public float iskontoMHesapla(string musteriKodu, string evrakSeri, string evrakSira, string evrakTipi)
         {
-            float iskontoMToplam = 0;
-
-            return iskontoMToplam;
+            return 0;
         }
 
         /// <summary>
@@ -437,7 +435,7 @@ namespace Norvelia
         {
             var con = new SqlConnection(frmGiris.connString);
             var varMi = false;
-            var faturaMasterSayisi = 0;
+            var irsaliyeMasterSayisi = 0;
 
             try
             {
@@ -457,10 +455,10 @@ namespace Norvelia
 
                 if (dr.Read())
                 {
-                    faturaMasterSayisi = int.Parse(dr["SAYI"].ToString());
+                    irsaliyeMasterSayisi = int.Parse(dr["SAYI"].ToString());
                 }
 
-                if (faturaMasterSayisi > 0)
+                if (irsaliyeMasterSayisi > 0)
                 {
                     varMi = true;
                 }
