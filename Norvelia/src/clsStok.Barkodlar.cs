@@ -61,11 +61,11 @@ namespace Norvelia
                 // Closing the connection also closes the reader still open on it.
                 connCls.Close();
             }
-            catch (SqlException sqy)
+            catch (SqlException sqlEx)
             {
                 connCls.Close();
                 sonuc = false;
-                clsDiger.sqlExceptionGoster(sqy, sqlCumlesi, "birim barkodKodu varmı", "clsStok");
+                clsDiger.sqlExceptionGoster(sqlEx, sqlCumlesi, "birim barkodKodu varmı", "clsStok");
             }
             return sonuc;
         }
@@ -99,11 +99,11 @@ namespace Norvelia
 
                 connCls.Close();
             }
-            catch (SqlException sqy)
+            catch (SqlException sqlEx)
             {
                 connCls.Close();
                 sonuc = false;
-                clsDiger.sqlExceptionGoster(sqy, sqlCumlesi, "barkod birim satiri varmı", "clsStok");
+                clsDiger.sqlExceptionGoster(sqlEx, sqlCumlesi, "barkod birim satiri varmı", "clsStok");
             }
             return sonuc;
         }
@@ -130,11 +130,11 @@ namespace Norvelia
                 dr.Close();
                 connCls.Close();
             }
-            catch (SqlException sqy)
+            catch (SqlException sqlEx)
             {
                 connCls.Close();
                 sonuc = "";
-                clsDiger.sqlExceptionGoster(sqy, sqlCumlesi, "barkod stokkodu varmı", "clsStok");
+                clsDiger.sqlExceptionGoster(sqlEx, sqlCumlesi, "barkod stokkodu varmı", "clsStok");
             }
             return sonuc;
         }
@@ -161,11 +161,11 @@ namespace Norvelia
                 dr.Close();
                 connCls.Close();
             }
-            catch (SqlException sqy)
+            catch (SqlException sqlEx)
             {
                 connCls.Close();
                 sonuc = "";
-                clsDiger.sqlExceptionGoster(sqy, sqlCumlesi, "barkodOkuBirimNo", "clsStok");
+                clsDiger.sqlExceptionGoster(sqlEx, sqlCumlesi, "barkodOkuBirimNo", "clsStok");
             }
             return sonuc;
         }
@@ -195,11 +195,11 @@ namespace Norvelia
                 dr.Close();
                 connCls.Close();
             }
-            catch (SqlException sqy)
+            catch (SqlException sqlEx)
             {
                 connCls.Close();
                 sonuc = 1;
-                clsDiger.sqlExceptionGoster(sqy, sqlCumlesi, "barkodStokBirimKodu", "clsStok");
+                clsDiger.sqlExceptionGoster(sqlEx, sqlCumlesi, "barkodStokBirimKodu", "clsStok");
             }
             return sonuc;
         }
@@ -230,11 +230,11 @@ namespace Norvelia
                 dr.Close();
                 connCls.Close();
             }
-            catch (SqlException sqy)
+            catch (SqlException sqlEx)
             {
                 connCls.Close();
                 sonuc = 1;
-                clsDiger.sqlExceptionGoster(sqy, sqlCumlesi, "barkodStokBirimKodu", "clsStok");
+                clsDiger.sqlExceptionGoster(sqlEx, sqlCumlesi, "barkodStokBirimKodu", "clsStok");
             }
             return sonuc;
         }
@@ -261,11 +261,11 @@ namespace Norvelia
                 dr.Close();
                 connCls.Close();
             }
-            catch (SqlException sqy)
+            catch (SqlException sqlEx)
             {
                 connCls.Close();
                 sonuc = 1;
-                clsDiger.sqlExceptionGoster(sqy, sqlCumlesi, "barkodStokBirimKodu", "clsStok");
+                clsDiger.sqlExceptionGoster(sqlEx, sqlCumlesi, "barkodStokBirimKodu", "clsStok");
             }
             return sonuc;
         }
@@ -293,11 +293,11 @@ namespace Norvelia
                 dr.Close();
                 connCls.Close();
             }
-            catch (SqlException sqy)
+            catch (SqlException sqlEx)
             {
                 connCls.Close();
                 sonuc = "";
-                clsDiger.sqlExceptionGoster(sqy, sqlCumlesi, "barkodStokBirimKodu", "clsStok");
+                clsDiger.sqlExceptionGoster(sqlEx, sqlCumlesi, "barkodStokBirimKodu", "clsStok");
             }
             return sonuc;
         }
@@ -328,10 +328,10 @@ namespace Norvelia
                 connCls.Close();
                 return sonuc;
             }
-            catch (SqlException sqy)
+            catch (SqlException sqlEx)
             {
                 connCls.Close();
-                clsDiger.sqlExceptionGoster(sqy, sqlCumlesi, "barkodidBul", "clsStok");
+                clsDiger.sqlExceptionGoster(sqlEx, sqlCumlesi, "barkodidBul", "clsStok");
                 return sonuc;
                 
             }

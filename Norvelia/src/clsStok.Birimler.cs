@@ -89,7 +89,7 @@ namespace Norvelia
                                     "@birimKodu", birimKodu, "@stokKodu", stokKodu, "@siraNo", siraNo);
 
                             }
-                            else//eğer stoğu verilen birim,birim kodu ve sırano ile birim kayıt edilmişse
+                            else// bu stokta bu birim kodu yok (sıra numarası başka bir koda ait olabilir)
                             {
 
                                 // The sequence number is taken but the unit code differs. The row
@@ -248,7 +248,7 @@ namespace Norvelia
                                 "@birimKodu", birimKodu, "@stokKodu", stokKodu, "@siraNo", siraNo);
 
                         }
-                        else//eğer stoğu verilen birim,birim kodu ve sırano ile birim kayıt edilmişse
+                        else// bu stokta bu birim kodu yok (sıra numarası başka bir koda ait olabilir)
                         {
 
                             if (stokBirimSiraNoKayitEdilmisMi(stokKodu, Int32.Parse(siraNo)) == true)//update
@@ -374,7 +374,7 @@ namespace Norvelia
                                     "@stokKodu", stokKodu, "@siraNo", siraNo);
                             }
                         }
-                        else//eğer stoğu verilen birim,birim kodu ve sırano ile birim kayıt edilmişse
+                        else// bu stokta bu birim kodu yok (sıra numarası başka bir koda ait olabilir)
                         {
                             if (birimVarmi(birimKodu.Trim(), stokKodu, barkod) == false)//update
                             {

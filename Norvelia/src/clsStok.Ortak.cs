@@ -73,8 +73,8 @@ namespace Norvelia
         }
 
         /// <summary>
-        /// Bir günün sayım sonucunu SAYIMGUNUSONUCLARI'na yazar: aynı gün, stok ve depo için satır varsa
-        /// miktarı ve birimi günceller, yoksa ekler.
+        /// Bir günün sayım sonucunu SAYIMGUNUSONUCLARI'na yazar: aynı TARIH (tam zaman), stok ve depo için
+        /// satır varsa miktarı ve birimi günceller, yoksa ekler.
         /// </summary>
         public void sayimGunuSonucKaydet(string stokKodu, string depoKodu, DateTime tarih, float miktar, string birimKodu)
         {

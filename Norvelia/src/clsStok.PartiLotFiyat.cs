@@ -89,13 +89,13 @@ namespace Norvelia
             try
             {
                 connCls.Open();
-                string varmiSql = "";
-                varmiSql = "DELETE FROM PARTILOT WHERE STOKKODU=@STOKKODU AND PARTIKODU=@PARTIKODU AND LOTNO=@LOTNO";
-                SqlCommand varmiKomut = new SqlCommand(varmiSql, connCls);
-                varmiKomut.Parameters.AddWithValue("@STOKKODU", stokKodu ?? "");
-                varmiKomut.Parameters.AddWithValue("@PARTIKODU", partiKodu ?? "");
-                varmiKomut.Parameters.AddWithValue("@LOTNO", LotNo ?? "");
-                varmiKomut.ExecuteNonQuery();
+                string silSql = "";
+                silSql = "DELETE FROM PARTILOT WHERE STOKKODU=@STOKKODU AND PARTIKODU=@PARTIKODU AND LOTNO=@LOTNO";
+                SqlCommand silKomut = new SqlCommand(silSql, connCls);
+                silKomut.Parameters.AddWithValue("@STOKKODU", stokKodu ?? "");
+                silKomut.Parameters.AddWithValue("@PARTIKODU", partiKodu ?? "");
+                silKomut.Parameters.AddWithValue("@LOTNO", LotNo ?? "");
+                silKomut.ExecuteNonQuery();
                 connCls.Close();
             }
             catch
@@ -299,20 +299,20 @@ namespace Norvelia
                 // Only list entries flagged KDVDAHIL=1 are read here. The query has no ORDER BY,
                 // so when general and customer-specific rows both match, the order gives neither
                 // one priority.
-                string varmiSql = "SET DATEFORMAT ymd SELECT B.BIRIMADI,B.BIRIMKODU,SFL.FIYAT,S.SATISKDV FROM STOK_FIYAT_LISTELERI SFL,STOK S,BIRIMLER B WHERE SFL.STOKKODU=S.STOKKODU AND SFL.BIRIMLER=B.BIRIMADI AND (SFL.MUSTERIKODU='0' OR SFL.MUSTERIKODU=@MUSTERIKODU) AND SFL.TIPI='" + tipi + "' AND SFL.STOKKODU=@STOKKODU AND SFL.BIRIMLER=@BIRIMKODU AND B.STOKKODU=SFL.STOKKODU AND SFL.KDVDAHIL=1";
-                SqlCommand varmiKomut = new SqlCommand(varmiSql, connCls);
-                varmiKomut.Parameters.AddWithValue("@MUSTERIKODU", musteriKodu ?? "");
-                varmiKomut.Parameters.AddWithValue("@STOKKODU", stokKodu ?? "");
-                varmiKomut.Parameters.AddWithValue("@BIRIMKODU", birimKodu ?? "");
-                SqlDataReader varmiOku = varmiKomut.ExecuteReader();
-                if (varmiOku.Read())
+                string sorgu = "SET DATEFORMAT ymd SELECT B.BIRIMADI,B.BIRIMKODU,SFL.FIYAT,S.SATISKDV FROM STOK_FIYAT_LISTELERI SFL,STOK S,BIRIMLER B WHERE SFL.STOKKODU=S.STOKKODU AND SFL.BIRIMLER=B.BIRIMADI AND (SFL.MUSTERIKODU='0' OR SFL.MUSTERIKODU=@MUSTERIKODU) AND SFL.TIPI='" + tipi + "' AND SFL.STOKKODU=@STOKKODU AND SFL.BIRIMLER=@BIRIMKODU AND B.STOKKODU=SFL.STOKKODU AND SFL.KDVDAHIL=1";
+                SqlCommand komut = new SqlCommand(sorgu, connCls);
+                komut.Parameters.AddWithValue("@MUSTERIKODU", musteriKodu ?? "");
+                komut.Parameters.AddWithValue("@STOKKODU", stokKodu ?? "");
+                komut.Parameters.AddWithValue("@BIRIMKODU", birimKodu ?? "");
+                SqlDataReader oku = komut.ExecuteReader();
+                if (oku.Read())
                 {
                     // If no row matches, the result stays 0, the same value returned on a
                     // SqlException.
-                    fiyat = float.Parse(varmiOku["FIYAT"].ToString());
+                    fiyat = float.Parse(oku["FIYAT"].ToString());
                 }
                 sonuc = fiyat;
-                varmiOku.Close();
+                oku.Close();
                 connCls.Close();
             }
             catch (SqlException hata)
@@ -338,24 +338,24 @@ namespace Norvelia
                 }
                 // With TOP 1 and ORDER BY TARIH DESC the query returns the most recently dated
                 // price. The query does not fix which row wins when dates tie.
-                string varmiSql = "SET DATEFORMAT ymd SELECT TOP 1 ISNULL(F.FIYAT,0) AS FIYAT FROM FIYATDEGISIKLIKLERI F WHERE F.STOKKODU=@STOKKODU AND F.ALISSATISTIPI=@ALISSATISTIPI AND F.NORMALIADE=@NORMALIADE AND DOVIZTIPI=@DOVIZTIPI" + MusteriKoduStr + " ORDER BY F.TARIH DESC";
-                SqlCommand varmiKomut = new SqlCommand(varmiSql, connCls);
-                varmiKomut.Parameters.AddWithValue("@STOKKODU", stokKodu ?? "");
+                string sorgu = "SET DATEFORMAT ymd SELECT TOP 1 ISNULL(F.FIYAT,0) AS FIYAT FROM FIYATDEGISIKLIKLERI F WHERE F.STOKKODU=@STOKKODU AND F.ALISSATISTIPI=@ALISSATISTIPI AND F.NORMALIADE=@NORMALIADE AND DOVIZTIPI=@DOVIZTIPI" + MusteriKoduStr + " ORDER BY F.TARIH DESC";
+                SqlCommand komut = new SqlCommand(sorgu, connCls);
+                komut.Parameters.AddWithValue("@STOKKODU", stokKodu ?? "");
                 // Unlike the price-list methods, alisSatisTipi is passed as given and is not
                 // mapped to "0" or "1".
-                varmiKomut.Parameters.AddWithValue("@ALISSATISTIPI", alisSatisTipi ?? "");
-                varmiKomut.Parameters.AddWithValue("@NORMALIADE", normalIade ?? "");
-                varmiKomut.Parameters.AddWithValue("@DOVIZTIPI", dovizKodu ?? "");
+                komut.Parameters.AddWithValue("@ALISSATISTIPI", alisSatisTipi ?? "");
+                komut.Parameters.AddWithValue("@NORMALIADE", normalIade ?? "");
+                komut.Parameters.AddWithValue("@DOVIZTIPI", dovizKodu ?? "");
                 if (MusteriKoduStr != "")
                 {
-                    varmiKomut.Parameters.AddWithValue("@MUSTERIKODU", musteriKodu ?? "");
+                    komut.Parameters.AddWithValue("@MUSTERIKODU", musteriKodu ?? "");
                 }
-                SqlDataReader varmiOku = varmiKomut.ExecuteReader();
-                if (varmiOku.Read())
+                SqlDataReader oku = komut.ExecuteReader();
+                if (oku.Read())
                 {
-                    sonuc = float.Parse(varmiOku["FIYAT"].ToString());
+                    sonuc = float.Parse(oku["FIYAT"].ToString());
                 }
-                varmiOku.Close();
+                oku.Close();
                 connCls.Close();
             }
             catch
@@ -377,18 +377,18 @@ namespace Norvelia
                 connCls.Open();
                 // This is the KDVDAHIL=0 counterpart of stokFiyatiKDVDahil, with the same zero
                 // result when nothing matches.
-                string varmiSql = "SET DATEFORMAT ymd SELECT B.BIRIMADI,B.BIRIMKODU,SFL.FIYAT,S.SATISKDV FROM STOK_FIYAT_LISTELERI SFL,STOK S,BIRIMLER B WHERE SFL.STOKKODU=S.STOKKODU AND SFL.BIRIMLER=B.BIRIMADI AND (SFL.MUSTERIKODU='0' OR SFL.MUSTERIKODU=@MUSTERIKODU) AND SFL.TIPI='" + tipi + "' AND SFL.STOKKODU=@STOKKODU AND SFL.BIRIMLER=@BIRIMKODU AND B.STOKKODU=SFL.STOKKODU AND SFL.KDVDAHIL=0";
-                SqlCommand varmiKomut = new SqlCommand(varmiSql, connCls);
-                varmiKomut.Parameters.AddWithValue("@MUSTERIKODU", musteriKodu ?? "");
-                varmiKomut.Parameters.AddWithValue("@STOKKODU", stokKodu ?? "");
-                varmiKomut.Parameters.AddWithValue("@BIRIMKODU", birimKodu ?? "");
-                SqlDataReader varmiOku = varmiKomut.ExecuteReader();
-                if (varmiOku.Read())
+                string sorgu = "SET DATEFORMAT ymd SELECT B.BIRIMADI,B.BIRIMKODU,SFL.FIYAT,S.SATISKDV FROM STOK_FIYAT_LISTELERI SFL,STOK S,BIRIMLER B WHERE SFL.STOKKODU=S.STOKKODU AND SFL.BIRIMLER=B.BIRIMADI AND (SFL.MUSTERIKODU='0' OR SFL.MUSTERIKODU=@MUSTERIKODU) AND SFL.TIPI='" + tipi + "' AND SFL.STOKKODU=@STOKKODU AND SFL.BIRIMLER=@BIRIMKODU AND B.STOKKODU=SFL.STOKKODU AND SFL.KDVDAHIL=0";
+                SqlCommand komut = new SqlCommand(sorgu, connCls);
+                komut.Parameters.AddWithValue("@MUSTERIKODU", musteriKodu ?? "");
+                komut.Parameters.AddWithValue("@STOKKODU", stokKodu ?? "");
+                komut.Parameters.AddWithValue("@BIRIMKODU", birimKodu ?? "");
+                SqlDataReader oku = komut.ExecuteReader();
+                if (oku.Read())
                 {
-                    fiyat = float.Parse(varmiOku["FIYAT"].ToString());
+                    fiyat = float.Parse(oku["FIYAT"].ToString());
                 }
                 sonuc = fiyat;
-                varmiOku.Close();
+                oku.Close();
                 connCls.Close();
             }
             catch (SqlException hata)
@@ -410,19 +410,19 @@ namespace Norvelia
                     tipi = "1";
                 connCls.Open();
                 // This is the same as the four-argument overload with an added OZELKOD condition.
-                string varmiSql = "SET DATEFORMAT ymd SELECT B.BIRIMADI,B.BIRIMKODU,SFL.FIYAT,S.SATISKDV FROM STOK_FIYAT_LISTELERI SFL,STOK S,BIRIMLER B WHERE SFL.STOKKODU=S.STOKKODU AND SFL.BIRIMLER=B.BIRIMADI AND (SFL.MUSTERIKODU='0' OR SFL.MUSTERIKODU=@MUSTERIKODU) AND SFL.TIPI='" + tipi + "' AND SFL.STOKKODU=@STOKKODU AND SFL.BIRIMLER=@BIRIMKODU AND B.STOKKODU=SFL.STOKKODU AND SFL.OZELKOD=@OZELKOD AND SFL.KDVDAHIL=0";
-                SqlCommand varmiKomut = new SqlCommand(varmiSql, connCls);
-                varmiKomut.Parameters.AddWithValue("@MUSTERIKODU", musteriKodu ?? "");
-                varmiKomut.Parameters.AddWithValue("@STOKKODU", stokKodu ?? "");
-                varmiKomut.Parameters.AddWithValue("@BIRIMKODU", birimKodu ?? "");
-                varmiKomut.Parameters.AddWithValue("@OZELKOD", ozelKod ?? "");
-                SqlDataReader varmiOku = varmiKomut.ExecuteReader();
-                if (varmiOku.Read())
+                string sorgu = "SET DATEFORMAT ymd SELECT B.BIRIMADI,B.BIRIMKODU,SFL.FIYAT,S.SATISKDV FROM STOK_FIYAT_LISTELERI SFL,STOK S,BIRIMLER B WHERE SFL.STOKKODU=S.STOKKODU AND SFL.BIRIMLER=B.BIRIMADI AND (SFL.MUSTERIKODU='0' OR SFL.MUSTERIKODU=@MUSTERIKODU) AND SFL.TIPI='" + tipi + "' AND SFL.STOKKODU=@STOKKODU AND SFL.BIRIMLER=@BIRIMKODU AND B.STOKKODU=SFL.STOKKODU AND SFL.OZELKOD=@OZELKOD AND SFL.KDVDAHIL=0";
+                SqlCommand komut = new SqlCommand(sorgu, connCls);
+                komut.Parameters.AddWithValue("@MUSTERIKODU", musteriKodu ?? "");
+                komut.Parameters.AddWithValue("@STOKKODU", stokKodu ?? "");
+                komut.Parameters.AddWithValue("@BIRIMKODU", birimKodu ?? "");
+                komut.Parameters.AddWithValue("@OZELKOD", ozelKod ?? "");
+                SqlDataReader oku = komut.ExecuteReader();
+                if (oku.Read())
                 {
-                    fiyat = float.Parse(varmiOku["FIYAT"].ToString());
+                    fiyat = float.Parse(oku["FIYAT"].ToString());
                 }
                 sonuc = fiyat;
-                varmiOku.Close();
+                oku.Close();
                 connCls.Close();
             }
             catch (SqlException hata)
@@ -434,32 +434,32 @@ namespace Norvelia
         }
         public float stokPKDVNe(string stokKodu)
         {
-            string varmiSql;
-            SqlCommand varmiKomut;
-            SqlDataReader varmiOku;
+            string sorgu;
+            SqlCommand komut;
+            SqlDataReader oku;
             float sonuc;
             try
             {
                 connCls.Open();
-                varmiSql = "SET DATEFORMAT ymd SELECT PKDV FROM STOK WHERE STOKKODU=@STOKKODU";
-                varmiKomut = new SqlCommand(varmiSql, connCls);
-                varmiKomut.Parameters.AddWithValue("@STOKKODU", stokKodu ?? "");
-                varmiOku = varmiKomut.ExecuteReader();
+                sorgu = "SET DATEFORMAT ymd SELECT PKDV FROM STOK WHERE STOKKODU=@STOKKODU";
+                komut = new SqlCommand(sorgu, connCls);
+                komut.Parameters.AddWithValue("@STOKKODU", stokKodu ?? "");
+                oku = komut.ExecuteReader();
                 float pkdv = 0;
-                if (varmiOku.Read())
+                if (oku.Read())
                 {
                     // A NULL PKDV reads back as an empty string and is returned as 0. A stock code
                     // that does not exist also gives 0.
-                    if (varmiOku["PKDV"].ToString() == "")
+                    if (oku["PKDV"].ToString() == "")
                     {
                         pkdv = 0;
                     }
                     else
                     {
-                        pkdv = float.Parse(varmiOku["PKDV"].ToString());
+                        pkdv = float.Parse(oku["PKDV"].ToString());
                     }
                 }
-                varmiOku.Close();
+                oku.Close();
                 connCls.Close();
                 sonuc = pkdv;
             }
@@ -479,13 +479,13 @@ namespace Norvelia
             try
             {
                 connCls.Open();
-                string varmiSql = "SET DATEFORMAT ymd SELECT ID FROM STOK WHERE STOKKODU=@STOKKODU";
-                SqlCommand varmiKomut = new SqlCommand(varmiSql, connCls);
-                varmiKomut.Parameters.AddWithValue("@STOKKODU", stokKodu ?? "");
-                SqlDataReader varmiOku = varmiKomut.ExecuteReader();
-                if (varmiOku.Read())
+                string sorgu = "SET DATEFORMAT ymd SELECT ID FROM STOK WHERE STOKKODU=@STOKKODU";
+                SqlCommand komut = new SqlCommand(sorgu, connCls);
+                komut.Parameters.AddWithValue("@STOKKODU", stokKodu ?? "");
+                SqlDataReader oku = komut.ExecuteReader();
+                if (oku.Read())
                 {
-                    sonuc = varmiOku["ID"].ToString();
+                    sonuc = oku["ID"].ToString();
                 }
                 connCls.Close();
                 return sonuc;

@@ -50,74 +50,74 @@ namespace Norvelia {
         /// </summary>
         public void ETIKET_PARAMETRELERI_kaydet(string RAFETIKETISABLON, string URUNETIKETISABLON, string YAZICI, int STOKKODUUZUNLUK, int STOKADIUZUNLUK, string BARKODUZUNLUK, string STOKKODUPARAMETRE, string STOKADIPARAMETRE, string BARKOD1PARAMETRE, string BARKOD2PARAMETRE, string BARKOD3PARAMETRE, string FIYAT1PARAMETRE, string FIYAT2PARAMETRE, string FIYAT3PARAMETRE, string BIRIMFIYATPARAMETRE, string TARIHPARAMETRE, string BIRIM1PARAMETRE, string BIRIM2PARAMETRE, string BIRIM3PARAMETRE, string BIRIM1KATSAYIPARAMETRE, string BIRIM2KATSAYIPARAMETRE, string ACIKLAMA1PARAMETRE, string ACIKLAMA2PARAMETRE, string ACIKLAMA3PARAMETRE, string PARTINOPARAMETRE, string PLASIYERKODU, string MUSTERIKODU, string SEVKMUSTERIKODU, string ADRESNO, string TARIH, string EVRAKSERI, string EVRAKSIRA, string MUSTERIKODUUZUNLUK, string SEVKMUSTERIKODUUZUNLUK, string SEVKIYATETIKETISABLON, string ADRESUZUNLUK, string UNVAN, string UNVANUZUNLUK, string URUNETIKETISERILISABLON, string YAZICI2, string YAZICI3, string MIKTAR, string KOLIMIKTAR, string ILCE, string IL, string ADRES, string ADRES2, string SERINO, string LOTNO)
         {
-            string cmd;
+            string sqlCumlesi;
             if (!ETIKET_PARAMETRELERI_Varmi(PLASIYERKODU))
             {
-                cmd = "SET DATEFORMAT ymd INSERT INTO  ETIKET_PARAMETRELERI (RAFETIKETISABLON,URUNETIKETISABLON,YAZICI,STOKKODUUZUNLUK,STOKADIUZUNLUK,BARKODUZUNLUK,STOKKODUPARAMETRE,STOKADIPARAMETRE,BARKOD1PARAMETRE,BARKOD2PARAMETRE,BARKOD3PARAMETRE,FIYAT1PARAMETRE,FIYAT2PARAMETRE,FIYAT3PARAMETRE,BIRIMFIYATPARAMETRE,TARIHPARAMETRE,BIRIM1PARAMETRE,BIRIM2PARAMETRE,BIRIM3PARAMETRE,BIRIM1KATSAYIPARAMETRE,BIRIM2KATSAYIPARAMETRE,ACIKLAMA1PARAMETRE,ACIKLAMA2PARAMETRE,ACIKLAMA3PARAMETRE,PARTINOPARAMETRE,PLASIYERKODU,MUSTERIKODU,SEVKMUSTERIKODU,ADRESNO,TARIH,EVRAKSERI,EVRAKSIRA,MUSTERIKODUUZUNLUK,SEVKMUSTERIKODUUZUNLUK,SEVKIYATETIKETISABLON,ADRESUZUNLUK,UNVAN,UNVANUZUNLUK,URUNETIKETISERILISABLON,YAZICI2,YAZICI3,MIKTAR,KOLIMIKTAR,ILCE,IL,ADRES,ADRES2,SERINO,LOTNO) VALUES (@RAFETIKETISABLON,@URUNETIKETISABLON,@YAZICI,@STOKKODUUZUNLUK,@STOKADIUZUNLUK,@BARKODUZUNLUK,@STOKKODUPARAMETRE,@STOKADIPARAMETRE,@BARKOD1PARAMETRE,@BARKOD2PARAMETRE,@BARKOD3PARAMETRE,@FIYAT1PARAMETRE,@FIYAT2PARAMETRE,@FIYAT3PARAMETRE,@BIRIMFIYATPARAMETRE,@TARIHPARAMETRE,@BIRIM1PARAMETRE,@BIRIM2PARAMETRE,@BIRIM3PARAMETRE,@BIRIM1KATSAYIPARAMETRE,@BIRIM2KATSAYIPARAMETRE,@ACIKLAMA1PARAMETRE,@ACIKLAMA2PARAMETRE,@ACIKLAMA3PARAMETRE,@PARTINOPARAMETRE,@PLASIYERKODU,@MUSTERIKODU,@SEVKMUSTERIKODU,@ADRESNO,@TARIH,@EVRAKSERI,@EVRAKSIRA,@MUSTERIKODUUZUNLUK,@SEVKMUSTERIKODUUZUNLUK,@SEVKIYATETIKETISABLON,@ADRESUZUNLUK,@UNVAN,@UNVANUZUNLUK,@URUNETIKETISERILISABLON,@YAZICI2,@YAZICI3,@MIKTAR,@KOLIMIKTAR,@ILCE,@IL,@ADRES,@ADRES2,@SERINO,@LOTNO)";
+                sqlCumlesi = "SET DATEFORMAT ymd INSERT INTO  ETIKET_PARAMETRELERI (RAFETIKETISABLON,URUNETIKETISABLON,YAZICI,STOKKODUUZUNLUK,STOKADIUZUNLUK,BARKODUZUNLUK,STOKKODUPARAMETRE,STOKADIPARAMETRE,BARKOD1PARAMETRE,BARKOD2PARAMETRE,BARKOD3PARAMETRE,FIYAT1PARAMETRE,FIYAT2PARAMETRE,FIYAT3PARAMETRE,BIRIMFIYATPARAMETRE,TARIHPARAMETRE,BIRIM1PARAMETRE,BIRIM2PARAMETRE,BIRIM3PARAMETRE,BIRIM1KATSAYIPARAMETRE,BIRIM2KATSAYIPARAMETRE,ACIKLAMA1PARAMETRE,ACIKLAMA2PARAMETRE,ACIKLAMA3PARAMETRE,PARTINOPARAMETRE,PLASIYERKODU,MUSTERIKODU,SEVKMUSTERIKODU,ADRESNO,TARIH,EVRAKSERI,EVRAKSIRA,MUSTERIKODUUZUNLUK,SEVKMUSTERIKODUUZUNLUK,SEVKIYATETIKETISABLON,ADRESUZUNLUK,UNVAN,UNVANUZUNLUK,URUNETIKETISERILISABLON,YAZICI2,YAZICI3,MIKTAR,KOLIMIKTAR,ILCE,IL,ADRES,ADRES2,SERINO,LOTNO) VALUES (@RAFETIKETISABLON,@URUNETIKETISABLON,@YAZICI,@STOKKODUUZUNLUK,@STOKADIUZUNLUK,@BARKODUZUNLUK,@STOKKODUPARAMETRE,@STOKADIPARAMETRE,@BARKOD1PARAMETRE,@BARKOD2PARAMETRE,@BARKOD3PARAMETRE,@FIYAT1PARAMETRE,@FIYAT2PARAMETRE,@FIYAT3PARAMETRE,@BIRIMFIYATPARAMETRE,@TARIHPARAMETRE,@BIRIM1PARAMETRE,@BIRIM2PARAMETRE,@BIRIM3PARAMETRE,@BIRIM1KATSAYIPARAMETRE,@BIRIM2KATSAYIPARAMETRE,@ACIKLAMA1PARAMETRE,@ACIKLAMA2PARAMETRE,@ACIKLAMA3PARAMETRE,@PARTINOPARAMETRE,@PLASIYERKODU,@MUSTERIKODU,@SEVKMUSTERIKODU,@ADRESNO,@TARIH,@EVRAKSERI,@EVRAKSIRA,@MUSTERIKODUUZUNLUK,@SEVKMUSTERIKODUUZUNLUK,@SEVKIYATETIKETISABLON,@ADRESUZUNLUK,@UNVAN,@UNVANUZUNLUK,@URUNETIKETISERILISABLON,@YAZICI2,@YAZICI3,@MIKTAR,@KOLIMIKTAR,@ILCE,@IL,@ADRES,@ADRES2,@SERINO,@LOTNO)";
             }
             else
             {
                 // Every column except PLASIYERKODU is overwritten. PLASIYERKODU is only the match
                 // key, so all rows with that code receive the same values.
-                cmd = "UPDATE ETIKET_PARAMETRELERI SET RAFETIKETISABLON = @RAFETIKETISABLON,URUNETIKETISABLON = @URUNETIKETISABLON,YAZICI = @YAZICI,STOKKODUUZUNLUK = @STOKKODUUZUNLUK,STOKADIUZUNLUK = @STOKADIUZUNLUK,BARKODUZUNLUK = @BARKODUZUNLUK,STOKKODUPARAMETRE = @STOKKODUPARAMETRE,STOKADIPARAMETRE = @STOKADIPARAMETRE,BARKOD1PARAMETRE = @BARKOD1PARAMETRE,BARKOD2PARAMETRE = @BARKOD2PARAMETRE,BARKOD3PARAMETRE = @BARKOD3PARAMETRE,FIYAT1PARAMETRE = @FIYAT1PARAMETRE,FIYAT2PARAMETRE = @FIYAT2PARAMETRE,FIYAT3PARAMETRE = @FIYAT3PARAMETRE,BIRIMFIYATPARAMETRE = @BIRIMFIYATPARAMETRE,TARIHPARAMETRE = @TARIHPARAMETRE,BIRIM1PARAMETRE = @BIRIM1PARAMETRE,BIRIM2PARAMETRE = @BIRIM2PARAMETRE,BIRIM3PARAMETRE = @BIRIM3PARAMETRE,BIRIM1KATSAYIPARAMETRE = @BIRIM1KATSAYIPARAMETRE,BIRIM2KATSAYIPARAMETRE = @BIRIM2KATSAYIPARAMETRE,ACIKLAMA1PARAMETRE = @ACIKLAMA1PARAMETRE,ACIKLAMA2PARAMETRE = @ACIKLAMA2PARAMETRE,ACIKLAMA3PARAMETRE = @ACIKLAMA3PARAMETRE,PARTINOPARAMETRE = @PARTINOPARAMETRE,MUSTERIKODU=@MUSTERIKODU,SEVKMUSTERIKODU=@SEVKMUSTERIKODU,ADRESNO=@ADRESNO,TARIH=@TARIH,EVRAKSERI=@EVRAKSERI,EVRAKSIRA=@EVRAKSIRA,MUSTERIKODUUZUNLUK=@MUSTERIKODUUZUNLUK,SEVKMUSTERIKODUUZUNLUK=@SEVKMUSTERIKODUUZUNLUK,SEVKIYATETIKETISABLON=@SEVKIYATETIKETISABLON,ADRESUZUNLUK=@ADRESUZUNLUK,UNVAN=@UNVAN,UNVANUZUNLUK=@UNVANUZUNLUK,URUNETIKETISERILISABLON=@URUNETIKETISERILISABLON,YAZICI2=@YAZICI2,YAZICI3=@YAZICI3,MIKTAR=@MIKTAR,KOLIMIKTAR=@KOLIMIKTAR,ILCE=@ILCE,IL=@IL,ADRES=@ADRES,ADRES2=@ADRES2,SERINO=@SERINO,LOTNO=@LOTNO WHERE PLASIYERKODU = @PLASIYERKODU";
+                sqlCumlesi = "UPDATE ETIKET_PARAMETRELERI SET RAFETIKETISABLON = @RAFETIKETISABLON,URUNETIKETISABLON = @URUNETIKETISABLON,YAZICI = @YAZICI,STOKKODUUZUNLUK = @STOKKODUUZUNLUK,STOKADIUZUNLUK = @STOKADIUZUNLUK,BARKODUZUNLUK = @BARKODUZUNLUK,STOKKODUPARAMETRE = @STOKKODUPARAMETRE,STOKADIPARAMETRE = @STOKADIPARAMETRE,BARKOD1PARAMETRE = @BARKOD1PARAMETRE,BARKOD2PARAMETRE = @BARKOD2PARAMETRE,BARKOD3PARAMETRE = @BARKOD3PARAMETRE,FIYAT1PARAMETRE = @FIYAT1PARAMETRE,FIYAT2PARAMETRE = @FIYAT2PARAMETRE,FIYAT3PARAMETRE = @FIYAT3PARAMETRE,BIRIMFIYATPARAMETRE = @BIRIMFIYATPARAMETRE,TARIHPARAMETRE = @TARIHPARAMETRE,BIRIM1PARAMETRE = @BIRIM1PARAMETRE,BIRIM2PARAMETRE = @BIRIM2PARAMETRE,BIRIM3PARAMETRE = @BIRIM3PARAMETRE,BIRIM1KATSAYIPARAMETRE = @BIRIM1KATSAYIPARAMETRE,BIRIM2KATSAYIPARAMETRE = @BIRIM2KATSAYIPARAMETRE,ACIKLAMA1PARAMETRE = @ACIKLAMA1PARAMETRE,ACIKLAMA2PARAMETRE = @ACIKLAMA2PARAMETRE,ACIKLAMA3PARAMETRE = @ACIKLAMA3PARAMETRE,PARTINOPARAMETRE = @PARTINOPARAMETRE,MUSTERIKODU=@MUSTERIKODU,SEVKMUSTERIKODU=@SEVKMUSTERIKODU,ADRESNO=@ADRESNO,TARIH=@TARIH,EVRAKSERI=@EVRAKSERI,EVRAKSIRA=@EVRAKSIRA,MUSTERIKODUUZUNLUK=@MUSTERIKODUUZUNLUK,SEVKMUSTERIKODUUZUNLUK=@SEVKMUSTERIKODUUZUNLUK,SEVKIYATETIKETISABLON=@SEVKIYATETIKETISABLON,ADRESUZUNLUK=@ADRESUZUNLUK,UNVAN=@UNVAN,UNVANUZUNLUK=@UNVANUZUNLUK,URUNETIKETISERILISABLON=@URUNETIKETISERILISABLON,YAZICI2=@YAZICI2,YAZICI3=@YAZICI3,MIKTAR=@MIKTAR,KOLIMIKTAR=@KOLIMIKTAR,ILCE=@ILCE,IL=@IL,ADRES=@ADRES,ADRES2=@ADRES2,SERINO=@SERINO,LOTNO=@LOTNO WHERE PLASIYERKODU = @PLASIYERKODU";
             }
             SqlConnection conn = new SqlConnection(frmGiris.connString);
             try
             {
                 conn.Open();
-                SqlCommand sql = new SqlCommand(cmd, conn);
+                SqlCommand komut = new SqlCommand(sqlCumlesi, conn);
                 // A null string argument is stored as "", never as NULL. STOKKODUUZUNLUK and
                 // STOKADIUZUNLUK are passed as int; the other length fields are passed as strings.
-                sql.Parameters.AddWithValue("@RAFETIKETISABLON", RAFETIKETISABLON ?? "");
-                sql.Parameters.AddWithValue("@URUNETIKETISABLON", URUNETIKETISABLON ?? "");
-                sql.Parameters.AddWithValue("@YAZICI", YAZICI ?? "");
-                sql.Parameters.AddWithValue("@STOKKODUUZUNLUK", STOKKODUUZUNLUK);
-                sql.Parameters.AddWithValue("@STOKADIUZUNLUK", STOKADIUZUNLUK);
-                sql.Parameters.AddWithValue("@BARKODUZUNLUK", BARKODUZUNLUK ?? "");
-                sql.Parameters.AddWithValue("@STOKKODUPARAMETRE", STOKKODUPARAMETRE ?? "");
-                sql.Parameters.AddWithValue("@STOKADIPARAMETRE", STOKADIPARAMETRE ?? "");
-                sql.Parameters.AddWithValue("@BARKOD1PARAMETRE", BARKOD1PARAMETRE ?? "");
-                sql.Parameters.AddWithValue("@BARKOD2PARAMETRE", BARKOD2PARAMETRE ?? "");
-                sql.Parameters.AddWithValue("@BARKOD3PARAMETRE", BARKOD3PARAMETRE ?? "");
-                sql.Parameters.AddWithValue("@FIYAT1PARAMETRE", FIYAT1PARAMETRE ?? "");
-                sql.Parameters.AddWithValue("@FIYAT2PARAMETRE", FIYAT2PARAMETRE ?? "");
-                sql.Parameters.AddWithValue("@FIYAT3PARAMETRE", FIYAT3PARAMETRE ?? "");
-                sql.Parameters.AddWithValue("@BIRIMFIYATPARAMETRE", BIRIMFIYATPARAMETRE ?? "");
-                sql.Parameters.AddWithValue("@TARIHPARAMETRE", TARIHPARAMETRE ?? "");
-                sql.Parameters.AddWithValue("@BIRIM1PARAMETRE", BIRIM1PARAMETRE ?? "");
-                sql.Parameters.AddWithValue("@BIRIM2PARAMETRE", BIRIM2PARAMETRE ?? "");
-                sql.Parameters.AddWithValue("@BIRIM3PARAMETRE", BIRIM3PARAMETRE ?? "");
-                sql.Parameters.AddWithValue("@BIRIM1KATSAYIPARAMETRE", BIRIM1KATSAYIPARAMETRE ?? "");
-                sql.Parameters.AddWithValue("@BIRIM2KATSAYIPARAMETRE", BIRIM2KATSAYIPARAMETRE ?? "");
-                sql.Parameters.AddWithValue("@ACIKLAMA1PARAMETRE", ACIKLAMA1PARAMETRE ?? "");
-                sql.Parameters.AddWithValue("@ACIKLAMA2PARAMETRE", ACIKLAMA2PARAMETRE ?? "");
-                sql.Parameters.AddWithValue("@ACIKLAMA3PARAMETRE", ACIKLAMA3PARAMETRE ?? "");
-                sql.Parameters.AddWithValue("@PARTINOPARAMETRE", PARTINOPARAMETRE ?? "");
-                sql.Parameters.AddWithValue("@PLASIYERKODU", PLASIYERKODU ?? "");
-                sql.Parameters.AddWithValue("@MUSTERIKODU", MUSTERIKODU ?? "");
-                sql.Parameters.AddWithValue("@SEVKMUSTERIKODU", SEVKMUSTERIKODU ?? "");
-                sql.Parameters.AddWithValue("@ADRESNO", ADRESNO ?? "");
-                sql.Parameters.AddWithValue("@TARIH", TARIH ?? "");
-                sql.Parameters.AddWithValue("@EVRAKSERI", EVRAKSERI ?? "");
-                sql.Parameters.AddWithValue("@EVRAKSIRA", EVRAKSIRA ?? "");
-                sql.Parameters.AddWithValue("@MUSTERIKODUUZUNLUK", MUSTERIKODUUZUNLUK ?? "");
-                sql.Parameters.AddWithValue("@SEVKMUSTERIKODUUZUNLUK", SEVKMUSTERIKODUUZUNLUK ?? "");
-                sql.Parameters.AddWithValue("@SEVKIYATETIKETISABLON", SEVKIYATETIKETISABLON ?? "");
-                sql.Parameters.AddWithValue("@ADRESUZUNLUK", ADRESUZUNLUK ?? "");
-                sql.Parameters.AddWithValue("@UNVAN", UNVAN ?? "");
-                sql.Parameters.AddWithValue("@UNVANUZUNLUK", UNVANUZUNLUK ?? "");
-                sql.Parameters.AddWithValue("@URUNETIKETISERILISABLON", URUNETIKETISERILISABLON ?? "");
-                sql.Parameters.AddWithValue("@YAZICI2", YAZICI2 ?? "");
-                sql.Parameters.AddWithValue("@YAZICI3", YAZICI3 ?? "");
-                sql.Parameters.AddWithValue("@MIKTAR", MIKTAR ?? "");
-                sql.Parameters.AddWithValue("@KOLIMIKTAR", KOLIMIKTAR ?? "");
-                sql.Parameters.AddWithValue("@ILCE", ILCE ?? "");
-                sql.Parameters.AddWithValue("@IL", IL ?? "");
-                sql.Parameters.AddWithValue("@ADRES", ADRES ?? "");
-                sql.Parameters.AddWithValue("@ADRES2", ADRES2 ?? "");
-                sql.Parameters.AddWithValue("@SERINO", SERINO ?? "");
-                sql.Parameters.AddWithValue("@LOTNO", LOTNO ?? "");
-                sql.ExecuteNonQuery();
+                komut.Parameters.AddWithValue("@RAFETIKETISABLON", RAFETIKETISABLON ?? "");
+                komut.Parameters.AddWithValue("@URUNETIKETISABLON", URUNETIKETISABLON ?? "");
+                komut.Parameters.AddWithValue("@YAZICI", YAZICI ?? "");
+                komut.Parameters.AddWithValue("@STOKKODUUZUNLUK", STOKKODUUZUNLUK);
+                komut.Parameters.AddWithValue("@STOKADIUZUNLUK", STOKADIUZUNLUK);
+                komut.Parameters.AddWithValue("@BARKODUZUNLUK", BARKODUZUNLUK ?? "");
+                komut.Parameters.AddWithValue("@STOKKODUPARAMETRE", STOKKODUPARAMETRE ?? "");
+                komut.Parameters.AddWithValue("@STOKADIPARAMETRE", STOKADIPARAMETRE ?? "");
+                komut.Parameters.AddWithValue("@BARKOD1PARAMETRE", BARKOD1PARAMETRE ?? "");
+                komut.Parameters.AddWithValue("@BARKOD2PARAMETRE", BARKOD2PARAMETRE ?? "");
+                komut.Parameters.AddWithValue("@BARKOD3PARAMETRE", BARKOD3PARAMETRE ?? "");
+                komut.Parameters.AddWithValue("@FIYAT1PARAMETRE", FIYAT1PARAMETRE ?? "");
+                komut.Parameters.AddWithValue("@FIYAT2PARAMETRE", FIYAT2PARAMETRE ?? "");
+                komut.Parameters.AddWithValue("@FIYAT3PARAMETRE", FIYAT3PARAMETRE ?? "");
+                komut.Parameters.AddWithValue("@BIRIMFIYATPARAMETRE", BIRIMFIYATPARAMETRE ?? "");
+                komut.Parameters.AddWithValue("@TARIHPARAMETRE", TARIHPARAMETRE ?? "");
+                komut.Parameters.AddWithValue("@BIRIM1PARAMETRE", BIRIM1PARAMETRE ?? "");
+                komut.Parameters.AddWithValue("@BIRIM2PARAMETRE", BIRIM2PARAMETRE ?? "");
+                komut.Parameters.AddWithValue("@BIRIM3PARAMETRE", BIRIM3PARAMETRE ?? "");
+                komut.Parameters.AddWithValue("@BIRIM1KATSAYIPARAMETRE", BIRIM1KATSAYIPARAMETRE ?? "");
+                komut.Parameters.AddWithValue("@BIRIM2KATSAYIPARAMETRE", BIRIM2KATSAYIPARAMETRE ?? "");
+                komut.Parameters.AddWithValue("@ACIKLAMA1PARAMETRE", ACIKLAMA1PARAMETRE ?? "");
+                komut.Parameters.AddWithValue("@ACIKLAMA2PARAMETRE", ACIKLAMA2PARAMETRE ?? "");
+                komut.Parameters.AddWithValue("@ACIKLAMA3PARAMETRE", ACIKLAMA3PARAMETRE ?? "");
+                komut.Parameters.AddWithValue("@PARTINOPARAMETRE", PARTINOPARAMETRE ?? "");
+                komut.Parameters.AddWithValue("@PLASIYERKODU", PLASIYERKODU ?? "");
+                komut.Parameters.AddWithValue("@MUSTERIKODU", MUSTERIKODU ?? "");
+                komut.Parameters.AddWithValue("@SEVKMUSTERIKODU", SEVKMUSTERIKODU ?? "");
+                komut.Parameters.AddWithValue("@ADRESNO", ADRESNO ?? "");
+                komut.Parameters.AddWithValue("@TARIH", TARIH ?? "");
+                komut.Parameters.AddWithValue("@EVRAKSERI", EVRAKSERI ?? "");
+                komut.Parameters.AddWithValue("@EVRAKSIRA", EVRAKSIRA ?? "");
+                komut.Parameters.AddWithValue("@MUSTERIKODUUZUNLUK", MUSTERIKODUUZUNLUK ?? "");
+                komut.Parameters.AddWithValue("@SEVKMUSTERIKODUUZUNLUK", SEVKMUSTERIKODUUZUNLUK ?? "");
+                komut.Parameters.AddWithValue("@SEVKIYATETIKETISABLON", SEVKIYATETIKETISABLON ?? "");
+                komut.Parameters.AddWithValue("@ADRESUZUNLUK", ADRESUZUNLUK ?? "");
+                komut.Parameters.AddWithValue("@UNVAN", UNVAN ?? "");
+                komut.Parameters.AddWithValue("@UNVANUZUNLUK", UNVANUZUNLUK ?? "");
+                komut.Parameters.AddWithValue("@URUNETIKETISERILISABLON", URUNETIKETISERILISABLON ?? "");
+                komut.Parameters.AddWithValue("@YAZICI2", YAZICI2 ?? "");
+                komut.Parameters.AddWithValue("@YAZICI3", YAZICI3 ?? "");
+                komut.Parameters.AddWithValue("@MIKTAR", MIKTAR ?? "");
+                komut.Parameters.AddWithValue("@KOLIMIKTAR", KOLIMIKTAR ?? "");
+                komut.Parameters.AddWithValue("@ILCE", ILCE ?? "");
+                komut.Parameters.AddWithValue("@IL", IL ?? "");
+                komut.Parameters.AddWithValue("@ADRES", ADRES ?? "");
+                komut.Parameters.AddWithValue("@ADRES2", ADRES2 ?? "");
+                komut.Parameters.AddWithValue("@SERINO", SERINO ?? "");
+                komut.Parameters.AddWithValue("@LOTNO", LOTNO ?? "");
+                komut.ExecuteNonQuery();
                 conn.Close();
             }
             catch (SqlException hata)
@@ -211,35 +211,35 @@ namespace Norvelia {
                     connCls.Open();
                     // WHERE 1=0 loads the table's schema with no rows. The adapter then has the
                     // column layout it needs to build the INSERT for the one new row.
-                    SqlDataAdapter sQLAy = new SqlDataAdapter("SELECT * FROM KARMAKOLI WHERE 1=0", frmGiris.connString);
-                    DataSet dTableYn = new DataSet("Norvelia");
+                    SqlDataAdapter daKarmaKoli = new SqlDataAdapter("SELECT * FROM KARMAKOLI WHERE 1=0", frmGiris.connString);
+                    DataSet dsNorvelia = new DataSet("Norvelia");
                     // FillSchema brings the primary key into the DataTable. SqlCommandBuilder
                     // needs the key to generate UPDATE, and Rows.Find needs it or throws
                     // MissingPrimaryKeyException.
-                    sQLAy.FillSchema(dTableYn, SchemaType.Source, "KARMAKOLI");
-                    sQLAy.Fill(dTableYn, "KARMAKOLI");
-                    DataTable dT = dTableYn.Tables["KARMAKOLI"];
-                    DataRow newrow = dT.NewRow();
+                    daKarmaKoli.FillSchema(dsNorvelia, SchemaType.Source, "KARMAKOLI");
+                    daKarmaKoli.Fill(dsNorvelia, "KARMAKOLI");
+                    DataTable dtKarmaKoli = dsNorvelia.Tables["KARMAKOLI"];
+                    DataRow drKarmaKoli = dtKarmaKoli.NewRow();
 
-                    newrow["ANASTOKKODU"] = anaStokKodu;
-                    newrow["STOKKODU"] = detayStokKodu;
-                    newrow["BIRIM"] = birim;
-                    newrow["MUSTERIKODU"] = musteriKodu;
-                    newrow["MIKTAR"] = miktar;
-                    newrow["KDV"] = kdv;
-                    newrow["KDVDAHILMI"] = kdvDahilmi;
-                    newrow["FIYATI"] = fiyat;
-                    newrow["AKTIF"] = aktif;
-                    newrow["LISTEFIYATI"] = listeFiyati;
-                    newrow["ISKONTOORANI"] = iskontoOrani;
-                    dT.Rows.Add(newrow);
+                    drKarmaKoli["ANASTOKKODU"] = anaStokKodu;
+                    drKarmaKoli["STOKKODU"] = detayStokKodu;
+                    drKarmaKoli["BIRIM"] = birim;
+                    drKarmaKoli["MUSTERIKODU"] = musteriKodu;
+                    drKarmaKoli["MIKTAR"] = miktar;
+                    drKarmaKoli["KDV"] = kdv;
+                    drKarmaKoli["KDVDAHILMI"] = kdvDahilmi;
+                    drKarmaKoli["FIYATI"] = fiyat;
+                    drKarmaKoli["AKTIF"] = aktif;
+                    drKarmaKoli["LISTEFIYATI"] = listeFiyati;
+                    drKarmaKoli["ISKONTOORANI"] = iskontoOrani;
+                    dtKarmaKoli.Rows.Add(drKarmaKoli);
                     // The builder makes the INSERT/UPDATE commands from the adapter's SELECT. It
                     // must exist before Update is called, even though the variable is never read.
-                    SqlCommandBuilder wCmd = new SqlCommandBuilder(sQLAy);
+                    SqlCommandBuilder karmaKoliCmd = new SqlCommandBuilder(daKarmaKoli);
 
                     // Sends the single added row as an INSERT through the builder's command, using
                     // the adapter's own connection.
-                    sQLAy.Update(dTableYn, "KARMAKOLI");
+                    daKarmaKoli.Update(dsNorvelia, "KARMAKOLI");
                     MyMessageBox.ShowBoxOkCancel("Kayıt Tamamlandı.", "...:::Bilgilendirme:::...", clsMyMessageBox.MESSAGE_TYPE.BilgiYeni);
                     connCls.Close();
                 }
@@ -250,30 +250,30 @@ namespace Norvelia {
                         // a second time, so if the row is gone by then, nothing is saved and no
                         // message appears.
                         connCls.Open();
-                        SqlDataAdapter sQLAy = new SqlDataAdapter("SELECT * FROM KARMAKOLI WHERE ID=@ID", frmGiris.connString);
-                        sQLAy.SelectCommand.Parameters.AddWithValue("@ID", id);
-                        DataSet dTableYn = new DataSet("Norvelia");
-                        sQLAy.FillSchema(dTableYn, SchemaType.Source, "KARMAKOLI");
-                        sQLAy.Fill(dTableYn, "KARMAKOLI");
-                        DataTable dT = dTableYn.Tables["KARMAKOLI"];
+                        SqlDataAdapter daKarmaKoli = new SqlDataAdapter("SELECT * FROM KARMAKOLI WHERE ID=@ID", frmGiris.connString);
+                        daKarmaKoli.SelectCommand.Parameters.AddWithValue("@ID", id);
+                        DataSet dsNorvelia = new DataSet("Norvelia");
+                        daKarmaKoli.FillSchema(dsNorvelia, SchemaType.Source, "KARMAKOLI");
+                        daKarmaKoli.Fill(dsNorvelia, "KARMAKOLI");
+                        DataTable dtKarmaKoli = dsNorvelia.Tables["KARMAKOLI"];
                         // Find looks the row up by the primary key loaded above. The fields set
                         // next mark it Modified, so Update sends an UPDATE rather than an INSERT.
-                        DataRow newrow = dT.Rows.Find(id);
-                        newrow["ANASTOKKODU"] = anaStokKodu;
-                        newrow["STOKKODU"] = detayStokKodu;
-                        newrow["BIRIM"] = birim;
-                        newrow["MUSTERIKODU"] = musteriKodu;
-                        newrow["MIKTAR"] = miktar;
-                        newrow["KDV"] = kdv;
-                        newrow["KDVDAHILMI"] = kdvDahilmi;
-                        newrow["FIYATI"] = fiyat;
-                        newrow["AKTIF"] = aktif;
-                        newrow["LISTEFIYATI"] = listeFiyati;
-                        newrow["ISKONTOORANI"] = iskontoOrani;
+                        DataRow drKarmaKoli = dtKarmaKoli.Rows.Find(id);
+                        drKarmaKoli["ANASTOKKODU"] = anaStokKodu;
+                        drKarmaKoli["STOKKODU"] = detayStokKodu;
+                        drKarmaKoli["BIRIM"] = birim;
+                        drKarmaKoli["MUSTERIKODU"] = musteriKodu;
+                        drKarmaKoli["MIKTAR"] = miktar;
+                        drKarmaKoli["KDV"] = kdv;
+                        drKarmaKoli["KDVDAHILMI"] = kdvDahilmi;
+                        drKarmaKoli["FIYATI"] = fiyat;
+                        drKarmaKoli["AKTIF"] = aktif;
+                        drKarmaKoli["LISTEFIYATI"] = listeFiyati;
+                        drKarmaKoli["ISKONTOORANI"] = iskontoOrani;
 
-                        SqlCommandBuilder wCmd = new SqlCommandBuilder(sQLAy);
+                        SqlCommandBuilder karmaKoliCmd = new SqlCommandBuilder(daKarmaKoli);
 
-                        sQLAy.Update(dTableYn, "KARMAKOLI");
+                        daKarmaKoli.Update(dsNorvelia, "KARMAKOLI");
                         MyMessageBox.ShowBoxOkCancel("Kayıt Güncellendi.", "...:::Bilgilendirme:::...", clsMyMessageBox.MESSAGE_TYPE.BilgiYeni);
                         connCls.Close();
                     }
@@ -554,13 +554,13 @@ namespace Norvelia {
                 conn.Open();
                 // The match key is PROJEKODU, STOKKODU, MENUKODU and SIRANO, with bagliStokKodu
                 // compared against MENUKODU. A query error returns false, the same as "no recipe".
-                string cmd = "SET DATEFORMAT ymd SELECT COUNT(*) AS SAYI FROM RECETELER WHERE PROJEKODU=@PROJEKODU AND STOKKODU=@STOKKODU AND MENUKODU=@MENUKODU AND SIRANO=@SIRANO";
-                SqlCommand sql = new SqlCommand(cmd, conn);
-                sql.Parameters.AddWithValue("@PROJEKODU", projeKodu ?? "");
-                sql.Parameters.AddWithValue("@STOKKODU", stokKodu ?? "");
-                sql.Parameters.AddWithValue("@MENUKODU", bagliStokKodu ?? "");
-                sql.Parameters.AddWithValue("@SIRANO", siraNo ?? "");
-                SqlDataReader dr = sql.ExecuteReader();
+                string sqlCumlesi = "SET DATEFORMAT ymd SELECT COUNT(*) AS SAYI FROM RECETELER WHERE PROJEKODU=@PROJEKODU AND STOKKODU=@STOKKODU AND MENUKODU=@MENUKODU AND SIRANO=@SIRANO";
+                SqlCommand komut = new SqlCommand(sqlCumlesi, conn);
+                komut.Parameters.AddWithValue("@PROJEKODU", projeKodu ?? "");
+                komut.Parameters.AddWithValue("@STOKKODU", stokKodu ?? "");
+                komut.Parameters.AddWithValue("@MENUKODU", bagliStokKodu ?? "");
+                komut.Parameters.AddWithValue("@SIRANO", siraNo ?? "");
+                SqlDataReader dr = komut.ExecuteReader();
                 // Read is not tested, because COUNT(*) always yields one row.
                 dr.Read();
                 int deger = 0;
@@ -585,12 +585,12 @@ namespace Norvelia {
                 // There is no SIRANO filter here. When several rows share the three codes, the ID
                 // of the first row read is returned. Both "no row" and an error return 0, so
                 // callers treat 0 as "not found".
-                string cmd = "SET DATEFORMAT ymd SELECT ID FROM RECETELER WHERE PROJEKODU=@PROJEKODU AND STOKKODU=@STOKKODU AND MENUKODU=@MENUKODU";
-                SqlCommand sql = new SqlCommand(cmd, conn);
-                sql.Parameters.AddWithValue("@PROJEKODU", projeKodu ?? "");
-                sql.Parameters.AddWithValue("@STOKKODU", stokKodu ?? "");
-                sql.Parameters.AddWithValue("@MENUKODU", bagliStokKodu ?? "");
-                SqlDataReader dr = sql.ExecuteReader();
+                string sqlCumlesi = "SET DATEFORMAT ymd SELECT ID FROM RECETELER WHERE PROJEKODU=@PROJEKODU AND STOKKODU=@STOKKODU AND MENUKODU=@MENUKODU";
+                SqlCommand komut = new SqlCommand(sqlCumlesi, conn);
+                komut.Parameters.AddWithValue("@PROJEKODU", projeKodu ?? "");
+                komut.Parameters.AddWithValue("@STOKKODU", stokKodu ?? "");
+                komut.Parameters.AddWithValue("@MENUKODU", bagliStokKodu ?? "");
+                SqlDataReader dr = komut.ExecuteReader();
                 int id = 0;
                 if (dr.Read())
                 {

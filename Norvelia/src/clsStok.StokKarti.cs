@@ -35,12 +35,12 @@ namespace Norvelia
                     // WHERE 1=0 returns no rows, only the column layout. The insert path needs
                     // just an empty table of the right shape to add one new row.
                     SqlDataAdapter da = new SqlDataAdapter("SELECT * FROM STOK WHERE 1=0", frmGiris.connString);
-                    DataSet dsdugumler = new DataSet("Norvelia");
+                    DataSet ds = new DataSet("Norvelia");
                     // FillSchema brings column types, defaults and the key, so values assigned
                     // below are checked against the real column types before anything is sent.
-                    da.FillSchema(dsdugumler, SchemaType.Source, "STOK");
-                    da.Fill(dsdugumler, "STOK");
-                    DataTable dttablo = dsdugumler.Tables["STOK"];
+                    da.FillSchema(ds, SchemaType.Source, "STOK");
+                    da.Fill(ds, "STOK");
+                    DataTable dttablo = ds.Tables["STOK"];
                     DataRow dr = dttablo.NewRow();
                     dr["STOKKODU"] = stokKodu;
                     dr["STOKKODU2"] = stokKodu2;
@@ -173,8 +173,8 @@ namespace Norvelia
                     // The builder attaches itself to the adapter and generates the INSERT and
                     // UPDATE commands from the SELECT when Update runs. It must exist before
                     // Update, even though the variable is never read.
-                    SqlCommandBuilder xcmdsalis = new SqlCommandBuilder(da);
-                    da.Update(dsdugumler, "STOK");
+                    SqlCommandBuilder cb = new SqlCommandBuilder(da);
+                    da.Update(ds, "STOK");
                     // The message appears only after Update has returned without throwing, so it
                     // confirms a saved row.
                     if (mesajCiksinmi == 1)
@@ -194,12 +194,12 @@ namespace Norvelia
                         connCls.Open();
                         SqlDataAdapter da = new SqlDataAdapter("SELECT * FROM STOK WHERE STOKKODU=@STOKKODU", frmGiris.connString);
                         da.SelectCommand.Parameters.AddWithValue("@STOKKODU", stokKodu.Trim());
-                        DataSet dsdugumler = new DataSet("Norvelia");
+                        DataSet ds = new DataSet("Norvelia");
                         // The schema load sets the primary key on the table. Rows.Find on the next
                         // lines depends on that key and throws without it.
-                        da.FillSchema(dsdugumler, SchemaType.Source, "STOK");
-                        da.Fill(dsdugumler, "STOK");
-                        DataTable dttablo = dsdugumler.Tables["STOK"];
+                        da.FillSchema(ds, SchemaType.Source, "STOK");
+                        da.Fill(ds, "STOK");
+                        DataTable dttablo = ds.Tables["STOK"];
                         // Find looks up the trimmed stokKodu, the same code the existence check
                         // used.
                         DataRow dr = dttablo.Rows.Find(stokKodu.Trim());
@@ -311,8 +311,8 @@ namespace Norvelia
                         dr["KASAADEDI"] = kasaAdedi;
                         dr["KASASTOKKODU"] = kasaStokKodu;
 
-                        SqlCommandBuilder xcmdsalis = new SqlCommandBuilder(da);
-                        da.Update(dsdugumler, "STOK");
+                        SqlCommandBuilder cb = new SqlCommandBuilder(da);
+                        da.Update(ds, "STOK");
 
                         if (mesajCiksinmi == 1)
                         {
@@ -351,10 +351,10 @@ namespace Norvelia
                 {
                     connCls.Open();
                     SqlDataAdapter da = new SqlDataAdapter("SELECT * FROM STOK WHERE 1=0", frmGiris.connString);
-                    DataSet dsdugumler = new DataSet("Norvelia");
-                    da.FillSchema(dsdugumler, SchemaType.Source, "STOK");
-                    da.Fill(dsdugumler, "STOK");
-                    DataTable dttablo = dsdugumler.Tables["STOK"];
+                    DataSet ds = new DataSet("Norvelia");
+                    da.FillSchema(ds, SchemaType.Source, "STOK");
+                    da.Fill(ds, "STOK");
+                    DataTable dttablo = ds.Tables["STOK"];
                     DataRow dr = dttablo.NewRow();
                     dr["STOKKODU"] = stokKodu;
                     dr["STOKKODU2"] = stokKodu2;
@@ -470,8 +470,8 @@ namespace Norvelia
                     dr["NEGATIFSATIS"] = negatifSatis;
 
                     dttablo.Rows.Add(dr);
-                    SqlCommandBuilder xcmdsalis = new SqlCommandBuilder(da);
-                    da.Update(dsdugumler, "STOK");
+                    SqlCommandBuilder cb = new SqlCommandBuilder(da);
+                    da.Update(ds, "STOK");
                     if (mesajCiksinmi == 1)
                     {
                         MyMessageBox.ShowBoxOkCancel("Kayıt Tamamlandı.", "...:::Bilgilendirme:::...", 5);
@@ -487,11 +487,11 @@ namespace Norvelia
                         connCls.Open();
                         SqlDataAdapter da = new SqlDataAdapter("SELECT * FROM STOK WHERE STOKKODU=@STOKKODU", frmGiris.connString);
                         da.SelectCommand.Parameters.AddWithValue("@STOKKODU", stokKodu.Trim());
-                        DataSet dsdugumler = new DataSet("Norvelia");
+                        DataSet ds = new DataSet("Norvelia");
                         // The key loaded here is what lets Rows.Find locate the row by STOKKODU.
-                        da.FillSchema(dsdugumler, SchemaType.Source, "STOK");
-                        da.Fill(dsdugumler, "STOK");
-                        DataTable dttablo = dsdugumler.Tables["STOK"];
+                        da.FillSchema(ds, SchemaType.Source, "STOK");
+                        da.Fill(ds, "STOK");
+                        DataTable dttablo = ds.Tables["STOK"];
                         // The lookup uses the trimmed code, as the check above does.
                         DataRow dr = dttablo.Rows.Find(stokKodu.Trim());
 
@@ -599,8 +599,8 @@ namespace Norvelia
 
                         // The builder must be attached before Update, or the adapter has no UPDATE
                         // command for the changed row.
-                        SqlCommandBuilder xcmdsalis = new SqlCommandBuilder(da);
-                        da.Update(dsdugumler, "STOK");
+                        SqlCommandBuilder cb = new SqlCommandBuilder(da);
+                        da.Update(ds, "STOK");
 
                         if (mesajCiksinmi == 1)
                         {

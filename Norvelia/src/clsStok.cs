@@ -300,8 +300,8 @@ namespace Norvelia
                 DataSet ds = new DataSet();
                 Adptr.FillSchema(ds, SchemaType.Source, "STOKHAR");
                 Adptr.Fill(ds, "STOKHAR");
-                DataTable tblCustomers = ds.Tables["STOKHAR"];
-                DataRow _NewRow = tblCustomers.NewRow();
+                DataTable tablo = ds.Tables["STOKHAR"];
+                DataRow _NewRow = tablo.NewRow();
                 _NewRow["SATIRTIPI"] = satirTipi;
                 _NewRow["STOKKODU"] = stokKodu;
                 _NewRow["BIRIMKODU"] = birimKodu;
@@ -358,10 +358,10 @@ namespace Norvelia
                 _NewRow["YAZDIRMASAYISI"] = 0;
                 _NewRow["ZAMAN"] = clsDiger.TimeStamp(tarih);
                 _NewRow["ADRESKODU"] = adresKodu;
-                tblCustomers.Rows.Add(_NewRow);
+                tablo.Rows.Add(_NewRow);
                 // The builder attaches to Adptr, and Update uses its generated INSERT for the
                 // single added row.
-                SqlCommandBuilder custCB = new SqlCommandBuilder(Adptr);
+                SqlCommandBuilder cb = new SqlCommandBuilder(Adptr);
                 Adptr.Update(ds, "STOKHAR");
                 connCls.Close();
             }
@@ -387,7 +387,7 @@ namespace Norvelia
                 // The date is sent as MM/dd/yyyy with CONVERT style 101, which sets the field
                 // order itself regardless of SET DATEFORMAT. Only the day part is sent.
                 sorgu = "SET DATEFORMAT ymd SELECT (dbo.DepolardakiMiktar(@stokKodu," +
-                    "Convert(smalldatetime,'" + DateTime.Parse(bitisTarihi.ToString()).ToString("MM/dd/yyyy") + "',101))) " +
+                    "Convert(smalldatetime,'" + bitisTarihi.ToString("MM/dd/yyyy") + "',101))) " +
                     "AS MIKTAR FROM STOK WHERE STOK.STOKKODU=@stokKodu";
 
                 SqlCommand cmd = new SqlCommand(sorgu, connCls);
@@ -427,8 +427,8 @@ namespace Norvelia
                 string sorgu;
                 sorgu = "";
                 sorgu = "SET DATEFORMAT ymd SELECT (dbo.DepodakiMiktarTarihli(@stokKodu,@depoKodu," +
-                    "Convert(smalldatetime,'" + DateTime.Parse(baslangicTarihi.ToString()).ToString("MM/dd/yyyy") + "',101)," +
-                    "Convert(smalldatetime,'" + DateTime.Parse(bitisTarihi.ToString()).ToString("MM/dd/yyyy") + "',101))) " +
+                    "Convert(smalldatetime,'" + baslangicTarihi.ToString("MM/dd/yyyy") + "',101)," +
+                    "Convert(smalldatetime,'" + bitisTarihi.ToString("MM/dd/yyyy") + "',101))) " +
                     "AS MIKTAR FROM STOK WHERE STOK.STOKKODU=@stokKodu";
 
                 SqlCommand cmd = new SqlCommand(sorgu, connCls);
@@ -553,7 +553,7 @@ namespace Norvelia
         {
             try
             {
-                if (ozelKodVarmi(ozelKod.ToString().Trim(), modulKodu, plasiyerKodu) == false)
+                if (ozelKodVarmi(ozelKod.Trim(), modulKodu, plasiyerKodu) == false)
                 {
                     // The adapter takes the connection string and opens its own connection,
                     // separate from connCls.
@@ -561,33 +561,33 @@ namespace Norvelia
                     DataSet ds = new DataSet("NORVELIA");
                     Adptr.FillSchema(ds, SchemaType.Source, "OZELKODLAR");
                     Adptr.Fill(ds, "OZELKODLAR");
-                    DataTable tblCustomers = ds.Tables["OZELKODLAR"];
-                    DataRow _NewRow = tblCustomers.NewRow();
+                    DataTable tablo = ds.Tables["OZELKODLAR"];
+                    DataRow _NewRow = tablo.NewRow();
                     _NewRow["KOD"] = ozelKod;
                     _NewRow["ACIKLAMA"] = aciklama;
                     _NewRow["MODULKODU"] = modulKodu;
-                    tblCustomers.Rows.Add(_NewRow);
-                    SqlCommandBuilder custCB = new SqlCommandBuilder(Adptr);
+                    tablo.Rows.Add(_NewRow);
+                    SqlCommandBuilder cb = new SqlCommandBuilder(Adptr);
                     Adptr.Update(ds, "OZELKODLAR");
 
                 }
                 else
                 {
-                    if (ozelKodVarmi(ozelKod.ToString().Trim(), modulKodu, plasiyerKodu) == true)
+                    if (ozelKodVarmi(ozelKod.Trim(), modulKodu, plasiyerKodu) == true)
                     {
                         SqlDataAdapter Adptr = new SqlDataAdapter("SELECT * FROM OZELKODLAR WHERE KOD=@kod", frmGiris.connString);
                         Adptr.SelectCommand.Parameters.AddWithValue("@kod", ozelKod);
                         DataSet ds = new DataSet("NORVELIA");
                         Adptr.FillSchema(ds, SchemaType.Source, "OZELKODLAR");
                         Adptr.Fill(ds, "OZELKODLAR");
-                        DataTable tblCustomers = ds.Tables["OZELKODLAR"];
+                        DataTable tablo = ds.Tables["OZELKODLAR"];
                         // Rows.Find(ozelKod) works only when the primary key loaded by FillSchema
                         // is the single column KOD. With no match it returns null and the next
                         // line throws, which the outer catch swallows.
-                        DataRow _NewRow = tblCustomers.Rows.Find(ozelKod);
-                        _NewRow["ACIKLAMA"] = aciklama;
-                        _NewRow["MODULKODU"] = modulKodu;
-                        SqlCommandBuilder custCB = new SqlCommandBuilder(Adptr);
+                        DataRow satir = tablo.Rows.Find(ozelKod);
+                        satir["ACIKLAMA"] = aciklama;
+                        satir["MODULKODU"] = modulKodu;
+                        SqlCommandBuilder cb = new SqlCommandBuilder(Adptr);
                         Adptr.Update(ds, "OZELKODLAR");
                     }
                 }
@@ -610,21 +610,21 @@ namespace Norvelia
                 conn.Open();
                 // The existence check matches KOD, MODULKODU and PLASIYERKODU together. A code
                 // stored under another plasiyer counts as absent and takes the insert path.
-                if (ozelKodVarmi(ozelKod.ToString().Trim(), modulKodu, plasiyerKodu) == false)
+                if (ozelKodVarmi(ozelKod.Trim(), modulKodu, plasiyerKodu) == false)
                 {
                     SqlDataAdapter Adptr = new SqlDataAdapter("SELECT * FROM OZELKODLAR WHERE 1=0", frmGiris.connString);
                     DataSet ds = new DataSet("NORVELIA");
                     Adptr.FillSchema(ds, SchemaType.Source, "OZELKODLAR");
                     Adptr.Fill(ds, "OZELKODLAR");
-                    DataTable tblCustomers = ds.Tables["OZELKODLAR"];
-                    DataRow _NewRow = tblCustomers.NewRow();
+                    DataTable tablo = ds.Tables["OZELKODLAR"];
+                    DataRow _NewRow = tablo.NewRow();
                     _NewRow["KOD"] = ozelKod;
                     _NewRow["ACIKLAMA"] = aciklama;
                     _NewRow["MODULKODU"] = modulKodu;
                     _NewRow["ACIKLAMA2"] = aciklama2;
                     _NewRow["PLASIYERKODU"] = plasiyerKodu;
-                    tblCustomers.Rows.Add(_NewRow);
-                    SqlCommandBuilder custCB = new SqlCommandBuilder(Adptr);
+                    tablo.Rows.Add(_NewRow);
+                    SqlCommandBuilder cb = new SqlCommandBuilder(Adptr);
                     Adptr.Update(ds, "OZELKODLAR");
                     if (mesajCiksinmi == 1)
                     {
@@ -633,7 +633,7 @@ namespace Norvelia
                 }
                 else
                 {
-                    if (ozelKodVarmi(ozelKod.ToString().Trim(), modulKodu, plasiyerKodu) == true)
+                    if (ozelKodVarmi(ozelKod.Trim(), modulKodu, plasiyerKodu) == true)
                     {
                         // Every value goes in through sqlMetni. The WHERE matches KOD and
                         // MODULKODU only, so every row with that code and module is changed
@@ -749,43 +749,43 @@ namespace Norvelia
                 connCls.Open();
                 // altKategoriVarmi2 uses its own connection and never touches connCls, so it can
                 // run while connCls is open.
-                if (altKategoriVarmi2(kategoriKodu.ToString().Trim()) == false)
+                if (altKategoriVarmi2(kategoriKodu.Trim()) == false)
                 {
                     SqlDataAdapter Adptr = new SqlDataAdapter("SELECT * FROM ALTKATEGORILER2 WHERE 1=0", frmGiris.connString);
                     DataSet ds = new DataSet("NORVELIA");
                     Adptr.FillSchema(ds, SchemaType.Source, "ALTKATEGORILER2");
                     Adptr.Fill(ds, "ALTKATEGORILER2");
-                    DataTable tblCustomers = ds.Tables["ALTKATEGORILER2"];
-                    DataRow _NewRow = tblCustomers.NewRow();
+                    DataTable tablo = ds.Tables["ALTKATEGORILER2"];
+                    DataRow _NewRow = tablo.NewRow();
                     _NewRow["KATEGORIKODU"] = kategoriKodu;
                     _NewRow["KATEGORIADI"] = kategoriAdi;
                     _NewRow["PRIMORANI"] = primOrani;
                     _NewRow["ALTKATEGORIKODU"] = altkategorikodu;
                     _NewRow["AKTIF"] = aktif;
-                    tblCustomers.Rows.Add(_NewRow);
-                    SqlCommandBuilder custCB = new SqlCommandBuilder(Adptr);
+                    tablo.Rows.Add(_NewRow);
+                    SqlCommandBuilder cb = new SqlCommandBuilder(Adptr);
                     Adptr.Update(ds, "ALTKATEGORILER2");
 
                 }
                 else
                 {
-                    if (altKategoriVarmi2(kategoriKodu.ToString().Trim()) == true)
+                    if (altKategoriVarmi2(kategoriKodu.Trim()) == true)
                     {
                         SqlDataAdapter Adptr = new SqlDataAdapter("SELECT * FROM ALTKATEGORILER2 WHERE KATEGORIKODU=@kategoriKodu", frmGiris.connString);
                         Adptr.SelectCommand.Parameters.AddWithValue("@kategoriKodu", kategoriKodu);
                         DataSet ds = new DataSet("NORVELIA");
                         Adptr.FillSchema(ds, SchemaType.Source, "ALTKATEGORILER2");
                         Adptr.Fill(ds, "ALTKATEGORILER2");
-                        DataTable tblCustomers = ds.Tables["ALTKATEGORILER2"];
+                        DataTable tablo = ds.Tables["ALTKATEGORILER2"];
                         // Rows.Find needs KATEGORIKODU to be the table's single-column primary key
                         // as loaded by FillSchema. A null result makes the next line throw into
                         // the outer catch.
-                        DataRow _NewRow = tblCustomers.Rows.Find(kategoriKodu);
-                        _NewRow["KATEGORIADI"] = kategoriAdi;
-                        _NewRow["PRIMORANI"] = primOrani;
-                        _NewRow["ALTKATEGORIKODU"] = altkategorikodu;
-                        _NewRow["AKTIF"] = aktif;
-                        SqlCommandBuilder custCB = new SqlCommandBuilder(Adptr);
+                        DataRow satir = tablo.Rows.Find(kategoriKodu);
+                        satir["KATEGORIADI"] = kategoriAdi;
+                        satir["PRIMORANI"] = primOrani;
+                        satir["ALTKATEGORIKODU"] = altkategorikodu;
+                        satir["AKTIF"] = aktif;
+                        SqlCommandBuilder cb = new SqlCommandBuilder(Adptr);
                         Adptr.Update(ds, "ALTKATEGORILER2");
                     }
                 }
@@ -846,43 +846,43 @@ namespace Norvelia
             try
             {
                 connCls.Open();
-                if (altKategoriVarmi1(kategoriKodu.ToString().Trim()) == false)
+                if (altKategoriVarmi1(kategoriKodu.Trim()) == false)
                 {
                     SqlDataAdapter Adptr = new SqlDataAdapter("SELECT * FROM ALTKATEGORILER1 WHERE 1=0", frmGiris.connString);
                     DataSet ds = new DataSet("NORVELIA");
                     Adptr.FillSchema(ds, SchemaType.Source, "ALTKATEGORILER1");
                     Adptr.Fill(ds, "ALTKATEGORILER1");
-                    DataTable tblCustomers = ds.Tables["ALTKATEGORILER1"];
-                    DataRow _NewRow = tblCustomers.NewRow();
+                    DataTable tablo = ds.Tables["ALTKATEGORILER1"];
+                    DataRow _NewRow = tablo.NewRow();
                     _NewRow["KATEGORIKODU"] = kategoriKodu;
                     _NewRow["KATEGORIADI"] = kategoriAdi;
                     _NewRow["PRIMORANI"] = primOrani;
                     _NewRow["ANAKATEGORIKODU"] = anakategorikodu;
                     _NewRow["AKTIF"] = aktif;
-                    tblCustomers.Rows.Add(_NewRow);
-                    SqlCommandBuilder custCB = new SqlCommandBuilder(Adptr);
+                    tablo.Rows.Add(_NewRow);
+                    SqlCommandBuilder cb = new SqlCommandBuilder(Adptr);
                     Adptr.Update(ds, "ALTKATEGORILER1");
 
                 }
                 else
                 {
-                    if (altKategoriVarmi1(kategoriKodu.ToString().Trim()) == true)
+                    if (altKategoriVarmi1(kategoriKodu.Trim()) == true)
                     {
                         SqlDataAdapter Adptr = new SqlDataAdapter("SELECT * FROM ALTKATEGORILER1 WHERE KATEGORIKODU=@kategoriKodu", frmGiris.connString);
                         Adptr.SelectCommand.Parameters.AddWithValue("@kategoriKodu", kategoriKodu);
                         DataSet ds = new DataSet("NORVELIA");
                         Adptr.FillSchema(ds, SchemaType.Source, "ALTKATEGORILER1");
                         Adptr.Fill(ds, "ALTKATEGORILER1");
-                        DataTable tblCustomers = ds.Tables["ALTKATEGORILER1"];
+                        DataTable tablo = ds.Tables["ALTKATEGORILER1"];
                         // Rows.Find needs KATEGORIKODU to be the table's single-column primary key
                         // as loaded by FillSchema. A null result makes the next line throw into
                         // the outer catch.
-                        DataRow _NewRow = tblCustomers.Rows.Find(kategoriKodu);
-                        _NewRow["KATEGORIADI"] = kategoriAdi;
-                        _NewRow["PRIMORANI"] = primOrani;
-                        _NewRow["ANAKATEGORIKODU"] = anakategorikodu;
-                        _NewRow["AKTIF"] = aktif;
-                        SqlCommandBuilder custCB = new SqlCommandBuilder(Adptr);
+                        DataRow satir = tablo.Rows.Find(kategoriKodu);
+                        satir["KATEGORIADI"] = kategoriAdi;
+                        satir["PRIMORANI"] = primOrani;
+                        satir["ANAKATEGORIKODU"] = anakategorikodu;
+                        satir["AKTIF"] = aktif;
+                        SqlCommandBuilder cb = new SqlCommandBuilder(Adptr);
                         Adptr.Update(ds, "ALTKATEGORILER1");
                     }
                 }
