@@ -123,7 +123,6 @@ namespace Norvelia
         }
         public int NetsisSayimKaydiSatirno(DateTime sayimTarihi, string stokKodu, string subeKodu, string DepoKodu)
         {
-            int sonuc = 0;
             SqlConnection sqlCon2 = new SqlConnection(frmGiris.connStringTicariSistem);
             string SQLstr2;
             SqlCommand SQL_Komut2;
@@ -143,14 +142,12 @@ namespace Norvelia
                 dr2.Read();
 
                 {
-                    int satirNo = 0;
-                    satirNo = int.Parse(dr2["SAYI"].ToString());
+                    int satirNo = int.Parse(dr2["SAYI"].ToString());
                     dr2.Close();
                     sqlCon2.Close();
-                    sonuc = satirNo;
+                    return satirNo;
 
                 }
-                return sonuc;
             }
             catch
             {
@@ -236,9 +233,9 @@ namespace Norvelia
             {
                 STHAR_FTIRSIP = 7;
             }
-            NetsisFisNumaraTakip a = new NetsisFisNumaraTakip(frmGiris.connStringTicariSistem);
+            NetsisFisNumaraTakip fisNoTakip = new NetsisFisNumaraTakip(frmGiris.connStringTicariSistem);
             // The next document number comes from the number tracker for this FTIRSIP.
-            string netsisFisNo = a.GetNextFisNo(32767, STHAR_FTIRSIP.ToString());
+            string netsisFisNo = fisNoTakip.GetNextFisNo(32767, STHAR_FTIRSIP.ToString());
 
 
             // The number is checked against TBLSIPAMAS before use, so an already taken number
@@ -248,7 +245,7 @@ namespace Norvelia
                 NetsisSIPARISAktarFisno(evrakseri, evrakSira, tipi, girisCikisTipi, STHAR_FTIRSIP, 0, netsisFisNo);
                 // The tracker's last used number is advanced only after the order has been
                 // written.
-                a.UpdateLastUsedFisNo(32767, STHAR_FTIRSIP.ToString(), netsisFisNo);
+                fisNoTakip.UpdateLastUsedFisNo(32767, STHAR_FTIRSIP.ToString(), netsisFisNo);
             }
             else
             {
@@ -392,25 +389,20 @@ namespace Norvelia
         {
             // This throws ArgumentOutOfRangeException when length is negative or greater than
             // param.Length. Callers avoid it by padding first.
-            string sonuc = param.Substring(param.Length - length, length);
-
-            return sonuc;
+            return param.Substring(param.Length - length, length);
         }
         private int gunFarki(DateTime t1, DateTime t2)
         {
             TimeSpan ts = t2 - t1;
             // The cast truncates toward zero, so 1.9 days gives 1 and -1.9 gives -1. A negative
             // result means t2 is earlier than t1.
-            int differenceInDays = (int)ts.TotalDays;
-            return differenceInDays;
+            return (int)ts.TotalDays;
         }
         public string netsisIcinFisYap(string evrakSeri, string evrakSira, BICIM b)
         {
-            string sonuc = "";
             string netsisFisNo = "000000000000000000000000000000000000000000000";
-            // This form puts zeros in front of both parts, for example "AB" and "45" give
-            // "0000000000AB45"... more precisely, the series is padded from the left together with
-            // the sequence.
+            // EVRAKSERIORTADA: zeros, then series and sequence, cut to 15 characters: "AB" and "45"
+            // give "00000000000AB45".
             if (b == BICIM.EVRAKSERIORTADA)
             {
                 netsisFisNo = netsisFisNo + evrakSeri + evrakSira;
@@ -425,15 +417,14 @@ namespace Norvelia
                 // When series plus sequence exceed 15 characters, bosluk is negative and the loop
                 // adds nothing, so the result is longer than 15 and nothing is cut.
                 int bosluk = 15 - (evrakseri_length + evrakSira_length);
-                string a = "";
+                string sifirlar = "";
                 for (int i = 0; i < bosluk; i++)
                 {
-                    a = a + "0";
+                    sifirlar = sifirlar + "0";
                 }
-                netsisFisNo = evrakSeri + a + evrakSira;
+                netsisFisNo = evrakSeri + sifirlar + evrakSira;
             }
-            sonuc = netsisFisNo;
-            return sonuc;
+            return netsisFisNo;
         }
 
     }

@@ -374,7 +374,7 @@ namespace Norvelia
 
             object Opt = System.Reflection.Missing.Value;
             m_objExcel = new Microsoft.Office.Interop.Excel.ApplicationClass();
-            m_objBooks = (Microsoft.Office.Interop.Excel.Workbook)(m_objExcel.Workbooks.Add(Opt));
+            m_objBooks = m_objExcel.Workbooks.Add(Opt);
             m_objSheets = (Microsoft.Office.Interop.Excel.Worksheet)m_objBooks.Worksheets.get_Item(1);
 
             int columnCount = 1;
@@ -386,11 +386,11 @@ namespace Norvelia
             // the grid allows adding rows.
             for (int rowCount = 0; rowCount < myDataGridView.Rows.Count - 1; rowCount++)
             {
-                for (int innerRows = 0; innerRows < myDataGridView.Columns.Count; innerRows++)
+                for (int kolon = 0; kolon < myDataGridView.Columns.Count; kolon++)
                 {
 
                     // A cell whose Value is null is written as an empty string.
-                    m_objSheets.Cells[rowCount + 2, innerRows + 1] = Convert.ToString(myDataGridView.Rows[rowCount].Cells[innerRows].Value);
+                    m_objSheets.Cells[rowCount + 2, kolon + 1] = Convert.ToString(myDataGridView.Rows[rowCount].Cells[kolon].Value);
                 }
             }
 
@@ -458,8 +458,7 @@ namespace Norvelia
             {
                 // "42" gives 42 and "abc" with 5 gives 5. Null and out-of-range input still throw,
                 // as in isNumeric.
-                int i = int.Parse(Input2Parse);
-                return i;
+                return int.Parse(Input2Parse);
             }
             catch (FormatException)
             {
@@ -538,8 +537,8 @@ namespace Norvelia
                     string raftBarkod = stokBarkod4(barkod2).Trim();
                     string partiNo = oku["PARTINO"].ToString();
                     koliBarkod = partiNo;
-                    string koliIciYazsý = oku["MIKTAR1"].ToString();
-                    palletBarkod = koliIciYazsý;
+                    string koliIciYazisi = oku["MIKTAR1"].ToString();
+                    palletBarkod = koliIciYazisi;
                     string UretimTarihi = "";
                     UretimTarihi = String.Format("{0:dd.MM.yyyy}", oku["ETIKETTARIHI"]).Replace("00:00:00", "");
                     string stokBirimi = stokBirimNe(barkod2);
@@ -549,7 +548,7 @@ namespace Norvelia
                     {
 
                         // The arguments are positional: BARKOD fills the stock-code slot,
-                        // OLCU_BIRIMI the koliIciYazsı slot and PARTINO the barkod slot, so the
+                        // OLCU_BIRIMI the koliIciYazisi slot and PARTINO the partiNo slot, so the
                         // label shows the barcode as stock code and the batch number as party.
                         YazdirEtiketBiyoMedikal(barkod2, stokAdi, OLCU_BIRIMI, partiNo, yaziciAdi,tipi);
 
@@ -576,13 +575,13 @@ namespace Norvelia
             }
         }
 
-        public void YazdirEtiketBiyoMedikal(String stokKodu, String stokAdi, String koliIciYazsı, String barkod, String yaziciAdi,String tipi)
+        public void YazdirEtiketBiyoMedikal(String stokKodu, String stokAdi, String koliIciYazisi, String partiNo, String yaziciAdi,String tipi)
         {
             try
             {
                 // The barcode content is stock code and batch joined by a semicolon. For example,
                 // "ABC" and "P7" give "ABC;P7".
-                String BARKDODUYAZ = stokKodu + ";" + barkod;
+                String BARKODUYAZ = stokKodu + ";" + partiNo;
                 // Trimmed so a type stored with trailing padding still matches one of the three
                 // sizes.
                 tipi=tipi.Trim();
@@ -594,8 +593,8 @@ namespace Norvelia
                     UrunEtiketi_10x10 FRM_ETIKET_JALVEVAN = new UrunEtiketi_10x10();
                     FRM_ETIKET_JALVEVAN.lblStokKodu.Text = stokKodu;
                     FRM_ETIKET_JALVEVAN.lblStokAdi.Text = stokAdi;
-                    FRM_ETIKET_JALVEVAN.lblPartiNo.Text = barkod;
-                    FRM_ETIKET_JALVEVAN.Barkod.Text = BARKDODUYAZ;
+                    FRM_ETIKET_JALVEVAN.lblPartiNo.Text = partiNo;
+                    FRM_ETIKET_JALVEVAN.Barkod.Text = BARKODUYAZ;
                     FRM_ETIKET_JALVEVAN.Print(yaziciAdi);
                 }
                 else if (tipi == "2x4")
@@ -603,8 +602,8 @@ namespace Norvelia
                     UrunEtiketi_2x4 FRM_ETIKET_JALVEVAN = new UrunEtiketi_2x4();
                     FRM_ETIKET_JALVEVAN.lblStokKodu.Text = stokKodu;
                     FRM_ETIKET_JALVEVAN.lblStokAdi.Text = stokAdi;
-                    FRM_ETIKET_JALVEVAN.lblPartiKodu.Text = barkod;
-                    FRM_ETIKET_JALVEVAN.Barkod.Text = BARKDODUYAZ;
+                    FRM_ETIKET_JALVEVAN.lblPartiKodu.Text = partiNo;
+                    FRM_ETIKET_JALVEVAN.Barkod.Text = BARKODUYAZ;
                     FRM_ETIKET_JALVEVAN.Print(yaziciAdi);
                 }
                 else if (tipi == "3x5")
@@ -612,8 +611,8 @@ namespace Norvelia
                     UrunEtiketi_3X5 FRM_ETIKET_JALVEVAN = new UrunEtiketi_3X5();
                     FRM_ETIKET_JALVEVAN.lblStokKodu.Text = stokKodu;
                     FRM_ETIKET_JALVEVAN.lblStokAdi.Text = stokAdi;
-                    FRM_ETIKET_JALVEVAN.lblPartiNo.Text = barkod;
-                    FRM_ETIKET_JALVEVAN.Barkod.Text = BARKDODUYAZ;
+                    FRM_ETIKET_JALVEVAN.lblPartiNo.Text = partiNo;
+                    FRM_ETIKET_JALVEVAN.Barkod.Text = BARKODUYAZ;
                     FRM_ETIKET_JALVEVAN.Print(yaziciAdi);
                 }
                 #endregion

@@ -340,7 +340,7 @@ namespace Norvelia
             {
                 conn.Baglan();
                 
-                string sXY = NetsisSatirSiraNoNedir(incKeyNo, fatNo, bgTip, subeKodu, cariKod);
+                string siraNo = NetsisSatirSiraNoNedir(incKeyNo, fatNo, bgTip, subeKodu, cariKod);
 
                 string sSQL = "";
 
@@ -364,7 +364,7 @@ namespace Norvelia
                     parametreEkle(cmd, "@BGTIP", bgTip);
                     parametreEkle(cmd, "@FATNO", fatNo);
                     parametreEkle(cmd, "@CKOD", cariKod);
-                    parametreEkle(cmd, "@SIRANO", sXY);
+                    parametreEkle(cmd, "@SIRANO", siraNo);
                     parametreEkle(cmd, "@ACIKLAMA1", aciklama1);
                 }
                 else
@@ -413,7 +413,7 @@ namespace Norvelia
         private string NetsisSatirSiraNoNedir(string incKeyNo, string fatNo, string bgtip, string subeKodu, string cariKod)
         {
             DbConnection conn = new DbConnection();
-            string sX = "";
+            string siraNo = "";
             try
             {
                 conn.Baglan();
@@ -423,11 +423,11 @@ namespace Norvelia
                 SqlDataReader myReader = cmd.ExecuteReader();
                 if (myReader.Read() == true)
                 {
-                    sX = myReader["SIRANO"].ToString();
+                    siraNo = myReader["SIRANO"].ToString();
                 }
                 else
                 {
-                    sX = sonSiraNo(fatNo, bgtip, subeKodu, cariKod).ToString();
+                    siraNo = sonSiraNo(fatNo, bgtip, subeKodu, cariKod).ToString();
                 }
 
                 myReader.Close();
@@ -438,7 +438,7 @@ namespace Norvelia
                 conn.Kapat();
             }
 
-            return sX;
+            return siraNo;
         }
 
         private int sonSiraNo(string fatNo, string bgtip, string subeKodu, string cariKod)
@@ -448,7 +448,6 @@ namespace Norvelia
             try
             {
                 conn.Baglan();
-                int sX = 0;
                 string sSQL = "SELECT TOP 1 SIRANO FROM TBLSSATIRAC where FATNO=@FATNO AND BGTIP=@BGTIP AND SUBE_KODU=@SUBE_KODU AND CKOD=@CKOD ORDER BY SIRANO DESC";
                 SqlCommand cmd = new SqlCommand(sSQL, conn.conn);
                 parametreEkle(cmd, "@FATNO", fatNo);
@@ -458,8 +457,7 @@ namespace Norvelia
                 SqlDataReader myReader = cmd.ExecuteReader();
                 if (myReader.Read() == true)
                 {
-                    sX = int.Parse(myReader["SIRANO"].ToString());
-                    sayi = sX + 1;
+                    sayi = int.Parse(myReader["SIRANO"].ToString()) + 1;
                 }
 
                 myReader.Close();

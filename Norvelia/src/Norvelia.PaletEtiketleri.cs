@@ -44,9 +44,10 @@ namespace Norvelia
                     sLine = sLine.Replace(frmGiris.barkod1, rs["BARKOD1"].ToString());
                     sLine = sLine.Replace("@ISEMRINO", rs["ISEMRINO"].ToString().Trim());
                     sLine = sLine.Replace("@URETIMTARIHI", String.Format("{0:dd.MM.yyyy}", rs["URETIMTARIHI"]));
-                    // Replaces the same placeholder again, now with the trimmed barcode, but line
-                    // 46 has already replaced it untrimmed, so this call only matters if that
-                    // replacement put the placeholder text back into the template.
+                    // Replaces the same placeholder again, now with the trimmed barcode, but the
+                    // untrimmed replacement of the same placeholder above has already run, so this
+                    // call only matters if that replacement put the placeholder text back into the
+                    // template.
                     sLine = sLine.Replace(frmGiris.barkod1, rs["BARKOD1"].ToString().Trim());
 
                     // Letters are folded to ASCII after all fields are filled, so database values

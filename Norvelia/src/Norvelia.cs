@@ -19,9 +19,9 @@ namespace Norvelia
             // so leading zeros are dropped, and the fraction is cut or padded to at most uzunluk
             // digits. For example, sayi "007,5" with uzunluk 2 gives "7,50". A string with no
             // comma only gets ",00" appended.
-            String sonOrgu = "0",sonMiktar1 = "0", sonMiktar2 = "0";
+            String tamKisim = "0", ondalikKisim = "0";
             int indexVirgul = sayi.IndexOf(",");
-            int donen = 0;
+            int ondalikHaneSayisi = 0;
             if (indexVirgul != -1)
             {
                 // Four zeros are appended before measuring, so a short fraction such as ",5" still
@@ -30,21 +30,21 @@ namespace Norvelia
                 // The integer part is parsed with the current culture and written back, so leading
                 // zeros are removed ("007" becomes "7"). A non-numeric integer part throws a
                 // FormatException here, because this method has no catch.
-                sonOrgu = float.Parse(sayi.Substring(0, indexVirgul)).ToString();
-                // donen is computed from the padded length and the reparsed integer length. When
-                // leading zeros were dropped it can be larger than the number of characters after
-                // the comma, and then only the uzunluk branch keeps the Substring within range.
-                donen = sayi.Length - sonOrgu.Length - 1;
-                if (donen <= uzunluk)
+                tamKisim = float.Parse(sayi.Substring(0, indexVirgul)).ToString();
+                // ondalikHaneSayisi is computed from the padded length and the reparsed integer
+                // length. When leading zeros were dropped it can be larger than the number of
+                // characters after the comma, and then only the uzunluk branch keeps the Substring
+                // within range.
+                ondalikHaneSayisi = sayi.Length - tamKisim.Length - 1;
+                if (ondalikHaneSayisi <= uzunluk)
                 {
-                    sonMiktar2 = sayi.Substring(indexVirgul + 1, donen);
+                    ondalikKisim = sayi.Substring(indexVirgul + 1, ondalikHaneSayisi);
                 }
                 else
                 {
-                    sonMiktar2 = sayi.Substring(indexVirgul + 1, uzunluk);
+                    ondalikKisim = sayi.Substring(indexVirgul + 1, uzunluk);
                 }
-                sonMiktar1 = sonOrgu + "," + sonMiktar2;
-                return sonMiktar1;
+                return tamKisim + "," + ondalikKisim;
 
             }
             else
@@ -67,24 +67,23 @@ namespace Norvelia
         /// </summary>
         public string sayiCevirVirgul(string sayi, int uzunluk)
         {
-            String sonOrgu = "0", sonMiktar1 = "0", sonMiktar2 = "0";
+            String tamKisim = "0", ondalikKisim = "0";
             int indexVirgul = sayi.IndexOf(",");
-            int donen = 0;
+            int ondalikHaneSayisi = 0;
             if (indexVirgul != -1)
             {
                 sayi += "0000";
-                sonOrgu = float.Parse(sayi.Substring(0, indexVirgul)).ToString();
-                donen = sayi.Length - sonOrgu.Length - 1;
-                if (donen <= uzunluk)
+                tamKisim = float.Parse(sayi.Substring(0, indexVirgul)).ToString();
+                ondalikHaneSayisi = sayi.Length - tamKisim.Length - 1;
+                if (ondalikHaneSayisi <= uzunluk)
                 {
-                    sonMiktar2 = sayi.Substring(indexVirgul + 1, donen);
+                    ondalikKisim = sayi.Substring(indexVirgul + 1, ondalikHaneSayisi);
                 }
                 else
                 {
-                    sonMiktar2 = sayi.Substring(indexVirgul + 1, uzunluk);
+                    ondalikKisim = sayi.Substring(indexVirgul + 1, uzunluk);
                 }
-                sonMiktar1 = sonOrgu + "," + sonMiktar2;
-                return sonMiktar1;
+                return tamKisim + "," + ondalikKisim;
 
             }
             else
@@ -292,9 +291,8 @@ namespace Norvelia
         //Netsiste stok kartı var mı
         public Boolean NetsisStokVarmi(string stokKodu)
         {
-            // All the lookups that follow connect to the company database named in
-            // frmGiris.sirketVeritabani, not to the local one. In each of them, any error,
-            // including a connection error, reads as "not found".
+            // This lookup connects to the company database named in frmGiris.sirketVeritabani,
+            // not to the local one. Any error, including a connection error, reads as "not found".
             DbConnectionUzak conn = new DbConnectionUzak();
             try
             {
@@ -375,7 +373,6 @@ namespace Norvelia
         //Netsiste Sayım kaydının satır numarasını bulur
         public int NetsisSayimKaydiSatirno(DateTime sayimTarihi, string stokKodu, string subeKodu, string DepoKodu)
         {
-            int sonuc=0;
             DbConnectionUzak conn = new DbConnectionUzak();
             try
             {
@@ -397,8 +394,7 @@ namespace Norvelia
                 sayi = int.Parse(rd["SAYI"].ToString());
                 rd.Close();
                 conn.Kapat();
-                sonuc = sayi;
-                return sonuc;
+                return sayi;
 
 
             }
@@ -491,7 +487,7 @@ namespace Norvelia
         public void NetsisSayimAktar()
         {
             string sayimInsert = "";
-            string netsisIzleme = "";
+            string seriInsert = "";
             DbConnection conn = new DbConnection();
             try
             {
@@ -508,24 +504,24 @@ namespace Norvelia
                 {
                     string seri1 = rd["S_YEDEK1"].ToString().Trim();
                     string belgeNo = rd["SAYIM_FISNO"].ToString().Trim();
-                    object S_Yendek1;
-                    object Belgeno;
+                    object sYedek1Degeri;
+                    object belgeNoDegeri;
                     // Empty series and document numbers are stored as NULL, not as empty strings.
                     if (seri1 == "")
                     {
-                        S_Yendek1 = DBNull.Value;
+                        sYedek1Degeri = DBNull.Value;
                     }
                     else
                     {
-                        S_Yendek1 = seri1;
+                        sYedek1Degeri = seri1;
                     }
                     if (belgeNo == "")
                     {
-                        Belgeno = DBNull.Value;
+                        belgeNoDegeri = DBNull.Value;
                     }
                     else
                     {
-                        Belgeno = belgeNo;
+                        belgeNoDegeri = belgeNo;
                     }
                     string aciklama = rd["ACIKLAMA"].ToString();
                     //NETSISTE AYNI TARIH STOKKODU,SUBEKODU,DEPOKODU VARSA UPDATE STOK_KODU MIKTAR TARIH VARSA INSERT
@@ -557,8 +553,8 @@ namespace Norvelia
                         cmd2.Parameters.AddWithValue("@MIKTAR", rd["MIKTAR"].ToString().Replace(",", "."));
                         cmd2.Parameters.AddWithValue("@TARIH", DateTime.Parse(rd["TARIH"].ToString()).ToString("MM/dd/yyyy"));
                         cmd2.Parameters.AddWithValue("@ACIKLAMA", aciklama);
-                        cmd2.Parameters.AddWithValue("@S_YEDEK1", S_Yendek1);
-                        cmd2.Parameters.AddWithValue("@SAYIM_FISNO", Belgeno);
+                        cmd2.Parameters.AddWithValue("@S_YEDEK1", sYedek1Degeri);
+                        cmd2.Parameters.AddWithValue("@SAYIM_FISNO", belgeNoDegeri);
                         cmd2.ExecuteNonQuery();
                         conn2.Kapat();
                         //Sayım bittikten sonra satır numarası bulunur
@@ -569,12 +565,12 @@ namespace Norvelia
                             // A serial row is added only when SERINO is not empty. If this insert
                             // fails, it is only logged, and the count is still marked as sent
                             // below.
-                            netsisIzleme = "INSERT INTO TBLSAYIMSERI (KAYIT_TIPI,SERI_NO,STOK_KODU,STRA_INC,TARIH,ACIK1,ACIK2,GCKOD,MIKTAR,MIKTAR2,BELGENO,BELGETIP,HARACIK,SUBE_KODU,DEPOKOD,SIPNO,KARSISERI,YEDEK1,YEDEK2,YEDEK3,YEDEK4,YEDEK5,YEDEK6,YEDEK7,YEDEK8,ONAYTIPI,ONAYNUM,ACIK3) VALUES ('A',@SERI_NO,@STOK_KODU,@STRA_INC,CONVERT(SMALLDATETIME,@TARIH,101),'','','G',@MIKTAR,0,NULL,'','',@SUBE_KODU,@DEPOKOD,'','','',NULL,NULL,0,NULL,NULL,NULL,NULL,'A',0,'')";
+                            seriInsert = "INSERT INTO TBLSAYIMSERI (KAYIT_TIPI,SERI_NO,STOK_KODU,STRA_INC,TARIH,ACIK1,ACIK2,GCKOD,MIKTAR,MIKTAR2,BELGENO,BELGETIP,HARACIK,SUBE_KODU,DEPOKOD,SIPNO,KARSISERI,YEDEK1,YEDEK2,YEDEK3,YEDEK4,YEDEK5,YEDEK6,YEDEK7,YEDEK8,ONAYTIPI,ONAYNUM,ACIK3) VALUES ('A',@SERI_NO,@STOK_KODU,@STRA_INC,CONVERT(SMALLDATETIME,@TARIH,101),'','','G',@MIKTAR,0,NULL,'','',@SUBE_KODU,@DEPOKOD,'','','',NULL,NULL,0,NULL,NULL,NULL,NULL,'A',0,'')";
                             DbConnection conn3 = new DbConnection();
                             try
                             {
                                 conn3.Baglan();
-                                SqlCommand cmd3 = new SqlCommand(netsisIzleme, conn3.conn);
+                                SqlCommand cmd3 = new SqlCommand(seriInsert, conn3.conn);
                                 cmd3.Parameters.AddWithValue("@SERI_NO", rd["SERINO"].ToString());
                                 cmd3.Parameters.AddWithValue("@STOK_KODU", rd["STOK_KODU"].ToString().Replace(",", "."));
                                 cmd3.Parameters.AddWithValue("@STRA_INC", satirNo.ToString());
@@ -588,7 +584,7 @@ namespace Norvelia
                             catch (SqlException sqlhata3)
                             {
                                 conn3.Kapat();
-                                Netsislogkaydet(sqlhata3.ToString() + " " + netsisIzleme, "SQLCALISTIR", DateTime.Now.ToString(), "0");
+                                Netsislogkaydet(sqlhata3.ToString() + " " + seriInsert, "SQLCALISTIR", DateTime.Now.ToString(), "0");
                             }
                         }
 
@@ -699,7 +695,6 @@ namespace Norvelia
         //Netsiste Satırın INCKEYNO sunu bulur
         public int NetsisDATSatirNumarasi(string FISNO, string FTIRSIP, string STHAR_HTUR, string STOK_KODU)
         {
-            int sonuc = 0;
             DbConnectionUzak conn = new DbConnectionUzak();
             try
             {
@@ -722,8 +717,7 @@ namespace Norvelia
                 sayi = int.Parse(rd["SAYI"].ToString());
                 rd.Close();
                 conn.Kapat();
-                sonuc = sayi;
-                return sonuc;
+                return sayi;
 
 
             }
