@@ -72,17 +72,17 @@ namespace Norvelia
 					dgListe.Select(yeri);
 					// This is the popup's vertical offset under the tapped row. Rows 0 to 5 give
 					// 30 + row * 15, for example row 2 gives 60. Rows after 5 use a fixed 45.
-					int uzlik = 45;
+					int popupY = 45;
 					int x = 30 ;
 					if (yeri>5) 
 					{
-						uzlik = 45;
+						popupY = 45;
 					}
 					else
 					{
-						uzlik = 30 + yeri * 15;
+						popupY = 30 + yeri * 15;
 					}
-					popup.Show(this.dgListe, new Point(x, uzlik));
+					popup.Show(this.dgListe, new Point(x, popupY));
 				}
 			}
 			catch
@@ -214,10 +214,10 @@ namespace Norvelia
                         string kod10Miktar = "";
                         string tarih = "";
                         string musteriKodu = "";
-                        string satirBitti = ";";
+                        string kodMiktarAlanlari = ";";
                         string basliklar = "";
-                        string genelToplam = "";
-                        string siparis = "";
+                        string fiyatVeToplamlar = "";
+                        string urunAlanlari = "";
 
 						// The date is written in a fixed yyyy-MM-dd HH:mm:ss form, whatever the
 						// device culture.
@@ -246,7 +246,7 @@ namespace Norvelia
                         kod10 = dr["KOD10"].ToString();
                         kod10Miktar = dr["KOD10MIKTAR"].ToString();
                         string bosluk1 = "";
-                        string bosluk2 = "";
+                        string sifirDolgusu = "";
 
                         if (barkodUzunluk == 0)
                         {
@@ -287,12 +287,12 @@ namespace Norvelia
 								// length, is also put in front of every KODnMIKTAR value below.
 								int miktarUzunlugu = 0;
                              miktarUzunlugu = miktar.Length;
-                            int kacDaneBosluk2 = miktarUzunluk - miktarUzunlugu;
-                            if (kacDaneBosluk2 > 0)
+                            int kacSifir = miktarUzunluk - miktarUzunlugu;
+                            if (kacSifir > 0)
                             {
-                                for (int i = 0; i < kacDaneBosluk2; i++)
+                                for (int i = 0; i < kacSifir; i++)
                                 {
-                                    bosluk2 = "0" + bosluk2;
+                                    sifirDolgusu = "0" + sifirDolgusu;
 
                                 }
                                 
@@ -303,19 +303,19 @@ namespace Norvelia
                         
                         
                         
-                        // satirBitti starts with ";" whatever dosyaAyraci is. Each of the ten
-                        // code/quantity pairs adds two fields, and each of these fields ends with
-                        // the separator.
-                        satirBitti = satirBitti + kod1 + dosyaAyraci + bosluk2 + kod1Miktar + dosyaAyraci;
-                        satirBitti = satirBitti + kod2 + dosyaAyraci + bosluk2 + kod2Miktar + dosyaAyraci;
-                        satirBitti = satirBitti + kod3 + dosyaAyraci + bosluk2 + kod3Miktar + dosyaAyraci;
-                        satirBitti = satirBitti + kod4 + dosyaAyraci + bosluk2 + kod4Miktar + dosyaAyraci;
-                        satirBitti = satirBitti + kod5 + dosyaAyraci + bosluk2 + kod5Miktar + dosyaAyraci;
-                        satirBitti = satirBitti + kod6 + dosyaAyraci + bosluk2 + kod6Miktar + dosyaAyraci;
-                        satirBitti = satirBitti + kod7 + dosyaAyraci + bosluk2 + kod7Miktar + dosyaAyraci;
-                        satirBitti = satirBitti + kod8 + dosyaAyraci + bosluk2 + kod8Miktar + dosyaAyraci;
-                        satirBitti = satirBitti + kod9 + dosyaAyraci + bosluk2 + kod9Miktar + dosyaAyraci;
-                        satirBitti = satirBitti + kod10 + dosyaAyraci + bosluk2 + kod10Miktar + dosyaAyraci;
+                        // kodMiktarAlanlari starts with ";" whatever dosyaAyraci is. Each of the
+                        // ten code/quantity pairs adds two fields, and each of these fields ends
+                        // with the separator.
+                        kodMiktarAlanlari = kodMiktarAlanlari + kod1 + dosyaAyraci + sifirDolgusu + kod1Miktar + dosyaAyraci;
+                        kodMiktarAlanlari = kodMiktarAlanlari + kod2 + dosyaAyraci + sifirDolgusu + kod2Miktar + dosyaAyraci;
+                        kodMiktarAlanlari = kodMiktarAlanlari + kod3 + dosyaAyraci + sifirDolgusu + kod3Miktar + dosyaAyraci;
+                        kodMiktarAlanlari = kodMiktarAlanlari + kod4 + dosyaAyraci + sifirDolgusu + kod4Miktar + dosyaAyraci;
+                        kodMiktarAlanlari = kodMiktarAlanlari + kod5 + dosyaAyraci + sifirDolgusu + kod5Miktar + dosyaAyraci;
+                        kodMiktarAlanlari = kodMiktarAlanlari + kod6 + dosyaAyraci + sifirDolgusu + kod6Miktar + dosyaAyraci;
+                        kodMiktarAlanlari = kodMiktarAlanlari + kod7 + dosyaAyraci + sifirDolgusu + kod7Miktar + dosyaAyraci;
+                        kodMiktarAlanlari = kodMiktarAlanlari + kod8 + dosyaAyraci + sifirDolgusu + kod8Miktar + dosyaAyraci;
+                        kodMiktarAlanlari = kodMiktarAlanlari + kod9 + dosyaAyraci + sifirDolgusu + kod9Miktar + dosyaAyraci;
+                        kodMiktarAlanlari = kodMiktarAlanlari + kod10 + dosyaAyraci + sifirDolgusu + kod10Miktar + dosyaAyraci;
                         // Every line starts with customer, title, document series, document number
                         // and date, each ending with the separator.
                         basliklar = dr["MUSTERIKODU"].ToString() + dosyaAyraci + dr["UNVAN"].ToString() + dosyaAyraci
@@ -324,7 +324,7 @@ namespace Norvelia
                         // "#,##0.00" uses the device culture's group and decimal separators. If
                         // dosyaAyraci is the same character as one of them, the columns become
                         // ambiguous.
-                        genelToplam = string.Format("{0:#,##0.00}", dr["FIYAT"]) + dosyaAyraci + string.Format("{0:#,##0.00}", dr["KDVORANI"]) + dosyaAyraci
+                        fiyatVeToplamlar = string.Format("{0:#,##0.00}", dr["FIYAT"]) + dosyaAyraci + string.Format("{0:#,##0.00}", dr["KDVORANI"]) + dosyaAyraci
                                        + string.Format("{0:#,##0.00}", dr["ISKONTO1"]) + dosyaAyraci + string.Format("{0:#,##0.00}",dr["ISKONTO2"]) + dosyaAyraci
                                        + string.Format("{0:#,##0.00}",dr["ISKONTO3"]) + dosyaAyraci + string.Format("{0:#,##0.00}",dr["ISKONTO1TOPLAM"]) + dosyaAyraci
                                        + string.Format("{0:#,##0.00}", dr["ISKONTO2TOPLAM"]) + dosyaAyraci + string.Format("{0:#,##0.00}", dr["ISKONTO3TOPLAM"])  + dosyaAyraci
@@ -339,20 +339,20 @@ namespace Norvelia
                         // at the end.
                         if (tipi == "SAYIM")
                         {
-                            siparis = depo.Trim() + dosyaAyraci + barkod + bosluk1 + dosyaAyraci + bosluk2 + miktar;
-                            tw.WriteLine(basliklar + siparis + satirBitti);
+                            urunAlanlari = depo.Trim() + dosyaAyraci + barkod + bosluk1 + dosyaAyraci + sifirDolgusu + miktar;
+                            tw.WriteLine(basliklar + urunAlanlari + kodMiktarAlanlari);
                         }
                         else
                         {
                             if (tipi == "DEPOTRANSFER")
                             {
-                                siparis = depo.Trim() + dosyaAyraci + hedefDepo + dosyaAyraci + barkod + bosluk1+ dosyaAyraci + bosluk2 + miktar;
-                                tw.WriteLine(basliklar + siparis + satirBitti);
+                                urunAlanlari = depo.Trim() + dosyaAyraci + hedefDepo + dosyaAyraci + barkod + bosluk1+ dosyaAyraci + sifirDolgusu + miktar;
+                                tw.WriteLine(basliklar + urunAlanlari + kodMiktarAlanlari);
                             }
                             else
                             {
-                                siparis = barkod + bosluk1 + dosyaAyraci + bosluk2 + miktar + dosyaAyraci + musteriKodu;
-                                tw.WriteLine(basliklar + siparis + satirBitti + genelToplam);
+                                urunAlanlari = barkod + bosluk1 + dosyaAyraci + sifirDolgusu + miktar + dosyaAyraci + musteriKodu;
+                                tw.WriteLine(basliklar + urunAlanlari + kodMiktarAlanlari + fiyatVeToplamlar);
                             }
                         }
                     }
@@ -540,10 +540,8 @@ namespace Norvelia
         /// </summary>
         public string soldanOkuSolaDayali(string gelenYazi, int kacKarakterOlucak)
         {
-            string sonucYazi ="";
             gelenYazi = gelenYazi + "                                                                                                                       ";
-            sonucYazi = gelenYazi.Substring(0, kacKarakterOlucak);
-            return sonucYazi;
+            return gelenYazi.Substring(0, kacKarakterOlucak);
         }
         /// <summary>
         /// This pads on the left and keeps the rightmost characters, so ("AB", 4) gives "  AB" and
@@ -552,9 +550,7 @@ namespace Norvelia
         public string soldanOkuSagaDayali(string gelenYazı, int kacKarakterOlucak)
         {
             gelenYazı = "                                                                                                                   " + gelenYazı;
-            string yazi = gelenYazı.Substring(gelenYazı.Length - kacKarakterOlucak, kacKarakterOlucak);
-
-            return yazi;
+            return gelenYazı.Substring(gelenYazı.Length - kacKarakterOlucak, kacKarakterOlucak);
         }
         /// <summary>
         /// This has the same behaviour as soldanOkuSagaDayali, but is static.
@@ -562,8 +558,7 @@ namespace Norvelia
         public static string sagdanOkuSagaDayali(string param, int length)
         {
             param = "                                                                                                                       " + param;
-            string sStr = param.Substring(param.Length - length, length);
-            return sStr;
+            return param.Substring(param.Length - length, length);
         }
            
        
@@ -626,14 +621,13 @@ namespace Norvelia
         {
             // This round-trips the text through the windows-1254 code page, so characters that
             // code page cannot hold come back as its fallback character.
-            Encoding unicode = Encoding.GetEncoding("windows-1254");
-            Encoding trEncoding = Encoding.Unicode;
-            byte[] unicodeBayt = trEncoding.GetBytes(strIn);
-            byte[] unicodeByteConvert = Encoding.Convert(trEncoding, unicode, unicodeBayt);
-            char[] unicodeChar = new char[unicode.GetCharCount(unicodeByteConvert, 0, unicodeByteConvert.Length)];
-            unicode.GetChars(unicodeByteConvert, 0, unicodeByteConvert.Length, unicodeChar, 0);
-            string escapeStr = new string(unicodeChar);
-            return escapeStr;
+            Encoding trEncoding = Encoding.GetEncoding("windows-1254");
+            Encoding unicode = Encoding.Unicode;
+            byte[] unicodeBayt = unicode.GetBytes(strIn);
+            byte[] unicodeByteConvert = Encoding.Convert(unicode, trEncoding, unicodeBayt);
+            char[] unicodeChar = new char[trEncoding.GetCharCount(unicodeByteConvert, 0, unicodeByteConvert.Length)];
+            trEncoding.GetChars(unicodeByteConvert, 0, unicodeByteConvert.Length, unicodeChar, 0);
+            return new string(unicodeChar);
         }
 
         private static string sqlMetni(string deger)

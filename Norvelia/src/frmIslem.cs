@@ -4,7 +4,6 @@ namespace Norvelia
     using System.Data;
     using System.Data.SqlServerCe;
     using System.Drawing;
-    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 
     public partial class frmIslem : Form
@@ -50,57 +49,57 @@ namespace Norvelia
                 // Only the highest-ID row of PARAMETRELER is used. Older rows are ignored.
                 if (sqlCeDataReader.Read())
                 {
-                    tamami = int.Parse(RuntimeHelpers.GetObjectValue(sqlCeDataReader["TAMAMI"]).ToString());
-                    ilk = int.Parse(RuntimeHelpers.GetObjectValue(sqlCeDataReader["ILK"]).ToString());
-                    son = int.Parse(RuntimeHelpers.GetObjectValue(sqlCeDataReader["SON"]).ToString());
-                    dosyaUzantisi = RuntimeHelpers.GetObjectValue(sqlCeDataReader["DOSYAUZANTISI"]).ToString().Trim();
-                    barkodUzunluk = int.Parse(RuntimeHelpers.GetObjectValue(sqlCeDataReader["BARKODUZUNLUK"]).ToString().Trim());
-                    miktarUzunluk = int.Parse(RuntimeHelpers.GetObjectValue(sqlCeDataReader["MIKTARUZUNLUK"]).ToString().Trim());
+                    tamami = int.Parse(sqlCeDataReader["TAMAMI"].ToString());
+                    ilk = int.Parse(sqlCeDataReader["ILK"].ToString());
+                    son = int.Parse(sqlCeDataReader["SON"].ToString());
+                    dosyaUzantisi = sqlCeDataReader["DOSYAUZANTISI"].ToString().Trim();
+                    barkodUzunluk = int.Parse(sqlCeDataReader["BARKODUZUNLUK"].ToString().Trim());
+                    miktarUzunluk = int.Parse(sqlCeDataReader["MIKTARUZUNLUK"].ToString().Trim());
                     // The named AYRAC values map to separator characters. Any other text is used
                     // literally as the separator, so a raw ";" also works.
-                    if (string.Equals(RuntimeHelpers.GetObjectValue(sqlCeDataReader["AYRAC"]).ToString().Trim(), "NoktaliVirgul"))
+                    if (string.Equals(sqlCeDataReader["AYRAC"].ToString().Trim(), "NoktaliVirgul"))
                     {
                         dosyaAyraci = ";";
                     }
-                    else if (string.Equals(RuntimeHelpers.GetObjectValue(sqlCeDataReader["AYRAC"]).ToString().Trim(), "Virgul"))
+                    else if (string.Equals(sqlCeDataReader["AYRAC"].ToString().Trim(), "Virgul"))
                     {
                         dosyaAyraci = ",";
                     }
-                    else if (string.Equals(RuntimeHelpers.GetObjectValue(sqlCeDataReader["AYRAC"]).ToString().Trim(), "Nokta"))
+                    else if (string.Equals(sqlCeDataReader["AYRAC"].ToString().Trim(), "Nokta"))
                     {
                         dosyaAyraci = ".";
                     }
-                    else if (string.Equals(RuntimeHelpers.GetObjectValue(sqlCeDataReader["AYRAC"]).ToString().Trim(), "Tab"))
+                    else if (string.Equals(sqlCeDataReader["AYRAC"].ToString().Trim(), "Tab"))
                     {
                         dosyaAyraci = "\t";
                     }
-                    else if (string.Equals(RuntimeHelpers.GetObjectValue(sqlCeDataReader["AYRAC"]).ToString().Trim(), "TabTab"))
+                    else if (string.Equals(sqlCeDataReader["AYRAC"].ToString().Trim(), "TabTab"))
                     {
                         dosyaAyraci = "\t\t";
                     }
-                    else if (string.Equals(RuntimeHelpers.GetObjectValue(sqlCeDataReader["AYRAC"]).ToString().Trim(), "TekTirnak"))
+                    else if (string.Equals(sqlCeDataReader["AYRAC"].ToString().Trim(), "TekTirnak"))
                     {
                         dosyaAyraci = "'";
                     }
-                    else if (string.Equals(RuntimeHelpers.GetObjectValue(sqlCeDataReader["AYRAC"]).ToString().Trim(), "CiftTirnak"))
+                    else if (string.Equals(sqlCeDataReader["AYRAC"].ToString().Trim(), "CiftTirnak"))
                     {
                         dosyaAyraci = "\"";
                     }
-                    else if (string.Equals(RuntimeHelpers.GetObjectValue(sqlCeDataReader["AYRAC"]).ToString().Trim(), "Bosluk"))
+                    else if (string.Equals(sqlCeDataReader["AYRAC"].ToString().Trim(), "Bosluk"))
                     {
                         dosyaAyraci = " ";
                     }
-                    else if (string.Equals(RuntimeHelpers.GetObjectValue(sqlCeDataReader["AYRAC"]).ToString().Trim(), "BoslukBosluk"))
+                    else if (string.Equals(sqlCeDataReader["AYRAC"].ToString().Trim(), "BoslukBosluk"))
                     {
                         dosyaAyraci = "  ";
                     }
-                    else if (string.Equals(RuntimeHelpers.GetObjectValue(sqlCeDataReader["AYRAC"]).ToString().Trim(), "BoslukBoslukBosluk"))
+                    else if (string.Equals(sqlCeDataReader["AYRAC"].ToString().Trim(), "BoslukBoslukBosluk"))
                     {
                         dosyaAyraci = "   ";
                     }
                     else
                     {
-                        dosyaAyraci = RuntimeHelpers.GetObjectValue(sqlCeDataReader["AYRAC"]).ToString().Trim();
+                        dosyaAyraci = sqlCeDataReader["AYRAC"].ToString().Trim();
                     }
                 }
                 else
@@ -121,7 +120,7 @@ namespace Norvelia
                 tamami = 1;
                 ilk = 0;
                 son = 0;
-                MessageBox.Show(RuntimeHelpers.GetObjectValue(ex.Message).ToString(), "HATA", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                MessageBox.Show(ex.Message, "HATA", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
         }
 
@@ -138,33 +137,33 @@ namespace Norvelia
                 SqlCeCommand sqlCeCommand = new SqlCeCommand(cmdText, this.mbt.baglanti);
                 sqlCeCommand.Parameters.AddWithValue("@tipi", evrakTipi ?? "");
                 SqlCeDataReader sqlCeDataReader = sqlCeCommand.ExecuteReader();
-                string text = "A";
+                string seri = "A";
                 if (sqlCeDataReader.Read())
                 {
                     // MAX over no rows yields one row with DBNull, which ToString turns into "".
                     // So for a type with no documents yet, the series becomes "N" and the else
                     // branch for "A" is not reached in practice.
-                    if (string.Equals(RuntimeHelpers.GetObjectValue(sqlCeDataReader["ES"]).ToString(), ""))
+                    if (string.Equals(sqlCeDataReader["ES"].ToString(), ""))
                     {
-                        text = "N";
+                        seri = "N";
                     }
                     else
                     {
-                        text = RuntimeHelpers.GetObjectValue(sqlCeDataReader["ES"]).ToString();
+                        seri = sqlCeDataReader["ES"].ToString();
                     }
                 }
                 else
                 {
-                    text = "A";
+                    seri = "A";
                 }
                 sqlCeDataReader.Close();
                 this.mbt.Kapat();
-                return text;
+                return seri;
             }
             catch (SqlCeException ex)
             {
                 this.mbt.Kapat();
-                MessageBox.Show(RuntimeHelpers.GetObjectValue(ex.Message).ToString(), "HATA", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                MessageBox.Show(ex.Message, "HATA", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 // On a database error the series falls back to "H", which differs from both "N"
                 // and "A".
                 return "H";
@@ -188,7 +187,7 @@ namespace Norvelia
                 int result;
                 if (sqlCeDataReader.Read())
                 {
-                    if (string.Equals(RuntimeHelpers.GetObjectValue(sqlCeDataReader["ES"]).ToString(), ""))
+                    if (string.Equals(sqlCeDataReader["ES"].ToString(), ""))
                     {
                         result = 1;
                     }
@@ -196,7 +195,7 @@ namespace Norvelia
                     {
                         // If the stored max is not an integer, this throws a FormatException,
                         // which the SqlCeException catch does not handle.
-                        result = int.Parse(RuntimeHelpers.GetObjectValue(sqlCeDataReader["ES"]).ToString()) + 1;
+                        result = int.Parse(sqlCeDataReader["ES"].ToString()) + 1;
                     }
                 }
                 else
@@ -205,13 +204,12 @@ namespace Norvelia
                 }
                 sqlCeDataReader.Close();
                 this.mbt.Kapat();
-                string result2 = result.ToString();
-                return result2;
+                return result.ToString();
             }
             catch (SqlCeException ex)
             {
                 this.mbt.Kapat();
-                MessageBox.Show(RuntimeHelpers.GetObjectValue(ex.Message).ToString(), "HATA", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                MessageBox.Show(ex.Message, "HATA", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 // Returning "1" on error can point the form at an existing first document instead
                 // of a new one.
                 return "1";
@@ -227,8 +225,7 @@ namespace Norvelia
             try
             {
                 this.mbt.Baglan();
-                string selectCommandText = stringSql;
-                SqlCeDataAdapter sqlCeDataAdapter = new SqlCeDataAdapter(selectCommandText, this.mbt.baglanti);
+                SqlCeDataAdapter sqlCeDataAdapter = new SqlCeDataAdapter(stringSql, this.mbt.baglanti);
                 DataSet dataSet = new DataSet();
                 sqlCeDataAdapter.Fill(dataSet, tabloAdi);
                 this.dgListe.DataSource = dataSet.Tables[0];
@@ -237,7 +234,7 @@ namespace Norvelia
             catch (SqlCeException ex)
             {
                 this.mbt.Kapat();
-                MessageBox.Show(RuntimeHelpers.GetObjectValue(ex.Message).ToString(), "HATA", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                MessageBox.Show(ex.Message, "HATA", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
         }
 
@@ -263,10 +260,10 @@ namespace Norvelia
                     // float.Parse follows the device's current culture. Stored values must use the
                     // same decimal separator, or the parse throws and the catch returns -1 with
                     // partial sums.
-                    this._araToplam += float.Parse(RuntimeHelpers.GetObjectValue(sqlCeDataReader["ARATOPLAM"]).ToString());
-                    this._iskontoToplami += float.Parse(RuntimeHelpers.GetObjectValue(sqlCeDataReader["ISKONTOTOPLAM"]).ToString());
-                    this._kdvToplami += float.Parse(RuntimeHelpers.GetObjectValue(sqlCeDataReader["KDVTOPLAMI"]).ToString());
-                    this._genelToplam += float.Parse(RuntimeHelpers.GetObjectValue(sqlCeDataReader["GENELTOPLAM"]).ToString());
+                    this._araToplam += float.Parse(sqlCeDataReader["ARATOPLAM"].ToString());
+                    this._iskontoToplami += float.Parse(sqlCeDataReader["ISKONTOTOPLAM"].ToString());
+                    this._kdvToplami += float.Parse(sqlCeDataReader["KDVTOPLAMI"].ToString());
+                    this._genelToplam += float.Parse(sqlCeDataReader["GENELTOPLAM"].ToString());
                     num++;
                 }
                 sqlCeDataReader.Close();
@@ -317,7 +314,7 @@ namespace Norvelia
                 int num = 0;
                 if (sqlCeDataReader.Read())
                 {
-                    num = int.Parse(RuntimeHelpers.GetObjectValue(sqlCeDataReader["SAYI"]).ToString());
+                    num = int.Parse(sqlCeDataReader["SAYI"].ToString());
                 }
                 sqlCeDataReader.Close();
                 this.mbt.Kapat();
@@ -420,19 +417,19 @@ namespace Norvelia
             try
             {
                 this.mbt.Baglan();
-                string text="";
+                string sorgu="";
                 string deger = "";
                 if (!string.Equals(barkod, ""))
                 {
-                    text = "SELECT * FROM STOK WHERE BARKOD=@deger";
+                    sorgu = "SELECT * FROM STOK WHERE BARKOD=@deger";
                     deger = barkod;
                 }
                 else
                 {
-                    text = "SELECT * FROM STOK WHERE STOKKODU=@deger";
+                    sorgu = "SELECT * FROM STOK WHERE STOKKODU=@deger";
                     deger = stokKodu;
                 }
-                SqlCeCommand sqlCeCommand = new SqlCeCommand(text, this.mbt.baglanti);
+                SqlCeCommand sqlCeCommand = new SqlCeCommand(sorgu, this.mbt.baglanti);
                 sqlCeCommand.Parameters.AddWithValue("@deger", deger ?? "");
                 SqlCeDataReader sqlCeDataReader = sqlCeCommand.ExecuteReader();
                 if (sqlCeDataReader.Read())
@@ -442,48 +439,48 @@ namespace Norvelia
                     // later steps can use it.
                     if (!string.Equals(stokKodu, ""))
                     {
-                        this.txtBarkod.Text = RuntimeHelpers.GetObjectValue(sqlCeDataReader["BARKOD"]).ToString();
+                        this.txtBarkod.Text = sqlCeDataReader["BARKOD"].ToString();
                     }
-                    this.kdvOrani = float.Parse(RuntimeHelpers.GetObjectValue(sqlCeDataReader["KDVORANI"]).ToString());
-                    this.fiyat = float.Parse(RuntimeHelpers.GetObjectValue(sqlCeDataReader["FIYAT"]).ToString());
-                    this.txtStokKodu.Text = RuntimeHelpers.GetObjectValue(sqlCeDataReader["STOKKODU"]).ToString();
-                    this.txtStokAdi.Text = RuntimeHelpers.GetObjectValue(sqlCeDataReader["STOKADI"]).ToString();
+                    this.kdvOrani = float.Parse(sqlCeDataReader["KDVORANI"].ToString());
+                    this.fiyat = float.Parse(sqlCeDataReader["FIYAT"].ToString());
+                    this.txtStokKodu.Text = sqlCeDataReader["STOKKODU"].ToString();
+                    this.txtStokAdi.Text = sqlCeDataReader["STOKADI"].ToString();
                     // txtFiyatTipi chooses among FIYAT to FIYAT6. Any value other than "1" to "6",
                     // including empty, falls back to FIYAT. Note that this.fiyat always holds
                     // FIYAT regardless of the choice.
                     if (string.Equals(this.txtFiyatTipi.Text, "1"))
                     {
-                        this.txtFiyat.Text = RuntimeHelpers.GetObjectValue(sqlCeDataReader["FIYAT"]).ToString();
+                        this.txtFiyat.Text = sqlCeDataReader["FIYAT"].ToString();
                     }
                     else if (string.Equals(this.txtFiyatTipi.Text, "2"))
                     {
-                        this.txtFiyat.Text = RuntimeHelpers.GetObjectValue(sqlCeDataReader["FIYAT2"]).ToString();
+                        this.txtFiyat.Text = sqlCeDataReader["FIYAT2"].ToString();
                     }
                     else if (string.Equals(this.txtFiyatTipi.Text, "3"))
                     {
-                        this.txtFiyat.Text = RuntimeHelpers.GetObjectValue(sqlCeDataReader["FIYAT3"]).ToString();
+                        this.txtFiyat.Text = sqlCeDataReader["FIYAT3"].ToString();
                     }
                     else if (string.Equals(this.txtFiyatTipi.Text, "4"))
                     {
-                        this.txtFiyat.Text = RuntimeHelpers.GetObjectValue(sqlCeDataReader["FIYAT4"]).ToString();
+                        this.txtFiyat.Text = sqlCeDataReader["FIYAT4"].ToString();
                     }
                     else if (string.Equals(this.txtFiyatTipi.Text, "5"))
                     {
-                        this.txtFiyat.Text = RuntimeHelpers.GetObjectValue(sqlCeDataReader["FIYAT5"]).ToString();
+                        this.txtFiyat.Text = sqlCeDataReader["FIYAT5"].ToString();
                     }
                     else if (string.Equals(this.txtFiyatTipi.Text, "6"))
                     {
-                        this.txtFiyat.Text = RuntimeHelpers.GetObjectValue(sqlCeDataReader["FIYAT6"]).ToString();
+                        this.txtFiyat.Text = sqlCeDataReader["FIYAT6"].ToString();
                     }
                     else
                     {
-                        this.txtFiyat.Text = RuntimeHelpers.GetObjectValue(sqlCeDataReader["FIYAT"]).ToString();
+                        this.txtFiyat.Text = sqlCeDataReader["FIYAT"].ToString();
                     }
-                    this.txtKdvOrani.Text = RuntimeHelpers.GetObjectValue(sqlCeDataReader["KDVORANI"]).ToString();
-                    this.txtBirimKodu.Text = RuntimeHelpers.GetObjectValue(sqlCeDataReader["BIRIM"]).ToString();
+                    this.txtKdvOrani.Text = sqlCeDataReader["KDVORANI"].ToString();
+                    this.txtBirimKodu.Text = sqlCeDataReader["BIRIM"].ToString();
                     // Only the exact text "1" turns on colour tracking. Any other value, including
                     // "True", is treated as off.
-                    if (string.Equals(RuntimeHelpers.GetObjectValue(sqlCeDataReader["RENKTAKIP"]).ToString(), "1"))
+                    if (string.Equals(sqlCeDataReader["RENKTAKIP"].ToString(), "1"))
                     {
                         this.renkTakibiVarmi = 1;
                     }
@@ -496,78 +493,78 @@ namespace Norvelia
                     this.renkleriGizle();
                     if (this.renkTakibiVarmi == 1)
                     {
-                        int num = 1;
+                        int renkNo = 1;
                         do
                         {
                             // The STOK row is expected to have columns KOD1 to KOD10, or the
                             // indexer throws and the bare catch returns false.
-                            string text2 = RuntimeHelpers.GetObjectValue(sqlCeDataReader["KOD" + num.ToString()]).ToString().Trim();
-                            if (!string.Equals(text2, ""))
+                            string renkAdi = sqlCeDataReader["KOD" + renkNo.ToString()].ToString().Trim();
+                            if (!string.Equals(renkAdi, ""))
                             {
-                                if (num == 1)
+                                if (renkNo == 1)
                                 {
-                                    this.lblRenk1.Text = text2;
+                                    this.lblRenk1.Text = renkAdi;
                                     this.lblRenk1.Visible = true;
                                     this.txtRenkMiktar1.Visible = true;
                                 }
-                                else if (num == 2)
+                                else if (renkNo == 2)
                                 {
-                                    this.lblRenk2.Text = text2;
+                                    this.lblRenk2.Text = renkAdi;
                                     this.lblRenk2.Visible = true;
                                     this.txtRenkMiktar2.Visible = true;
                                 }
-                                else if (num == 3)
+                                else if (renkNo == 3)
                                 {
-                                    this.lblRenk3.Text = text2;
+                                    this.lblRenk3.Text = renkAdi;
                                     this.lblRenk3.Visible = true;
                                     this.txtRenkMiktar3.Visible = true;
                                 }
-                                else if (num == 4)
+                                else if (renkNo == 4)
                                 {
-                                    this.lblRenk4.Text = text2;
+                                    this.lblRenk4.Text = renkAdi;
                                     this.lblRenk4.Visible = true;
                                     this.txtRenkMiktar4.Visible = true;
                                 }
-                                else if (num == 5)
+                                else if (renkNo == 5)
                                 {
-                                    this.lblRenk5.Text = text2;
+                                    this.lblRenk5.Text = renkAdi;
                                     this.lblRenk5.Visible = true;
                                     this.txtRenkMiktar5.Visible = true;
                                 }
-                                else if (num == 6)
+                                else if (renkNo == 6)
                                 {
-                                    this.lblRenk6.Text = text2;
+                                    this.lblRenk6.Text = renkAdi;
                                     this.lblRenk6.Visible = true;
                                     this.txtRenkMiktar6.Visible = true;
                                 }
-                                else if (num == 7)
+                                else if (renkNo == 7)
                                 {
-                                    this.lblRenk7.Text = text2;
+                                    this.lblRenk7.Text = renkAdi;
                                     this.lblRenk7.Visible = true;
                                     this.txtRenkMiktar7.Visible = true;
                                 }
-                                else if (num == 8)
+                                else if (renkNo == 8)
                                 {
-                                    this.lblRenk8.Text = text2;
+                                    this.lblRenk8.Text = renkAdi;
                                     this.lblRenk8.Visible = true;
                                     this.txtRenkMiktar8.Visible = true;
                                 }
-                                else if (num == 9)
+                                else if (renkNo == 9)
                                 {
-                                    this.lblRenk9.Text = text2;
+                                    this.lblRenk9.Text = renkAdi;
                                     this.lblRenk9.Visible = true;
                                     this.txtRenkMiktar9.Visible = true;
                                 }
-                                else if (num == 10)
+                                else if (renkNo == 10)
                                 {
-                                    this.lblRenk10.Text = text2;
+                                    this.lblRenk10.Text = renkAdi;
                                     this.lblRenk10.Visible = true;
                                     this.txtRenkMiktar10.Visible = true;
                                 }
                             }
-                            num++;
+                            renkNo++;
                         }
-                        while (num < 11);
+                        while (renkNo < 11);
                     }
                 }
                 else

@@ -35,7 +35,7 @@ namespace Norvelia
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.TextBox txtMiktarUzunluk;
         private SqlCeCommand komut;
-        private SqlCeConnection Baglan;
+        private SqlCeConnection baglanti;
 
         public frmKur()
         {
@@ -392,24 +392,24 @@ namespace Norvelia
                     MyEngine.CreateDatabase();
                     MyEngine.Dispose();
 
-                    Baglan = new SqlCeConnection("DataSource=" + Form1.dosyayolu);
-                    Baglan.Open();
-                    komut = new SqlCeCommand(@"CREATE TABLE  NORVELIA (ID int IDENTITY (1, 1) NOT NULL,EVRAKSERINO nvarchar(10) NULL,EVRAKSIRANO INT NULL DEFAULT (0),STOKKODU nvarchar(255) NULL,STOKADI nvarchar(255) NULL,BIRIMKODU nvarchar(10) NULL,BARKOD nvarchar(255) NULL,MIKTAR real NULL DEFAULT(0),FIYAT real NULL DEFAULT(0),KDVORANI real NULL DEFAULT(0),ISKONTO1 real NULL DEFAULT(0),ISKONTO2 real NULL DEFAULT(0),ISKONTO3 real NULL DEFAULT(0),ISKONTO1TOPLAM real NULL DEFAULT(0),ISKONTO2TOPLAM real NULL DEFAULT(0),ISKONTO3TOPLAM real NULL DEFAULT(0),ISKONTOTOPLAM real NULL DEFAULT(0),ARATOPLAM real NULL DEFAULT(0),KDVTOPLAMI real NULL DEFAULT(0),GENELTOPLAM real NULL DEFAULT(0),MUSTERIKODU nvarchar(50) NULL,UNVAN nvarchar(255) NULL,TIPI nvarchar(25) NULL,KOD1 nvarchar(50) NULL,KOD2 nvarchar(50) NULL,KOD3 nvarchar(50) NULL,KOD4 nvarchar(50) NULL,KOD5 nvarchar(50) NULL,KOD6 nvarchar(50) NULL,KOD7 nvarchar(50) NULL,KOD8 nvarchar(50) NULL,KOD9 nvarchar(50) NULL,KOD10 nvarchar(50) NULL,KOD1MIKTAR float NULL DEFAULT (0),KOD2MIKTAR float NULL DEFAULT (0),KOD3MIKTAR float NULL DEFAULT (0),KOD4MIKTAR float NULL DEFAULT (0),KOD5MIKTAR float NULL DEFAULT (0),KOD6MIKTAR float NULL DEFAULT (0),KOD7MIKTAR float NULL DEFAULT (0),KOD8MIKTAR float NULL DEFAULT (0),KOD9MIKTAR float NULL DEFAULT (0),KOD10MIKTAR float NULL DEFAULT (0),SILINDI INT NULL DEFAULT (0),TARIH DATETIME NULL)", Baglan);
+                    baglanti = new SqlCeConnection("DataSource=" + Form1.dosyayolu);
+                    baglanti.Open();
+                    komut = new SqlCeCommand(@"CREATE TABLE  NORVELIA (ID int IDENTITY (1, 1) NOT NULL,EVRAKSERINO nvarchar(10) NULL,EVRAKSIRANO INT NULL DEFAULT (0),STOKKODU nvarchar(255) NULL,STOKADI nvarchar(255) NULL,BIRIMKODU nvarchar(10) NULL,BARKOD nvarchar(255) NULL,MIKTAR real NULL DEFAULT(0),FIYAT real NULL DEFAULT(0),KDVORANI real NULL DEFAULT(0),ISKONTO1 real NULL DEFAULT(0),ISKONTO2 real NULL DEFAULT(0),ISKONTO3 real NULL DEFAULT(0),ISKONTO1TOPLAM real NULL DEFAULT(0),ISKONTO2TOPLAM real NULL DEFAULT(0),ISKONTO3TOPLAM real NULL DEFAULT(0),ISKONTOTOPLAM real NULL DEFAULT(0),ARATOPLAM real NULL DEFAULT(0),KDVTOPLAMI real NULL DEFAULT(0),GENELTOPLAM real NULL DEFAULT(0),MUSTERIKODU nvarchar(50) NULL,UNVAN nvarchar(255) NULL,TIPI nvarchar(25) NULL,KOD1 nvarchar(50) NULL,KOD2 nvarchar(50) NULL,KOD3 nvarchar(50) NULL,KOD4 nvarchar(50) NULL,KOD5 nvarchar(50) NULL,KOD6 nvarchar(50) NULL,KOD7 nvarchar(50) NULL,KOD8 nvarchar(50) NULL,KOD9 nvarchar(50) NULL,KOD10 nvarchar(50) NULL,KOD1MIKTAR float NULL DEFAULT (0),KOD2MIKTAR float NULL DEFAULT (0),KOD3MIKTAR float NULL DEFAULT (0),KOD4MIKTAR float NULL DEFAULT (0),KOD5MIKTAR float NULL DEFAULT (0),KOD6MIKTAR float NULL DEFAULT (0),KOD7MIKTAR float NULL DEFAULT (0),KOD8MIKTAR float NULL DEFAULT (0),KOD9MIKTAR float NULL DEFAULT (0),KOD10MIKTAR float NULL DEFAULT (0),SILINDI INT NULL DEFAULT (0),TARIH DATETIME NULL)", baglanti);
                     komut.ExecuteNonQuery();
 
-                    komut = new SqlCeCommand(@"CREATE TABLE  STOK (ID int IDENTITY (1, 1) NOT NULL,STOKKODU nvarchar(255) NULL,BARKOD nvarchar(255) NULL,STOKADI nvarchar(255) NULL,STOKADI2 nvarchar(100) NULL,STOKADI3 nvarchar(100) NULL,STOKADI4 nvarchar(100) NULL,STOKADI5 nvarchar(100) NULL,FIYAT real NULL DEFAULT(0),FIYAT2 real NULL DEFAULT(0),FIYAT3 real NULL DEFAULT(0),FIYAT4 real NULL DEFAULT(0),FIYAT5 real NULL DEFAULT(0),FIYAT6 real NULL DEFAULT(0),DOVIZTIPI nvarchar(25) NULL,TIPI nvarchar(25) NULL,EVRAKSERINO nvarchar(10) NULL,EVRAKSIRANO INT NULL DEFAULT (0),KDVORANI real NULL DEFAULT(0),BIRIM nvarchar(20) NULL,KATEGORIKODU nvarchar(30) NULL,RENKTAKIP INT NULL DEFAULT(0),KOD1 nvarchar(50) NULL,KOD2 nvarchar(50) NULL,KOD3 nvarchar(50) NULL,KOD4 nvarchar(50) NULL,KOD5 nvarchar(50) NULL,KOD6 nvarchar(50) NULL,KOD7 nvarchar(50) NULL,KOD8 nvarchar(50) NULL,KOD9 nvarchar(50) NULL,KOD10 nvarchar(50) NULL,SILINDI INT NULL DEFAULT (0))", Baglan);
+                    komut = new SqlCeCommand(@"CREATE TABLE  STOK (ID int IDENTITY (1, 1) NOT NULL,STOKKODU nvarchar(255) NULL,BARKOD nvarchar(255) NULL,STOKADI nvarchar(255) NULL,STOKADI2 nvarchar(100) NULL,STOKADI3 nvarchar(100) NULL,STOKADI4 nvarchar(100) NULL,STOKADI5 nvarchar(100) NULL,FIYAT real NULL DEFAULT(0),FIYAT2 real NULL DEFAULT(0),FIYAT3 real NULL DEFAULT(0),FIYAT4 real NULL DEFAULT(0),FIYAT5 real NULL DEFAULT(0),FIYAT6 real NULL DEFAULT(0),DOVIZTIPI nvarchar(25) NULL,TIPI nvarchar(25) NULL,EVRAKSERINO nvarchar(10) NULL,EVRAKSIRANO INT NULL DEFAULT (0),KDVORANI real NULL DEFAULT(0),BIRIM nvarchar(20) NULL,KATEGORIKODU nvarchar(30) NULL,RENKTAKIP INT NULL DEFAULT(0),KOD1 nvarchar(50) NULL,KOD2 nvarchar(50) NULL,KOD3 nvarchar(50) NULL,KOD4 nvarchar(50) NULL,KOD5 nvarchar(50) NULL,KOD6 nvarchar(50) NULL,KOD7 nvarchar(50) NULL,KOD8 nvarchar(50) NULL,KOD9 nvarchar(50) NULL,KOD10 nvarchar(50) NULL,SILINDI INT NULL DEFAULT (0))", baglanti);
                     komut.ExecuteNonQuery();
 
-                    komut = new SqlCeCommand(@"CREATE TABLE  MUSTERI (ID int IDENTITY (1, 1) NOT NULL,MUSTERIKODU nvarchar(50) NULL,UNVAN nvarchar(255) NULL,VERGIDAIRESI nvarchar(100) NULL,VERGINUMARASI nvarchar(100) NULL,ADRES nvarchar(255) NULL,ULKE nvarchar(100) NULL,IL nvarchar(100) NULL,ILCE nvarchar(100) NULL,FIYATTIPI INT NULL DEFAULT(0),KOD1 nvarchar(50) NULL,KOD2 nvarchar(50) NULL,KOD3 nvarchar(50) NULL,KOD4 nvarchar(50) NULL,KOD5 nvarchar(50) NULL,KOD6 nvarchar(50) NULL,KOD7 nvarchar(50) NULL,KOD8 nvarchar(50) NULL,KOD9 nvarchar(50) NULL,KOD10 nvarchar(50) NULL,TELEFON nvarchar(50) NULL,FAKS nvarchar(50) NULL,EPOSTA nvarchar(255) NULL,DOVIZTIPI nvarchar(25) NULL)", Baglan);
+                    komut = new SqlCeCommand(@"CREATE TABLE  MUSTERI (ID int IDENTITY (1, 1) NOT NULL,MUSTERIKODU nvarchar(50) NULL,UNVAN nvarchar(255) NULL,VERGIDAIRESI nvarchar(100) NULL,VERGINUMARASI nvarchar(100) NULL,ADRES nvarchar(255) NULL,ULKE nvarchar(100) NULL,IL nvarchar(100) NULL,ILCE nvarchar(100) NULL,FIYATTIPI INT NULL DEFAULT(0),KOD1 nvarchar(50) NULL,KOD2 nvarchar(50) NULL,KOD3 nvarchar(50) NULL,KOD4 nvarchar(50) NULL,KOD5 nvarchar(50) NULL,KOD6 nvarchar(50) NULL,KOD7 nvarchar(50) NULL,KOD8 nvarchar(50) NULL,KOD9 nvarchar(50) NULL,KOD10 nvarchar(50) NULL,TELEFON nvarchar(50) NULL,FAKS nvarchar(50) NULL,EPOSTA nvarchar(255) NULL,DOVIZTIPI nvarchar(25) NULL)", baglanti);
                     komut.ExecuteNonQuery();
 
-                    komut = new SqlCeCommand(@"CREATE TABLE  PARAMETRELER (ID int IDENTITY (1, 1) NOT NULL,ILK INT NULL DEFAULT (0),SON INT NULL DEFAULT (0),TAMAMI INT NULL DEFAULT (0),DOSYAUZANTISI nvarchar(10) NULL,AYRAC NVARCHAR(30) NULL,BARKODUZUNLUK INT NULL DEFAULT(0),MIKTARUZUNLUK INT NULL DEFAULT (0))", Baglan);
+                    komut = new SqlCeCommand(@"CREATE TABLE  PARAMETRELER (ID int IDENTITY (1, 1) NOT NULL,ILK INT NULL DEFAULT (0),SON INT NULL DEFAULT (0),TAMAMI INT NULL DEFAULT (0),DOSYAUZANTISI nvarchar(10) NULL,AYRAC NVARCHAR(30) NULL,BARKODUZUNLUK INT NULL DEFAULT(0),MIKTARUZUNLUK INT NULL DEFAULT (0))", baglanti);
                     komut.ExecuteNonQuery();
 
-                    komut = new SqlCeCommand(@"CREATE TABLE  RENKLER (ID int IDENTITY (1, 1) NOT NULL,RENKKODUDIL1 nvarchar(50) NULL,RENKKODUDIL2 nvarchar(50) NULL,RENKKODUDIL3 nvarchar(50) NULL,RENKKODUDIL4 nvarchar(50) NULL,RENKKODUDIL5 nvarchar(50) NULL)", Baglan);
+                    komut = new SqlCeCommand(@"CREATE TABLE  RENKLER (ID int IDENTITY (1, 1) NOT NULL,RENKKODUDIL1 nvarchar(50) NULL,RENKKODUDIL2 nvarchar(50) NULL,RENKKODUDIL3 nvarchar(50) NULL,RENKKODUDIL4 nvarchar(50) NULL,RENKKODUDIL5 nvarchar(50) NULL)", baglanti);
                     komut.ExecuteNonQuery();
 
-                    Baglan.Close();
+                    baglanti.Close();
                     MessageBox.Show("Program Kuruldu", "BILGI");
                 }
             }
@@ -454,10 +454,10 @@ namespace Norvelia
         private void btnParametreKaydet_Click(object sender, EventArgs e)
         {
             btnParametreKaydet.Enabled = false;
-            Baglan = new SqlCeConnection("DataSource=" + Form1.dosyayolu);
+            baglanti = new SqlCeConnection("DataSource=" + Form1.dosyayolu);
             try
             {
-                Baglan.Open();
+                baglanti.Open();
                 
                 int ilk;
                 int son;
@@ -508,24 +508,24 @@ namespace Norvelia
 
                 string bark = txtBarkodUzunluk.Text;
                 string mik = txtMiktarUzunluk.Text;
-                string qq = "INSERT INTO PARAMETRELER (ILK,SON,TAMAMI,DOSYAUZANTISI,AYRAC,BARKODUZUNLUK,MIKTARUZUNLUK) VALUES (" + ilk + "," + son + "," + tamami + ",@uzanti,@ayrac,@bark,@mik)";
-                komut = new SqlCeCommand(qq, Baglan);
+                string sql = "INSERT INTO PARAMETRELER (ILK,SON,TAMAMI,DOSYAUZANTISI,AYRAC,BARKODUZUNLUK,MIKTARUZUNLUK) VALUES (" + ilk + "," + son + "," + tamami + ",@uzanti,@ayrac,@bark,@mik)";
+                komut = new SqlCeCommand(sql, baglanti);
                 komut.Parameters.AddWithValue("@uzanti", uzanti);
                 komut.Parameters.AddWithValue("@ayrac", ayrac);
                 komut.Parameters.AddWithValue("@bark", bark);
                 komut.Parameters.AddWithValue("@mik", mik);
                 komut.ExecuteNonQuery();
-                Baglan.Close();
+                baglanti.Close();
                 MessageBox.Show("Parametre Kaydedildi", "BILGI");
             }
             catch (SqlCeException hata)
             {
-                Baglan.Close();
+                baglanti.Close();
                 MessageBox.Show(hata.Message + hata.NativeError.ToString());
             }
             catch (FormatException hata)
             {
-                Baglan.Close();
+                baglanti.Close();
                 MessageBox.Show(hata.Message);
             }
             btnParametreKaydet.Enabled = true;
