@@ -15,7 +15,7 @@ namespace Norvelia
             lblTimer.BackColor = System.Drawing.Color.Green;
             Norvelia mob_ = new Norvelia();
 
-            int ss;
+            int sayac;
 
             if (int.Parse(txtSAYIMAktarilmayan.Text) > 0)
             {
@@ -39,11 +39,11 @@ namespace Norvelia
             }
             if (int.Parse(txtSSIPARISAktarilmayan.Text) > 0)
             {
-                mob_.NetsisSIPARISAktar("G", 7); //STOK SIPARISI
+                mob_.NetsisSIPARISAktar("G", 7); //SATICI SIPARISI
             }
             if (int.Parse(txtMSIPARISAktarilmayan.Text) > 0)
             {
-                mob_.NetsisSIPARISAktar("C", 6); //SUBE SIPARISI
+                mob_.NetsisSIPARISAktar("C", 6); //MUSTERI SIPARISI
             }
             if (int.Parse(txtStokAktarilmayan.Text) > 0)
             {
@@ -61,10 +61,10 @@ namespace Norvelia
                 }
             }
 
-            ss = int.Parse(txtSayac.Text);
-            ss = ss - 1;
+            sayac = int.Parse(txtSayac.Text);
+            sayac = sayac - 1;
             txtSayac.BackColor = System.Drawing.Color.Green;
-            txtSayac.Text = ss.ToString();
+            txtSayac.Text = sayac.ToString();
             timerAktarma2.Enabled = true;
         }
 
@@ -151,13 +151,13 @@ namespace Norvelia
         }
         void btnSorgula_Click(object sender, EventArgs e)
         {
-            terminaNoSorgula();
+            terminalNoSorgula();
         }
 
-        void terminaNoSorgula()
+        void terminalNoSorgula()
         {
-            string _terminaltno = "";
-            _terminaltno = txtTerminalNo.Text;
+            string arananTerminalNo = "";
+            arananTerminalNo = txtTerminalNo.Text;
             try
             {
                 Baglanti.Baglan();
@@ -168,14 +168,14 @@ namespace Norvelia
                 _strSql = _strSql + " UNION SELECT MAX(FISNO)AS SONFISNO,GIRISCIKISTIPI,'MUSTERI SIPARISI'AS TIPI  FROM ZZZ_TABLOSIPARIS WHERE GIRISCIKISTIPI='C' AND FISNO LIKE @terminalNo + '%' GROUP BY GIRISCIKISTIPI";
 
                 SqlCommand cmd = new SqlCommand(_strSql, Baglanti.conn);
-                cmd.Parameters.AddWithValue("@terminalNo", _terminaltno);
+                cmd.Parameters.AddWithValue("@terminalNo", arananTerminalNo);
                 SqlDataReader myReader = cmd.ExecuteReader();
                 lvListeTerminal.Items.Clear();
                 while (myReader.Read())
                 {
                     ListViewItem lvi = this.lvListeTerminal.Items.Add(myReader["TIPI"].ToString());
                     lvi.SubItems.Add(myReader["SONFISNO"].ToString());
-                    lvi.SubItems.Add(_terminaltno); //TERMINALNO
+                    lvi.SubItems.Add(arananTerminalNo); //TERMINALNO
                     lvi.SubItems.Add(myReader["GIRISCIKISTIPI"].ToString());
                 }
                 myReader.Close();
@@ -241,8 +241,8 @@ namespace Norvelia
                     lvi.SubItems.Add(myReader["STOK_ADI"].ToString());
                     lvi.SubItems.Add(myReader["MIKTAR"].ToString());
                     lvi.SubItems.Add(myReader["BIRIMKODU"].ToString());
-                    decimal srfx = (decimal.Parse(myReader["MIKTAR"].ToString()) * decimal.Parse(myReader["PAY"].ToString())) / decimal.Parse(myReader["PAYDA"].ToString());
-                    lvi.SubItems.Add(srfx.ToString());
+                    decimal miktar2 = (decimal.Parse(myReader["MIKTAR"].ToString()) * decimal.Parse(myReader["PAY"].ToString())) / decimal.Parse(myReader["PAYDA"].ToString());
+                    lvi.SubItems.Add(miktar2.ToString());
                     lvi.SubItems.Add(myReader["OLCU_BR2"].ToString());
                     lvi.SubItems.Add(myReader["URETIMTARIHI"].ToString());
                     lvi.SubItems.Add(myReader["ADRESKODU"].ToString());
@@ -311,13 +311,13 @@ namespace Norvelia
                     lvi.SubItems.Add(myReader["STOK_ADI"].ToString());
                     lvi.SubItems.Add(myReader["MIKTAR"].ToString());
                     lvi.SubItems.Add(myReader["BIRIMKODU"].ToString());
-                    decimal srfx = (decimal.Parse(myReader["MIKTAR"].ToString()) * decimal.Parse(myReader["PAY"].ToString())) / decimal.Parse(myReader["PAYDA"].ToString());
-                    lvi.SubItems.Add(srfx.ToString());
+                    decimal miktar2 = (decimal.Parse(myReader["MIKTAR"].ToString()) * decimal.Parse(myReader["PAY"].ToString())) / decimal.Parse(myReader["PAYDA"].ToString());
+                    lvi.SubItems.Add(miktar2.ToString());
                     lvi.SubItems.Add(myReader["OLCU_BR2"].ToString());
                     lvi.SubItems.Add(myReader["DPMIKTAR"].ToString());
                     lvi.SubItems.Add(myReader["BIRIMKODU"].ToString());
-                    decimal srfx2 = (decimal.Parse(myReader["DPMIKTAR"].ToString()) * decimal.Parse(myReader["PAY"].ToString())) / decimal.Parse(myReader["PAYDA"].ToString());
-                    lvi.SubItems.Add(srfx2.ToString());
+                    decimal depoMiktari2 = (decimal.Parse(myReader["DPMIKTAR"].ToString()) * decimal.Parse(myReader["PAY"].ToString())) / decimal.Parse(myReader["PAYDA"].ToString());
+                    lvi.SubItems.Add(depoMiktari2.ToString());
                     lvi.SubItems.Add(myReader["OLCU_BR2"].ToString());
                     lvi.SubItems.Add(myReader["URETIMTARIHI"].ToString());
                     lvi.SubItems.Add(myReader["ADRESKODU"].ToString());
@@ -417,8 +417,8 @@ namespace Norvelia
                     lvi.SubItems.Add(myReader["BIRIMKODU"].ToString());
                     lvi.SubItems.Add(myReader["MIKTAR"].ToString());
                     lvi.SubItems.Add(myReader["OLCU_BR2"].ToString());
-                    decimal srfx = (decimal.Parse(myReader["MIKTAR"].ToString()) * decimal.Parse(myReader["PAY"].ToString())) / decimal.Parse(myReader["PAYDA"].ToString());
-                    lvi.SubItems.Add(srfx.ToString());
+                    decimal miktar2 = (decimal.Parse(myReader["MIKTAR"].ToString()) * decimal.Parse(myReader["PAY"].ToString())) / decimal.Parse(myReader["PAYDA"].ToString());
+                    lvi.SubItems.Add(miktar2.ToString());
                     lvi.SubItems.Add(myReader["PAY"].ToString());
                     lvi.SubItems.Add(myReader["PAYDA"].ToString());
                     lvi.SubItems.Add(myReader["YERLESTIRMETARIHI"].ToString());
@@ -438,18 +438,18 @@ namespace Norvelia
                 Baglanti.Kapat();
             }
         }
-        void detay()
+        void seciliAdresleriSil()
         {
-            string _idbul = "";
+            string id = "";
             for (int i = 0; i < lvListeAdresleme.Items.Count; i++)
             {
 
                 if (lvListeAdresleme.Items[i].Selected)
                 {
-                    _idbul = lvListeAdresleme.Items[i].SubItems[0].Text;
-                    if (_idbul != "")
+                    id = lvListeAdresleme.Items[i].SubItems[0].Text;
+                    if (id != "")
                     {
-                        adresTekSil(_idbul);
+                        adresTekSil(id);
                     }
                 }
             }
@@ -465,7 +465,7 @@ namespace Norvelia
 
         void satırSilToolStripMenuItem_Click(Object sender, EventArgs e)
         {
-            detay();
+            seciliAdresleriSil();
             btnAdresSorgula_Click(sender, e);
         }
 
@@ -567,8 +567,7 @@ namespace Norvelia
             btnAdresSorgula_Click(sender, e);
             DialogResult result = MessageBox.Show("Dikkat Listedeki Tüm Veriler Silinecek \nDevam Etmek İstiyormusnuz?", "...:::Uyarı:::...",
                         MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
-            int dd = int.Parse(DateTime.Now.Day.ToString());
-            int dd2 = int.Parse(DateTime.Now.Day.ToString()) + 3;
+            int dd2 = DateTime.Now.Day + 3;
             if (dd2.ToString() == txtSifre.Text)
             {
                 if (result == DialogResult.OK)

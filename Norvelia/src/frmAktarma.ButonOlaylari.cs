@@ -52,7 +52,7 @@ namespace Norvelia
 				}
 			}
 		}
-		void ozel()
+		void adresAraligiKaydet()
 		{
 			String kok = txtAdresKoduEkle.Text;
 			int bas, bit;
@@ -81,7 +81,7 @@ namespace Norvelia
 		{
 			if (e.KeyCode == Keys.Return)
 			{
-				ozel();
+				adresAraligiKaydet();
 
 				adresEkleListele();
 			}
@@ -371,7 +371,7 @@ namespace Norvelia
 
 		   private void button3_Click(object sender, EventArgs e)
 		   {
-			   Norvelia frmNorvelia = new Norvelia();
+			   Norvelia norvelia = new Norvelia();
 		   }
 
 		   private void button4_Click(object sender, EventArgs e)

@@ -290,10 +290,10 @@ FROM TBLSTSABIT S WHERE STOK_KODU=@STOKKODU";
                             // Split on a single space always yields at least one element, so the
                             // model is the first word of the stock name. For example, "Masa Beyaz"
                             // gives "Masa".
-                            string[] sKs1 = urunEtiketiUrunAdi1Turkce.Split(' ');
-                            if (sKs1.Length > 0)
+                            string[] kelimeler = urunEtiketiUrunAdi1Turkce.Split(' ');
+                            if (kelimeler.Length > 0)
                             {
-                                urunEtiketiModel1 = sKs1[0];
+                                urunEtiketiModel1 = kelimeler[0];
                             }
                             else
                             {
@@ -345,8 +345,8 @@ FROM TBLSTSABIT S WHERE STOK_KODU=@STOKKODU";
                         SqlCommand cmdMalzemeListesi = new SqlCommand(sqlSorMalzemeListesi, conug);
                         cmdMalzemeListesi.Parameters.AddWithValue("@STOKKODU", sqlSDReader["STOKKODU"].ToString());
                         SqlDataReader drMalzemeListesi = cmdMalzemeListesi.ExecuteReader();
-                        // The counter maps the first 13 rows to the Satir/Deger slots 1 to 13.
-                        // Rows after the 13th are read but not shown.
+                        // The counter fills urunEtiketi_lblSatir/lblDeger 1 to 13, but only 1 to 11
+                        // are put on the label; rows after the 11th are read but not shown.
                         int malzemeListesiSayac = 1;
                         while (drMalzemeListesi.Read())
                         {
@@ -630,7 +630,7 @@ FROM TBLSTSABIT S WHERE STOK_KODU=@STOKKODU";
                                 stretiketsorgusu2 = stretiketsorgusu2.Replace("#PARTYNUMBER#", sorguDegeri(sqlSDReader["PARTIKODU"].ToString()));
                                 stretiketsorgusu2 = stretiketsorgusu2.Replace("#SERIALNUMBER#", sorguDegeri(sqlSDReader["SERINUMARASI"].ToString()));
 
-                                XTRAPRAPOR.DataSource = DataSetDondur(stretiketsorgusu2); //ETK listesi buraya aktarılıyor.				
+                                XTRAPRAPOR.DataSource = DataSetDondur(stretiketsorgusu2); //veri kaynağı: şablonun kendi sorgusunun sonucu				
 
 
                                 int EtiketMiktari = int.Parse(sqlSDReader["ETIKETMIKTARI"].ToString());

@@ -1095,7 +1095,7 @@ namespace Norvelia
                 guncellendi = 1;
             }
 
-            // MUSTERIKODU acts as the marker for this whole batch of 27 columns. If it is present,
+            // MUSTERIKODU acts as the marker for this whole batch of 25 columns. If it is present,
             // none of the batch is attempted.
             if (mob.KolonVarmi("ZZZ_MBTETIKET", "MUSTERIKODU") == 0)
             {

@@ -28,8 +28,8 @@ namespace Norvelia
             VallaRo.Islemler.VersiyonGuncelle(true);
            
             cmbDat.SelectedIndex = 0;
-            // The selection is set before and after adresEkleListele, because that call can change
-            // the items and lose the first selection.
+            // The selection is set a second time after adresEkleListele. That call does not touch
+            // this combo box, so the repeat has no effect.
             cmbAdresGirisCikis.SelectedIndex = 0; 
             adresEkleListele();
             cmbAdresGirisCikis.SelectedIndex = 0;
@@ -60,8 +60,8 @@ namespace Norvelia
                 cmbDat.SelectedIndex = 0;
                 chkYaziciAktif.Checked = frmGiris.aktarimAcik;
                 chkAktarimlar.Checked = frmGiris.aktarimAcik;
-                // Re-enables the timer only when transfers are open, so the preceding disable
-                // matters only when aktarimAcik is false.
+                // Sets the timer to aktarimAcik, which overrides the disable above in both
+                // cases.
                 timerAktarma.Enabled = frmGiris.aktarimAcik;
                 timerAktarma2.Enabled = frmGiris.aktarimAcik;
                 // As in the Server branch, this overrides the earlier assignment, leaving
