@@ -24,11 +24,11 @@ namespace Norvelia
         /// </summary>
         private void nakitOdemeTipiTabloyaEkle()
         {
-            string str = "nakitOdemeTipi ";
+            string adimAdi = "nakitOdemeTipi ";
             // Connects to the NORVELIA database. The target company database is named inside the
             // statement, so one login serves every company.
-            string str2 = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
-            SqlConnection connection = new SqlConnection(str2);
+            string baglantiMetni = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
+            SqlConnection connection = new SqlConnection(baglantiMetni);
             try
             {
                 connection.Open();
@@ -54,13 +54,13 @@ namespace Norvelia
                 connection.Close();
                 // A light blue line reports success. The label ends with a space and the message
                 // begins with one, so two spaces appear between them.
-                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklendi.");
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklendi.");
                 item.BackColor = Color.LightBlue;
             }
             catch
             {
-                ListViewItem item2 = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklenemedi.!!!");
-                item2.BackColor = Color.LightPink;
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklenemedi.!!!");
+                item.BackColor = Color.LightPink;
             }
         }
 
@@ -70,9 +70,9 @@ namespace Norvelia
         /// </summary>
         private void krediKartiOdemeTipiTabloyaEkle()
         {
-            string str = "krediKartiOdeme ";
-            string str2 = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
-            SqlConnection connection = new SqlConnection(str2);
+            string adimAdi = "krediKartiOdeme ";
+            string baglantiMetni = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
+            SqlConnection connection = new SqlConnection(baglantiMetni);
             try
             {
                 connection.Open();
@@ -93,13 +93,13 @@ namespace Norvelia
                 new SqlCommand(cmdText, connection).ExecuteNonQuery();
                 connection.Close();
                 
-                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklendi.");
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklendi.");
                 item.BackColor = Color.LightBlue;
             }
             catch
             {
-                ListViewItem item2 = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklenemedi.!!!");
-                item2.BackColor = Color.LightPink;                
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklenemedi.!!!");
+                item.BackColor = Color.LightPink;                
             }
         }
 
@@ -109,9 +109,9 @@ namespace Norvelia
         /// </summary>
         private void cekKartiOdemeTipiTabloyaEkle()
         {
-            string str = "cekKartiOdeme ";
-            string str2 = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
-            SqlConnection connection = new SqlConnection(str2);
+            string adimAdi = "cekKartiOdeme ";
+            string baglantiMetni = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
+            SqlConnection connection = new SqlConnection(baglantiMetni);
             try
             {
                 connection.Open();
@@ -132,13 +132,13 @@ namespace Norvelia
                 new SqlCommand(cmdText, connection).ExecuteNonQuery();
                 connection.Close();
 
-                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklendi.");
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklendi.");
                 item.BackColor = Color.LightBlue;
             }
             catch
             {
-                ListViewItem item2 = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklenemedi.!!!");
-                item2.BackColor = Color.LightPink;
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklenemedi.!!!");
+                item.BackColor = Color.LightPink;
             }
         }
 
@@ -148,9 +148,9 @@ namespace Norvelia
         /// </summary>
         private void senetOdemeTipiTabloyaEkle()
         {
-            string str = "senetOdemeTipi ";
-            string str2 = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
-            SqlConnection connection = new SqlConnection(str2);
+            string adimAdi = "senetOdemeTipi ";
+            string baglantiMetni = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
+            SqlConnection connection = new SqlConnection(baglantiMetni);
             try
             {
                 connection.Open();
@@ -171,13 +171,13 @@ namespace Norvelia
                 new SqlCommand(cmdText, connection).ExecuteNonQuery();
                 connection.Close();
 
-                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklendi.");
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklendi.");
                 item.BackColor = Color.LightBlue;
             }
             catch
             {
-                ListViewItem item2 = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklenemedi.!!!");
-                item2.BackColor = Color.LightPink;
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklenemedi.!!!");
+                item.BackColor = Color.LightPink;
             }
         }
 
@@ -187,9 +187,9 @@ namespace Norvelia
         /// </summary>
         private void digerOdemeTipiTabloyaEkle()
         {
-            string str = "digerOdemeTipi ";
-            string str2 = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
-            SqlConnection connection = new SqlConnection(str2);
+            string adimAdi = "digerOdemeTipi ";
+            string baglantiMetni = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
+            SqlConnection connection = new SqlConnection(baglantiMetni);
             try
             {
                 connection.Open();
@@ -210,13 +210,13 @@ namespace Norvelia
                 new SqlCommand(cmdText, connection).ExecuteNonQuery();
                 connection.Close();
 
-                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklendi.");
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklendi.");
                 item.BackColor = Color.LightBlue;
             }
             catch
             {
-                ListViewItem item2 = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklenemedi.!!!");
-                item2.BackColor = Color.LightPink;
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklenemedi.!!!");
+                item.BackColor = Color.LightPink;
             }
         }
 
@@ -226,9 +226,9 @@ namespace Norvelia
         /// </summary>
         private void odemeSozuOdemeTipiTabloyaEkle()
         {
-            string str = "odemeSozuOdeme ";
-            string str2 = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
-            SqlConnection connection = new SqlConnection(str2);
+            string adimAdi = "odemeSozuOdeme ";
+            string baglantiMetni = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
+            SqlConnection connection = new SqlConnection(baglantiMetni);
             try
             {
                 connection.Open();
@@ -249,13 +249,13 @@ namespace Norvelia
                 new SqlCommand(cmdText, connection).ExecuteNonQuery();
                 connection.Close();
 
-                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklendi.");
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklendi.");
                 item.BackColor = Color.LightBlue;
             }
             catch
             {
-                ListViewItem item2 = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklenemedi.!!!");
-                item2.BackColor = Color.LightPink;
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklenemedi.!!!");
+                item.BackColor = Color.LightPink;
             }
         }
 
@@ -265,9 +265,9 @@ namespace Norvelia
         /// </summary>
         private void nakitKasaKodlariTabloyaEkle()
         {
-            string str = "nakitKasaKodlari ";
-            string str2 = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
-            SqlConnection connection = new SqlConnection(str2);
+            string adimAdi = "nakitKasaKodlari ";
+            string baglantiMetni = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
+            SqlConnection connection = new SqlConnection(baglantiMetni);
             try
             {
                 connection.Open();
@@ -299,13 +299,13 @@ namespace Norvelia
                 command.ExecuteNonQuery();
                 connection.Close();
 
-                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklendi.");
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklendi.");
                 item.BackColor = Color.LightBlue;
             }
             catch
             {
-                ListViewItem item2 = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklenemedi.!!!");
-                item2.BackColor = Color.LightPink;
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklenemedi.!!!");
+                item.BackColor = Color.LightPink;
             }
         }
 
@@ -315,10 +315,10 @@ namespace Norvelia
         /// </summary>
         private void krediKartiKasaKodlariTabloyaEkle()
         {
-            string str = "krediKartiKasaKodlari ";
-            string str2 = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
+            string adimAdi = "krediKartiKasaKodlari ";
+            string baglantiMetni = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
 
-            SqlConnection connection = new SqlConnection(str2);
+            SqlConnection connection = new SqlConnection(baglantiMetni);
             try
             {
                 connection.Open();
@@ -345,13 +345,13 @@ namespace Norvelia
                 command.ExecuteNonQuery();
                 connection.Close();
 
-                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklendi.");
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklendi.");
                 item.BackColor = Color.LightBlue;
             }
             catch
             {
-                ListViewItem item2 = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklenemedi.!!!");
-                item2.BackColor = Color.LightPink;
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklenemedi.!!!");
+                item.BackColor = Color.LightPink;
             }
         }
 
@@ -360,9 +360,9 @@ namespace Norvelia
         /// </summary>
         private void cekKasaKodlariTabloyaEkle()
         {
-            string str = "cekKasaKodlari ";
-            string str2 = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
-            SqlConnection connection = new SqlConnection(str2);
+            string adimAdi = "cekKasaKodlari ";
+            string baglantiMetni = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
+            SqlConnection connection = new SqlConnection(baglantiMetni);
             try
             {
                 connection.Open();
@@ -389,13 +389,13 @@ namespace Norvelia
                 command.ExecuteNonQuery();
                 connection.Close();
 
-                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklendi.");
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklendi.");
                 item.BackColor = Color.LightBlue;
             }
             catch
             {
-                ListViewItem item2 = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklenemedi.!!!");
-                item2.BackColor = Color.LightPink;
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklenemedi.!!!");
+                item.BackColor = Color.LightPink;
             }
         }
 
@@ -404,9 +404,9 @@ namespace Norvelia
         /// </summary>
         private void senetKasaKodlariTabloyaEkle()
         {
-            string str = "senetKasaKodlari ";
-            string str2 = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
-            SqlConnection connection = new SqlConnection(str2);
+            string adimAdi = "senetKasaKodlari ";
+            string baglantiMetni = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
+            SqlConnection connection = new SqlConnection(baglantiMetni);
             try
             {
                 connection.Open();
@@ -433,13 +433,13 @@ namespace Norvelia
                 command.ExecuteNonQuery();
                 connection.Close();
 
-                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklendi.");
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklendi.");
                 item.BackColor = Color.LightBlue;
             }
             catch
             {
-                ListViewItem item2 = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklenemedi.!!!");
-                item2.BackColor = Color.LightPink;
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklenemedi.!!!");
+                item.BackColor = Color.LightPink;
             }
         }
 
@@ -448,10 +448,10 @@ namespace Norvelia
         /// </summary>
         private void digerKasaKodlariTabloyaEkle()
         {
-            string str = "digerKasaKodlari ";
-            string str2 = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
+            string adimAdi = "digerKasaKodlari ";
+            string baglantiMetni = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
 
-            SqlConnection connection = new SqlConnection(str2);
+            SqlConnection connection = new SqlConnection(baglantiMetni);
             try
             {
                 connection.Open();
@@ -478,13 +478,13 @@ namespace Norvelia
                 command.ExecuteNonQuery();
                 connection.Close();
 
-                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklendi.");
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklendi.");
                 item.BackColor = Color.LightBlue;
             }
             catch
             {
-                ListViewItem item2 = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklenemedi.!!!");
-                item2.BackColor = Color.LightPink;
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklenemedi.!!!");
+                item.BackColor = Color.LightPink;
             }
         }
 
@@ -494,10 +494,10 @@ namespace Norvelia
         /// </summary>
         private void lokasyonTabloyaEkle()
         {
-            string str = "lokasyon ";
-            string str2 = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
+            string adimAdi = "lokasyon ";
+            string baglantiMetni = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
 
-            SqlConnection connection = new SqlConnection(str2);
+            SqlConnection connection = new SqlConnection(baglantiMetni);
             try
             {
                 connection.Open();
@@ -511,13 +511,13 @@ namespace Norvelia
                 new SqlCommand(cmdText, connection).ExecuteNonQuery();
                 connection.Close();
 
-                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklendi.");
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklendi.");
                 item.BackColor = Color.LightBlue;
             }
             catch
             {
-                ListViewItem item2 = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklenemedi.!!!");
-                item2.BackColor = Color.LightPink;
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklenemedi.!!!");
+                item.BackColor = Color.LightPink;
             }
         }
 
@@ -528,9 +528,9 @@ namespace Norvelia
         /// </summary>
         private void masaTabloyaEkle()
         {
-            string str = "masa ";
-            string str2 = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
-            SqlConnection connection = new SqlConnection(str2);
+            string adimAdi = "masa ";
+            string baglantiMetni = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
+            SqlConnection connection = new SqlConnection(baglantiMetni);
             try
             {
                 connection.Open();
@@ -542,13 +542,13 @@ namespace Norvelia
                 new SqlCommand(cmdText, connection).ExecuteNonQuery();
                 connection.Close();
 
-                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklendi.");
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklendi.");
                 item.BackColor = Color.LightBlue;
             }
             catch
             {
-                ListViewItem item2 = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklenemedi.!!!");
-                item2.BackColor = Color.LightPink;
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklenemedi.!!!");
+                item.BackColor = Color.LightPink;
             }
         }
 
@@ -558,10 +558,10 @@ namespace Norvelia
         /// </summary>
         private void ozelKod0TabloyaEkle()
         {
-            string str = "ozelKod0 ";
-            string str2 = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
+            string adimAdi = "ozelKod0 ";
+            string baglantiMetni = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
 
-            SqlConnection connection = new SqlConnection(str2);
+            SqlConnection connection = new SqlConnection(baglantiMetni);
             try
             {
                 connection.Open();
@@ -574,13 +574,13 @@ namespace Norvelia
                 new SqlCommand(cmdText, connection).ExecuteNonQuery();
                 connection.Close();
 
-                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklendi.");
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklendi.");
                 item.BackColor = Color.LightBlue;
             }
             catch
             {
-                ListViewItem item2 = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklenemedi.!!!");
-                item2.BackColor = Color.LightPink;
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklenemedi.!!!");
+                item.BackColor = Color.LightPink;
             }
         }
 
@@ -589,10 +589,10 @@ namespace Norvelia
         /// </summary>
         private void ozelKod1TabloyaEkle()
         {
-            string str = "ozelKod1 ";
-            string str2 = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
+            string adimAdi = "ozelKod1 ";
+            string baglantiMetni = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
 
-            SqlConnection connection = new SqlConnection(str2);
+            SqlConnection connection = new SqlConnection(baglantiMetni);
             try
             {
                 connection.Open();
@@ -609,13 +609,13 @@ namespace Norvelia
                 new SqlCommand(cmdText, connection).ExecuteNonQuery();
                 connection.Close();
 
-                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklendi.");
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklendi.");
                 item.BackColor = Color.LightBlue;
             }
             catch
             {
-                ListViewItem item2 = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklenemedi.!!!");
-                item2.BackColor = Color.LightPink;
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklenemedi.!!!");
+                item.BackColor = Color.LightPink;
             }
         }
 
@@ -624,10 +624,10 @@ namespace Norvelia
         /// </summary>
         private void ozelKod2TabloyaEkle()
         {
-            string str = "ozelKod2 ";
-            string str2 = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
+            string adimAdi = "ozelKod2 ";
+            string baglantiMetni = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
 
-            SqlConnection connection = new SqlConnection(str2);
+            SqlConnection connection = new SqlConnection(baglantiMetni);
             try
             {
                 connection.Open();
@@ -644,13 +644,13 @@ namespace Norvelia
                 new SqlCommand(cmdText, connection).ExecuteNonQuery();
                 connection.Close();
 
-                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklendi.");
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklendi.");
                 item.BackColor = Color.LightBlue;
             }
             catch
             {
-                ListViewItem item2 = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklenemedi.!!!");
-                item2.BackColor = Color.LightPink;
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklenemedi.!!!");
+                item.BackColor = Color.LightPink;
             }
         }
 
@@ -659,10 +659,10 @@ namespace Norvelia
         /// </summary>
         private void ozelKod3TabloyaEkle()
         {
-            string str = "ozelKod3 ";
-            string str2 = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
+            string adimAdi = "ozelKod3 ";
+            string baglantiMetni = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=NORVELIA";
 
-            SqlConnection connection = new SqlConnection(str2);
+            SqlConnection connection = new SqlConnection(baglantiMetni);
             try
             {
                 connection.Open();
@@ -677,13 +677,13 @@ namespace Norvelia
                 new SqlCommand(cmdText, connection).ExecuteNonQuery();
                 connection.Close();
 
-                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklendi.");
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklendi.");
                 item.BackColor = Color.LightBlue;
             }
             catch
             {
-                ListViewItem item2 = this.lvListeSirketBilgilendirme.Items.Add(str + " Satırı Eklenemedi.!!!");
-                item2.BackColor = Color.LightPink;
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Satırı Eklenemedi.!!!");
+                item.BackColor = Color.LightPink;
             }
         }
 
@@ -692,13 +692,13 @@ namespace Norvelia
         /// </summary>
         private void depodakiMiktarFonksiyonuEkle()
         {
-            string str = "DepodakiMiktar ";
+            string adimAdi = "DepodakiMiktar ";
             // This step connects straight to the company database instead of NORVELIA. CREATE
             // FUNCTION cannot take a database prefix on the function name, so the function is
             // created in whatever database the connection is using.
-            string str2 = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=" + this.txtSirketAdi.Text;
+            string baglantiMetni = "server=" + this.txtAnaServer.Text + ";uid=" + this.txtAnaGiris.Text + ";pwd=" + this.txtAnaSifre.Text + ";database=" + this.txtSirketAdi.Text;
 
-            SqlConnection connection = new SqlConnection(str2);
+            SqlConnection connection = new SqlConnection(baglantiMetni);
             try
             {
                 connection.Open();
@@ -716,13 +716,13 @@ namespace Norvelia
                 new SqlCommand(cmdText, connection).ExecuteNonQuery();
                 connection.Close();
 
-                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(str + " Fonksiyonu Eklendi.");
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Fonksiyonu Eklendi.");
                 item.BackColor = Color.LightBlue;
             }
             catch
             {
-                ListViewItem item2 = this.lvListeSirketBilgilendirme.Items.Add(str + " Fonksiyonu Eklenemedi.!!!");
-                item2.BackColor = Color.LightPink;
+                ListViewItem item = this.lvListeSirketBilgilendirme.Items.Add(adimAdi + " Fonksiyonu Eklenemedi.!!!");
+                item.BackColor = Color.LightPink;
             }
         }
     }

@@ -153,25 +153,25 @@ namespace Norvelia
             {
                 string cmdText;
                 connection.Baglan();
-                string str2 = "";
+                string filtre = "";
                 string[] fisler = this.FisListesi();
                 if (this.cmbPlaka.Text != "SECINIZ")
                 {
-                    str2 = " AND SH.KAMYONPLAKA=@PLAKA";
+                    filtre = " AND SH.KAMYONPLAKA=@PLAKA";
                 }
                 if (this.cmbKamyonRaporKodu.Text != "SECINIZ")
                 {
-                    str2 = str2 + " AND SH.KAMYONRAPORKODU=@RAPORKODU";
+                    filtre = filtre + " AND SH.KAMYONRAPORKODU=@RAPORKODU";
                 }
                 if (this.TXTFISLER.Text != "")
                 {
-                    str2 = str2 + " AND SH.FISNO IN(" + this.FisParametreAdlari(fisler) + ")";
+                    filtre = filtre + " AND SH.FISNO IN(" + this.FisParametreAdlari(fisler) + ")";
                 }
                 // Units 2 and 3 are derived from unit 1 by each stock card's ratio. For example,
                 // 5000 in unit 1 with PAY_1 = 1 and PAYDA_1 = 1000 gives 5 in unit 2. One row
                 // comes out per KOD_1 and unit combination. Matching YEAR, MONTH and DAY keeps the
                 // whole chosen day, whatever the time part.
-                cmdText = "SELECT S.KOD_1,SUM(SH.MIKTAR) AS MIKTAR1,S.OLCU_BR1,SUM(SH.MIKTAR*S.PAY_1/S.PAYDA_1) AS MIKTAR2,S.OLCU_BR2,SUM(SH.MIKTAR*S.PAY2/S.PAYDA2) AS MIKTAR3,S.OLCU_BR3 FROM ZZZ_TABLOIRSALIYE SH,TBLSTSABIT S WHERE SH.STOK_KODU=S.STOK_KODU AND YEAR(SH.TARIH)=" + this.dateTimePicker1.Value.Year + " AND MONTH(SH.TARIH)=" + this.dateTimePicker1.Value.Month + " AND DAY(SH.TARIH)=" + this.dateTimePicker1.Value.Day + str2 + " GROUP BY S.OLCU_BR1,S.OLCU_BR2,S.OLCU_BR3,S.KOD_1";
+                cmdText = "SELECT S.KOD_1,SUM(SH.MIKTAR) AS MIKTAR1,S.OLCU_BR1,SUM(SH.MIKTAR*S.PAY_1/S.PAYDA_1) AS MIKTAR2,S.OLCU_BR2,SUM(SH.MIKTAR*S.PAY2/S.PAYDA2) AS MIKTAR3,S.OLCU_BR3 FROM ZZZ_TABLOIRSALIYE SH,TBLSTSABIT S WHERE SH.STOK_KODU=S.STOK_KODU AND YEAR(SH.TARIH)=" + this.dateTimePicker1.Value.Year + " AND MONTH(SH.TARIH)=" + this.dateTimePicker1.Value.Month + " AND DAY(SH.TARIH)=" + this.dateTimePicker1.Value.Day + filtre + " GROUP BY S.OLCU_BR1,S.OLCU_BR2,S.OLCU_BR3,S.KOD_1";
                 SqlCommand cmd = new SqlCommand(cmdText, connection.conn);
                 // Both parameters are always added, even when their filter is off. A parameter
                 // that the text does not reference is only declared.
@@ -182,9 +182,9 @@ namespace Norvelia
                 this.lv_Liste.Items.Clear();
                 // Grand totals are summed on the client from the same strings shown in the rows,
                 // so they use the same culture for formatting and parsing.
-                float num = 0f;
-                float num2 = 0f;
-                float num3 = 0f;
+                float toplamMiktar1 = 0f;
+                float toplamMiktar2 = 0f;
+                float toplamMiktar3 = 0f;
                 while (reader.Read())
                 {
                     ListViewItem item = new ListViewItem {
@@ -197,24 +197,24 @@ namespace Norvelia
                     item.SubItems.Add(reader["MIKTAR3"].ToString());
                     item.SubItems.Add(reader["OLCU_BR3"].ToString());
                     this.lv_Liste.Items.Add(item);
-                    num += float.Parse(reader["MIKTAR1"].ToString());
-                    num2 += float.Parse(reader["MIKTAR2"].ToString());
-                    num3 += float.Parse(reader["MIKTAR3"].ToString());
+                    toplamMiktar1 += float.Parse(reader["MIKTAR1"].ToString());
+                    toplamMiktar2 += float.Parse(reader["MIKTAR2"].ToString());
+                    toplamMiktar3 += float.Parse(reader["MIKTAR3"].ToString());
                 }
                 reader.Close();
                 connection.Kapat();
                 // The totals row goes last, with empty code and unit cells, so each sum sits under
                 // its quantity column. The Excel export includes it.
-                ListViewItem item2 = new ListViewItem {
+                ListViewItem toplamSatiri = new ListViewItem {
                     Text = ""
                 };
-                item2.SubItems.Add(num.ToString());
-                item2.SubItems.Add("");
-                item2.SubItems.Add(num2.ToString());
-                item2.SubItems.Add("");
-                item2.SubItems.Add(num3.ToString());
-                item2.SubItems.Add("");
-                this.lv_Liste.Items.Add(item2);
+                toplamSatiri.SubItems.Add(toplamMiktar1.ToString());
+                toplamSatiri.SubItems.Add("");
+                toplamSatiri.SubItems.Add(toplamMiktar2.ToString());
+                toplamSatiri.SubItems.Add("");
+                toplamSatiri.SubItems.Add(toplamMiktar3.ToString());
+                toplamSatiri.SubItems.Add("");
+                this.lv_Liste.Items.Add(toplamSatiri);
             }
             catch (Exception ex)
             {
@@ -242,9 +242,8 @@ namespace Norvelia
 
         private void btnExcel_Click(object sender, EventArgs e)
         {
-            Norvelia teg = new Norvelia();
             // Exports whatever the list currently shows, from either the list or the Netsis query.
-            teg.ExceleAktar(this.lv_Liste);
+            new Norvelia().ExceleAktar(this.lv_Liste);
         }
 
         private void btnNetsis_Click(object sender, EventArgs e)
@@ -254,24 +253,24 @@ namespace Norvelia
             {
                 string cmdText;
                 connection.Baglan();
-                string str2 = "";
+                string filtre = "";
                 string[] fisler = this.FisListesi();
                 // This path filters only by dispatch note numbers. The plate and report code
                 // selections are not applied to the stock movement query.
                 if (this.TXTFISLER.Text != "")
                 {
-                    str2 = str2 + " AND SH.FISNO IN(" + this.FisParametreAdlari(fisler) + ")";
+                    filtre = filtre + " AND SH.FISNO IN(" + this.FisParametreAdlari(fisler) + ")";
                 }
                 // Same grouping and unit ratios as the list query, but quantities come from
                 // STHAR_GCMIK and the date from STHAR_TARIH.
-                cmdText = "SELECT S.KOD_1,SUM(SH.STHAR_GCMIK) AS MIKTAR1,S.OLCU_BR1,SUM(SH.STHAR_GCMIK*S.PAY_1/S.PAYDA_1) AS MIKTAR2,S.OLCU_BR2,SUM(SH.STHAR_GCMIK*S.PAY2/S.PAYDA2) AS MIKTAR3,S.OLCU_BR3 FROM TBLSTHAR SH,TBLSTSABIT S WHERE SH.STOK_KODU=S.STOK_KODU AND YEAR(SH.STHAR_TARIH)=" + this.dateTimePicker1.Value.Year + " AND MONTH(SH.STHAR_TARIH)=" + this.dateTimePicker1.Value.Month + " AND DAY(SH.STHAR_TARIH)=" + this.dateTimePicker1.Value.Day + str2 + " GROUP BY S.OLCU_BR1,S.OLCU_BR2,S.OLCU_BR3,S.KOD_1";
+                cmdText = "SELECT S.KOD_1,SUM(SH.STHAR_GCMIK) AS MIKTAR1,S.OLCU_BR1,SUM(SH.STHAR_GCMIK*S.PAY_1/S.PAYDA_1) AS MIKTAR2,S.OLCU_BR2,SUM(SH.STHAR_GCMIK*S.PAY2/S.PAYDA2) AS MIKTAR3,S.OLCU_BR3 FROM TBLSTHAR SH,TBLSTSABIT S WHERE SH.STOK_KODU=S.STOK_KODU AND YEAR(SH.STHAR_TARIH)=" + this.dateTimePicker1.Value.Year + " AND MONTH(SH.STHAR_TARIH)=" + this.dateTimePicker1.Value.Month + " AND DAY(SH.STHAR_TARIH)=" + this.dateTimePicker1.Value.Day + filtre + " GROUP BY S.OLCU_BR1,S.OLCU_BR2,S.OLCU_BR3,S.KOD_1";
                 SqlCommand cmd = new SqlCommand(cmdText, connection.conn);
                 this.FisParametreleriniEkle(cmd, fisler);
                 SqlDataReader reader = cmd.ExecuteReader();
                 this.lv_Liste.Items.Clear();
-                float num = 0f;
-                float num2 = 0f;
-                float num3 = 0f;
+                float toplamMiktar1 = 0f;
+                float toplamMiktar2 = 0f;
+                float toplamMiktar3 = 0f;
                 while (reader.Read())
                 {
                     ListViewItem item = new ListViewItem {
@@ -284,22 +283,22 @@ namespace Norvelia
                     item.SubItems.Add(reader["MIKTAR3"].ToString());
                     item.SubItems.Add(reader["OLCU_BR3"].ToString());
                     this.lv_Liste.Items.Add(item);
-                    num += float.Parse(reader["MIKTAR1"].ToString());
-                    num2 += float.Parse(reader["MIKTAR2"].ToString());
-                    num3 += float.Parse(reader["MIKTAR3"].ToString());
+                    toplamMiktar1 += float.Parse(reader["MIKTAR1"].ToString());
+                    toplamMiktar2 += float.Parse(reader["MIKTAR2"].ToString());
+                    toplamMiktar3 += float.Parse(reader["MIKTAR3"].ToString());
                 }
                 reader.Close();
                 connection.Kapat();
-                ListViewItem item2 = new ListViewItem {
+                ListViewItem toplamSatiri = new ListViewItem {
                     Text = ""
                 };
-                item2.SubItems.Add(num.ToString());
-                item2.SubItems.Add("");
-                item2.SubItems.Add(num2.ToString());
-                item2.SubItems.Add("");
-                item2.SubItems.Add(num3.ToString());
-                item2.SubItems.Add("");
-                this.lv_Liste.Items.Add(item2);
+                toplamSatiri.SubItems.Add(toplamMiktar1.ToString());
+                toplamSatiri.SubItems.Add("");
+                toplamSatiri.SubItems.Add(toplamMiktar2.ToString());
+                toplamSatiri.SubItems.Add("");
+                toplamSatiri.SubItems.Add(toplamMiktar3.ToString());
+                toplamSatiri.SubItems.Add("");
+                this.lv_Liste.Items.Add(toplamSatiri);
             }
             catch (Exception ex)
             {

@@ -31,7 +31,7 @@ namespace Norvelia
                 // layout, so the DataSet holds just the new row, and Update sends one INSERT for
                 // it. The table name is built from sirketDonemi and calismaDonemi, so it changes
                 // with the selected firm and period.
-                string seciltenAlacagimizSorgu = ("SET DATEFORMAT ymd SELECT * FROM " + frmGiris.sirketDonemi + frmGiris.calismaDonemi + "STLINE where 1=0");
+                string stlineSemaSorgusu = ("SET DATEFORMAT ymd SELECT * FROM " + frmGiris.sirketDonemi + frmGiris.calismaDonemi + "STLINE where 1=0");
                 string sorgum2 = ("SET DATEFORMAT ymd SELECT * FROM STOKHAR2 WHERE EVRAKSERI=@EVRAKSERI AND EVRAKSIRA=@EVRAKSIRA AND EVRAKTIPI=@EVRAKTIPI AND TIPI=@TIPI");
                 SqlCommand komutum2 = new SqlCommand(sorgum2, baglantim);
                 // A null argument is sent as an empty string rather than DBNull. With a null
@@ -66,7 +66,7 @@ namespace Norvelia
                     #region nesneyi oluştur, aktar insert cümlesini hazırla ve ardından çalıştır
                     // A new adapter and DataSet are built for every record, so each pass loads the
                     // schema again and inserts a single row.
-                    SqlDataAdapter da = new SqlDataAdapter(seciltenAlacagimizSorgu, baglanti);
+                    SqlDataAdapter da = new SqlDataAdapter(stlineSemaSorgusu, baglanti);
                     DataSet dt = new DataSet("STOKHAR2");
                     // FillSchema copies column types, defaults and key information from STLINE.
                     // The table is filled under this name, and the same name is used to read it
@@ -118,12 +118,12 @@ namespace Norvelia
                     row["ORDTRANSREF"] = 0;
                     row["ORDFICHEREF"] = 0;
                     row["CENTERREF"] = 0;
-                    // v and v1 are zero and are written to the account reference fields of both
-                    // lines.
-                    int v = 0;
-                    int v1 = 0;
-                    row["ACCOUNTREF"] = v;
-                    row["VATACCREF"] = v1;
+                    // hesapRef and kdvHesapRef are zero and are written to the account reference
+                    // fields of both lines.
+                    int hesapRef = 0;
+                    int kdvHesapRef = 0;
+                    row["ACCOUNTREF"] = hesapRef;
+                    row["VATACCREF"] = kdvHesapRef;
                     row["VATCENTERREF"] = 0;
                     row["PRACCREF"] = 0;
                     row["PRCENTERREF"] = 0;
@@ -392,7 +392,7 @@ namespace Norvelia
                     #region ikinci kaydı ekle nesneyi oluştur, aktar insert cümlesini hazırla ve ardından çalıştır
                     // This repeats the first insert with source and destination swapped and IOCODE
                     // 2. Its fields should stay in step with the first line.
-                    SqlDataAdapter da2 = new SqlDataAdapter(seciltenAlacagimizSorgu, baglanti);
+                    SqlDataAdapter da2 = new SqlDataAdapter(stlineSemaSorgusu, baglanti);
                     DataSet dt2 = new DataSet("STOKHAR2_2");
                     da2.FillSchema(dt2, SchemaType.Source, frmGiris.sirketDonemi + frmGiris.calismaDonemi + "STLINE");
                     da2.Fill(dt2, frmGiris.sirketDonemi + frmGiris.calismaDonemi + "STLINE");
@@ -432,8 +432,8 @@ namespace Norvelia
                     row2["ORDTRANSREF"] = 0;
                     row2["ORDFICHEREF"] = 0;
                     row2["CENTERREF"] = 0;
-                    row2["ACCOUNTREF"] = v;
-                    row2["VATACCREF"] = v1;
+                    row2["ACCOUNTREF"] = hesapRef;
+                    row2["VATACCREF"] = kdvHesapRef;
                     row2["VATCENTERREF"] = 0;
                     row2["PRACCREF"] = 0;
                     row2["PRCENTERREF"] = 0;

@@ -30,7 +30,7 @@ namespace Norvelia
             if (e.KeyCode == Keys.Escape) { Close(); }
         }
 
-        private void birimleriDoldur(string sql, string aranan)
+        private void musterileriDoldur(string sql, string aranan)
         {
             try
             {
@@ -71,7 +71,7 @@ namespace Norvelia
                     // Both modes end the pattern with "%". For example, "AB" becomes "%AB%" in
                     // contains mode and "AB%" in starts-with mode.
                     if (rbicindeGecen.Checked == true) { deger = "%"; }
-                    birimleriDoldur("SELECT CARI_KOD,dbo.TRK(CARI_ISIM) AS CARI_ISIM FROM TBLCASABIT WHERE CARI_KOD LIKE @aranan ORDER BY CARI_KOD ASC", deger + txtKodu.Text + "%");
+                    musterileriDoldur("SELECT CARI_KOD,dbo.TRK(CARI_ISIM) AS CARI_ISIM FROM TBLCASABIT WHERE CARI_KOD LIKE @aranan ORDER BY CARI_KOD ASC", deger + txtKodu.Text + "%");
                     lvListeMusteriler.Focus();
                     // An empty result list makes Items[0] throw, and the catch below turns that
                     // into the "not found" message. An empty search box is therefore not reported
@@ -97,7 +97,7 @@ namespace Norvelia
 
                     // The pattern goes through dbo.TRK_TERS, while the names shown go through
                     // dbo.TRK. Change the two together.
-                    birimleriDoldur("SELECT CARI_KOD,dbo.TRK(CARI_ISIM) AS CARI_ISIM FROM TBLCASABIT WHERE CARI_ISIM LIKE dbo.TRK_TERS(@aranan) ORDER BY CARI_KOD ASC", deger + txtAdi.Text + "%");
+                    musterileriDoldur("SELECT CARI_KOD,dbo.TRK(CARI_ISIM) AS CARI_ISIM FROM TBLCASABIT WHERE CARI_ISIM LIKE dbo.TRK_TERS(@aranan) ORDER BY CARI_KOD ASC", deger + txtAdi.Text + "%");
 
                     lvListeMusteriler.Focus();
                     if (lvListeMusteriler.Items[0].Text != "")
@@ -112,21 +112,21 @@ namespace Norvelia
         }
 
         /// <summary>
-        /// The code of the first selected row with a non-empty code goes into the caller's textbox,
-        /// and then the dialog closes.
+        /// The code of the last selected row with a non-empty code goes into the caller's textbox;
+        /// the dialog then closes.
         /// </summary>
         private void detay(object sender, EventArgs e)
         {
-            string kmt = ""; 
+            string kod = ""; 
             for (int i = 0; i < lvListeMusteriler.Items.Count; i++)
             {
                 if (lvListeMusteriler.Items[i].Selected == true)
                 {
-                    kmt = lvListeMusteriler.Items[i].SubItems[0].Text;
+                    kod = lvListeMusteriler.Items[i].SubItems[0].Text;
 
-                        if (kmt != "")
+                        if (kod != "")
                         {
-                            txtKod.Text = kmt;
+                            txtKod.Text = kod;
                             this.Close();
                         }
                     

@@ -776,16 +776,16 @@ namespace Norvelia
             try
             {
                 Baglanti.Baglan();
-                string twrMusteriOrtalamaFiyat;
+                string sorgu;
 
-                twrMusteriOrtalamaFiyat = "SELECT ID,STOK_ADI,STOK_KODU,MIKTAR FROM ZZZ_TABLOSAYIM WHERE ZZZ_TABLOSAYIM.DEPO_KODU=@depoKodu AND ZZZ_TABLOSAYIM.SUBE_KODU=@subeKodu AND ZZZ_TABLOSAYIM.AKTARILDI=0 AND TERMINALID=@terminalId";
-                SqlDataAdapter DataAdapter3 = new SqlDataAdapter(twrMusteriOrtalamaFiyat, Baglanti.conn);
-                DataAdapter3.SelectCommand.Parameters.AddWithValue("@depoKodu", cmbDepoKodu.Text);
-                DataAdapter3.SelectCommand.Parameters.AddWithValue("@subeKodu", cmbSubeKodu.Text);
-                DataAdapter3.SelectCommand.Parameters.AddWithValue("@terminalId", frmAktarma.terminalNo);
-                DataSet DataSetX3 = new DataSet();
-                DataAdapter3.Fill(DataSetX3, "ZZZ_TABLOSAYIM");
-                dgSayim.DataSource = DataSetX3.Tables[0];
+                sorgu = "SELECT ID,STOK_ADI,STOK_KODU,MIKTAR FROM ZZZ_TABLOSAYIM WHERE ZZZ_TABLOSAYIM.DEPO_KODU=@depoKodu AND ZZZ_TABLOSAYIM.SUBE_KODU=@subeKodu AND ZZZ_TABLOSAYIM.AKTARILDI=0 AND TERMINALID=@terminalId";
+                SqlDataAdapter adaptor = new SqlDataAdapter(sorgu, Baglanti.conn);
+                adaptor.SelectCommand.Parameters.AddWithValue("@depoKodu", cmbDepoKodu.Text);
+                adaptor.SelectCommand.Parameters.AddWithValue("@subeKodu", cmbSubeKodu.Text);
+                adaptor.SelectCommand.Parameters.AddWithValue("@terminalId", frmAktarma.terminalNo);
+                DataSet dataSet = new DataSet();
+                adaptor.Fill(dataSet, "ZZZ_TABLOSAYIM");
+                dgSayim.DataSource = dataSet.Tables[0];
                 Baglanti.Kapat();
 
             }
@@ -1030,8 +1030,7 @@ namespace Norvelia
         /// </summary>
         public static string sagdanOku(string param, int length)
         {
-            String strLeft = param.Substring(param.Length - length, length);
-            return strLeft;
+            return param.Substring(param.Length - length, length);
         }
         /// <summary>
         /// Returns the first length characters, or the whole string when it is shorter; a
@@ -1039,16 +1038,16 @@ namespace Norvelia
         /// </summary>
         public static string soldanOku(string param, int length)
         {
-            String strRight;
+            String sonuc;
             if (param.Length < length)
             {
-                strRight = param.Substring(0, param.Length);
+                sonuc = param.Substring(0, param.Length);
             }
             else
             {
-                strRight = param.Substring(0, length);
+                sonuc = param.Substring(0, length);
             }
-            return strRight;
+            return sonuc;
         }
 
         /// <summary>
@@ -1061,8 +1060,8 @@ namespace Norvelia
             try
             {
                 Baglanti.Baglan();
-                string yYil, yAy, yGun, sqlCumlesi, y;
-                decimal satEmriMiktar, okunanMiktar;
+                string yYil, yAy, yGun, sqlCumlesi, tarihMetni;
+                decimal kayitliMiktar, okunanMiktar;
 
                 // Empty code combos fall back to "0", the same placeholder the list loaders insert
                 // when a table is empty.
@@ -1094,19 +1093,19 @@ namespace Norvelia
                 // Built as MM/dd/yyyy; day 7, month 3, year 2024 gives 03/07/2024. DateTime.Parse
                 // follows the current culture's date order. Any date it rejects, such as
                 // 02/31/2024, becomes today.
-                y = yAy + "/" + yGun + "/" + yYil;
+                tarihMetni = yAy + "/" + yGun + "/" + yYil;
                 try
                 {
-                    sayimTarihi = DateTime.Parse(y);
+                    sayimTarihi = DateTime.Parse(tarihMetni);
                 }
                 catch
                 {
                     sayimTarihi = DateTime.Today;
                 }
                 sqlCumlesi = "SELECT TOP 1 TBLSTSABIT.STOK_KODU,TBLSTSABIT.STOK_ADI,TBLSTSABIT.PAY2,TBLSTSABIT.PAYDA2  FROM TBLSTSABIT WHERE ((TBLSTSABIT.BARKOD1=@data OR TBLSTSABIT.BARKOD2=@data OR TBLSTSABIT.BARKOD3=@data OR TBLSTSABIT.STOK_KODU=@data))";
-                SqlCommand satSlsCmd = new SqlCommand(sqlCumlesi, Baglanti.conn);
-                satSlsCmd.Parameters.AddWithValue("@data", Data);
-                SqlDataReader Oku = satSlsCmd.ExecuteReader();
+                SqlCommand stokKomutu = new SqlCommand(sqlCumlesi, Baglanti.conn);
+                stokKomutu.Parameters.AddWithValue("@data", Data);
+                SqlDataReader Oku = stokKomutu.ExecuteReader();
                 okunanMiktar = 0;
                 if (Oku.Read())
                 {
@@ -1142,34 +1141,34 @@ namespace Norvelia
                         // Oku still holds Baglanti's connection open, and SqlClient allows one
                         // open reader per connection unless MARS is enabled. So the duplicate
                         // check runs on its own connection, and the update and insert below also
-                        // get fresh connections while mucbakoku is open.
+                        // get fresh connections while mevcutOku is open.
                         DbConnection Baglanti2 = new DbConnection();
                         Baglanti2.Baglan();
                         // Rows are keyed by the raw scanned text plus warehouse, branch, terminal
                         // and unsent state. The same product reached through two different
                         // barcodes therefore lands in two rows.
-                        SqlCommand mucbakkmd = new SqlCommand("SELECT * FROM ZZZ_TABLOSAYIM WHERE BARKOD=@data AND DEPO_KODU=@depoKodu AND SUBE_KODU=@subeKodu AND AKTARILDI=0 AND TERMINALID=@terminalId", Baglanti2.conn);
-                        mucbakkmd.Parameters.AddWithValue("@data", Data);
-                        mucbakkmd.Parameters.AddWithValue("@depoKodu", depoKodu);
-                        mucbakkmd.Parameters.AddWithValue("@subeKodu", subeKodu);
-                        mucbakkmd.Parameters.AddWithValue("@terminalId", frmAktarma.terminalNo);
-                        SqlDataReader mucbakoku = mucbakkmd.ExecuteReader();
-                        if (mucbakoku.Read() == true)
+                        SqlCommand mevcutKomut = new SqlCommand("SELECT * FROM ZZZ_TABLOSAYIM WHERE BARKOD=@data AND DEPO_KODU=@depoKodu AND SUBE_KODU=@subeKodu AND AKTARILDI=0 AND TERMINALID=@terminalId", Baglanti2.conn);
+                        mevcutKomut.Parameters.AddWithValue("@data", Data);
+                        mevcutKomut.Parameters.AddWithValue("@depoKodu", depoKodu);
+                        mevcutKomut.Parameters.AddWithValue("@subeKodu", subeKodu);
+                        mevcutKomut.Parameters.AddWithValue("@terminalId", frmAktarma.terminalNo);
+                        SqlDataReader mevcutOku = mevcutKomut.ExecuteReader();
+                        if (mevcutOku.Read() == true)
                         {
-                            satEmriMiktar = decimal.Parse(mucbakoku["MIKTAR"].ToString());
+                            kayitliMiktar = decimal.Parse(mevcutOku["MIKTAR"].ToString());
                             // Adds to the stored amount: 5 already counted plus 12 scanned gives
                             // 17.
-                            okunanMiktar = okunanMiktar + decimal.Parse(satEmriMiktar.ToString());
+                            okunanMiktar = okunanMiktar + kayitliMiktar;
                             DbConnection Baglanti3 = new DbConnection();
                             Baglanti3.Baglan();
-                            SqlCommand mucbakkmd2 = new SqlCommand("UPDATE ZZZ_TABLOSAYIM SET MIKTAR=@miktar, TARIH =@tarih WHERE BARKOD=@data AND DEPO_KODU=@depoKodu AND SUBE_KODU=@subeKodu AND AKTARILDI=0 AND TERMINALID=@terminalId", Baglanti3.conn);
-                            mucbakkmd2.Parameters.AddWithValue("@miktar", okunanMiktar);
-                            mucbakkmd2.Parameters.AddWithValue("@tarih", sayimTarihi);
-                            mucbakkmd2.Parameters.AddWithValue("@data", Data);
-                            mucbakkmd2.Parameters.AddWithValue("@depoKodu", depoKodu);
-                            mucbakkmd2.Parameters.AddWithValue("@subeKodu", subeKodu);
-                            mucbakkmd2.Parameters.AddWithValue("@terminalId", frmAktarma.terminalNo);
-                            mucbakkmd2.ExecuteNonQuery();
+                            SqlCommand guncelleKomutu = new SqlCommand("UPDATE ZZZ_TABLOSAYIM SET MIKTAR=@miktar, TARIH =@tarih WHERE BARKOD=@data AND DEPO_KODU=@depoKodu AND SUBE_KODU=@subeKodu AND AKTARILDI=0 AND TERMINALID=@terminalId", Baglanti3.conn);
+                            guncelleKomutu.Parameters.AddWithValue("@miktar", okunanMiktar);
+                            guncelleKomutu.Parameters.AddWithValue("@tarih", sayimTarihi);
+                            guncelleKomutu.Parameters.AddWithValue("@data", Data);
+                            guncelleKomutu.Parameters.AddWithValue("@depoKodu", depoKodu);
+                            guncelleKomutu.Parameters.AddWithValue("@subeKodu", subeKodu);
+                            guncelleKomutu.Parameters.AddWithValue("@terminalId", frmAktarma.terminalNo);
+                            guncelleKomutu.ExecuteNonQuery();
                             Baglanti3.Kapat();
                         }
                         else
@@ -1192,7 +1191,7 @@ namespace Norvelia
                             InsertCmd.ExecuteNonQuery();
                             Baglanti4.Kapat();
                         }
-                        mucbakoku.Close();
+                        mevcutOku.Close();
                         Baglanti2.Kapat();
                         // Refresh the grid and clear the inputs so the next scan starts from
                         // quantity 1. Oku is closed first: Doldur reads on the same connection.
@@ -1211,23 +1210,23 @@ namespace Norvelia
                     // stock code found, which then matches STOK_KODU above (Oku is closed first:
                     // the rerun reads on the same connection). Errors in this lookup are swallowed.
                     Oku.Close();
-                    DbConnection Baglantiaa = new DbConnection();
+                    DbConnection barkodBaglantisi = new DbConnection();
                     try
                     {
-                        Baglantiaa.Baglan();
-                        string aasqlCumlesi = "SELECT STOK_KODU FROM TBLSTOKBAR WHERE BARKOD=@data";
-                        SqlCommand aasatSlsCmd = new SqlCommand(aasqlCumlesi, Baglantiaa.conn);
-                        aasatSlsCmd.Parameters.AddWithValue("@data", Data);
-                        SqlDataReader aaOku = aasatSlsCmd.ExecuteReader();
-                        if (aaOku.Read())
+                        barkodBaglantisi.Baglan();
+                        string barkodSorgusu = "SELECT STOK_KODU FROM TBLSTOKBAR WHERE BARKOD=@data";
+                        SqlCommand barkodKomutu = new SqlCommand(barkodSorgusu, barkodBaglantisi.conn);
+                        barkodKomutu.Parameters.AddWithValue("@data", Data);
+                        SqlDataReader barkodOku = barkodKomutu.ExecuteReader();
+                        if (barkodOku.Read())
                         {
                             if (chkel.Checked == true)
                             {
-                                BilgiKontrol(aaOku["STOK_KODU"].ToString(), 0);
+                                BilgiKontrol(barkodOku["STOK_KODU"].ToString(), 0);
                             }
                             else
                             {
-                                BilgiKontrol(aaOku["STOK_KODU"].ToString(), 1);
+                                BilgiKontrol(barkodOku["STOK_KODU"].ToString(), 1);
                             }
                         }
                         else
@@ -1238,8 +1237,8 @@ namespace Norvelia
                             txtBarkod.Text = "";
                             txtBarkod.Focus();
                         }
-                        aaOku.Close();
-                        Baglantiaa.Kapat();
+                        barkodOku.Close();
+                        barkodBaglantisi.Kapat();
                     }
                     catch
                     {
@@ -1295,9 +1294,9 @@ namespace Norvelia
             try
             {
                 msBaglanti.Baglan();
-                string excel;
-                excel = "SELECT * FROM ZZZ_TABLOSAYIM WHERE AKTARILDI=0 AND TERMINALID=@terminalId";
-                SqlCommand sorgualmaCmd = new SqlCommand(excel, msBaglanti.conn);
+                string sorgu;
+                sorgu = "SELECT * FROM ZZZ_TABLOSAYIM WHERE AKTARILDI=0 AND TERMINALID=@terminalId";
+                SqlCommand sorgualmaCmd = new SqlCommand(sorgu, msBaglanti.conn);
                 sorgualmaCmd.Parameters.AddWithValue("@terminalId", frmAktarma.terminalNo);
                 SqlDataReader okumaMsAl = sorgualmaCmd.ExecuteReader();
                 while (okumaMsAl.Read())
@@ -1325,9 +1324,9 @@ namespace Norvelia
 
                     DbConnection Baglantisil = new DbConnection();
                     Baglantisil.Baglan();
-                    SqlCommand sqlInsertSil = new SqlCommand("DELETE FROM ZZZ_TABLOSAYIM WHERE ID=@id", Baglantisil.conn);
-                    sqlInsertSil.Parameters.AddWithValue("@id", okumaMsAl["ID"].ToString());
-                    sqlInsertSil.ExecuteNonQuery();
+                    SqlCommand sqlSil = new SqlCommand("DELETE FROM ZZZ_TABLOSAYIM WHERE ID=@id", Baglantisil.conn);
+                    sqlSil.Parameters.AddWithValue("@id", okumaMsAl["ID"].ToString());
+                    sqlSil.ExecuteNonQuery();
                     Baglantisil.Kapat();
                 }
                 okumaMsAl.Close();
@@ -1380,12 +1379,12 @@ namespace Norvelia
             {
                 Baglanti.Baglan();
                 // Column 0 is the hidden ID column, so this reads the row's key.
-                int SatirID = dgSayim.CurrentCell.RowNumber;
-                string musteriAdi = dgSayim[SatirID, 0].ToString();
-                SqlCommand sac = new SqlCommand("DELETE  FROM ZZZ_TABLOSAYIM WHERE ID=@id", Baglanti.conn);
-                sac.Parameters.AddWithValue("@id", musteriAdi);
+                int satirNo = dgSayim.CurrentCell.RowNumber;
+                string id = dgSayim[satirNo, 0].ToString();
+                SqlCommand komut = new SqlCommand("DELETE  FROM ZZZ_TABLOSAYIM WHERE ID=@id", Baglanti.conn);
+                komut.Parameters.AddWithValue("@id", id);
 
-                sac.ExecuteNonQuery();
+                komut.ExecuteNonQuery();
                 Baglanti.Kapat();
 
             }
@@ -1407,12 +1406,12 @@ namespace Norvelia
             try
             {
                 Baglanti.Baglan();
-                int SatirID = dgSayim.CurrentCell.RowNumber;
-                string musteriAdi = dgSayim[SatirID, 0].ToString();
+                int satirNo = dgSayim.CurrentCell.RowNumber;
+                string id = dgSayim[satirNo, 0].ToString();
                 SqlDataReader idoku;
-                SqlCommand odi = new SqlCommand("SELECT * FROM ZZZ_TABLOSAYIM WHERE ID=@id", Baglanti.conn);
-                odi.Parameters.AddWithValue("@id", musteriAdi);
-                idoku = odi.ExecuteReader();
+                SqlCommand komut = new SqlCommand("SELECT * FROM ZZZ_TABLOSAYIM WHERE ID=@id", Baglanti.conn);
+                komut.Parameters.AddWithValue("@id", id);
+                idoku = komut.ExecuteReader();
                 idoku.Read();
                 txtBarkod.Text = idoku["BARKOD"].ToString();
                 txtUrunKodu.Text = idoku["STOK_KODU"].ToString();
@@ -1438,11 +1437,11 @@ namespace Norvelia
 
                 // Matches by stock code, so every unsent row of this terminal with that code gets
                 // the new quantity, whatever its warehouse or branch.
-                SqlCommand sac = new SqlCommand("UPDATE ZZZ_TABLOSAYIM SET MIKTAR=@miktar WHERE STOK_KODU=@urunKodu AND AKTARILDI=0 AND TERMINALID=@terminalId", Baglanti.conn);
-                sac.Parameters.AddWithValue("@miktar", txtMiktar.Text.ToString().Replace(",", "."));
-                sac.Parameters.AddWithValue("@urunKodu", txtUrunKodu.Text);
-                sac.Parameters.AddWithValue("@terminalId", frmAktarma.terminalNo);
-                sac.ExecuteNonQuery();
+                SqlCommand komut = new SqlCommand("UPDATE ZZZ_TABLOSAYIM SET MIKTAR=@miktar WHERE STOK_KODU=@urunKodu AND AKTARILDI=0 AND TERMINALID=@terminalId", Baglanti.conn);
+                komut.Parameters.AddWithValue("@miktar", txtMiktar.Text.Replace(",", "."));
+                komut.Parameters.AddWithValue("@urunKodu", txtUrunKodu.Text);
+                komut.Parameters.AddWithValue("@terminalId", frmAktarma.terminalNo);
+                komut.ExecuteNonQuery();
                 Baglanti.Kapat();
 
             }
@@ -1464,12 +1463,12 @@ namespace Norvelia
         /// </summary>
         private void dgSayim_Click(object sender, System.EventArgs e)
         {
-            int SatirSay;
-            SatirSay = dgSayim.CurrentCell.RowNumber;
+            int satirNo;
+            satirNo = dgSayim.CurrentCell.RowNumber;
 
             if (dgSayim.VisibleRowCount > 0)
             {
-                dgSayim.Select(SatirSay);
+                dgSayim.Select(satirNo);
                 popup.Show(dgSayim, new Point(0, 0));
 
             }

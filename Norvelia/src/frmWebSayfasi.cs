@@ -95,17 +95,17 @@ namespace Norvelia
                     v_surum = "15";
                 }
 
-                string sqlUlasilacakDatabaseMikro = "";
+                string sqlUlasilacakServerMikro = "";
                 string sqlUlasilacakSqlKullaniciMikro = "";
                 string sqlUlasilacakSqlSifreMikro = "";
                 string sqlUlasilacakDataBaseSirketMikro = "";
 
-                sqlUlasilacakDatabaseMikro = txtMikroServer.Text;
+                sqlUlasilacakServerMikro = txtMikroServer.Text;
                 sqlUlasilacakSqlKullaniciMikro = txtMikroSqlKullanici.Text;
                 sqlUlasilacakSqlSifreMikro = txtMikroSqlSifre.Text;
                 sqlUlasilacakDataBaseSirketMikro = txtMikroSirket.Text;
 
-                ulasilacakBaglantiSorgusuMikro = "server=" + sqlUlasilacakDatabaseMikro + ";uid=" + sqlUlasilacakSqlKullaniciMikro + ";pwd=" + sqlUlasilacakSqlSifreMikro + ";database=" + sqlUlasilacakDataBaseSirketMikro;
+                ulasilacakBaglantiSorgusuMikro = "server=" + sqlUlasilacakServerMikro + ";uid=" + sqlUlasilacakSqlKullaniciMikro + ";pwd=" + sqlUlasilacakSqlSifreMikro + ";database=" + sqlUlasilacakDataBaseSirketMikro;
 
                 // The shared connection string is set before the test, so it holds the new
                 // settings even when the open below fails.
@@ -122,7 +122,7 @@ namespace Norvelia
 
                     // The settings are saved only when Open succeeded. A SqlException skips this
                     // and the success message.
-                    clsTicariSistem.ticariSistemKaydet(sqlUlasilacakDatabaseMikro, sqlUlasilacakSqlKullaniciMikro, sqlUlasilacakSqlSifreMikro, sqlUlasilacakDataBaseSirketMikro, "", v_surum, "MIKRO", frmGiris.dbSirket, "", "");
+                    clsTicariSistem.ticariSistemKaydet(sqlUlasilacakServerMikro, sqlUlasilacakSqlKullaniciMikro, sqlUlasilacakSqlSifreMikro, sqlUlasilacakDataBaseSirketMikro, "", v_surum, "MIKRO", frmGiris.dbSirket, "", "");
 
                     MessageBox.Show("Baglantınız Mevcut!!!\nAktarım'a Devam Edebilirsiniz."
                         , "...:::Bilgilendirme:::...", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -482,8 +482,8 @@ namespace Norvelia
                     borc = 0;
                     alacak = 0;
                     hareketMiktari = 0;
-                    // Defaults to the credit column, which applies when HAREKETTURU is anything
-                    // but "Alacak".
+                    // These defaults are always overwritten by the if/else below, which takes
+                    // ALACAK for "Alacak" and BORC otherwise.
                     strHareketTutari = dataMikro["ALACAK"].ToString();
                     v_hareketTipi = "A";
 
