@@ -22,8 +22,7 @@ namespace Norvelia
         {
             // The presence of EVRAKSIRANO on CARIHAREKETLER is the only check guarding all
             // twenty-four column changes below; the other tables are not checked on their own.
-            bool kolonVarmiStokSatirlari = kolonVarmi("CARIHAREKETLER", "EVRAKSIRANO");
-            if (kolonVarmiStokSatirlari == true)
+            if (kolonVarmi("CARIHAREKETLER", "EVRAKSIRANO") == true)
             {
                 // BIGINT raises the ceiling from 2,147,483,647 to 9,223,372,036,854,775,807. Each
                 // table has a base copy plus copies ending in 2 and 3, and all three are altered
@@ -1892,9 +1891,7 @@ END
 			
 			// Unlike the two procedures above, this one is only created when missing, so an
 			// existing statement procedure is left unchanged.
-			bool spVarmii2 = procedureVarmi("sp_SMN_ProductEkstreDetail");
-
-            if (spVarmii2 == false)
+            if (procedureVarmi("sp_SMN_ProductEkstreDetail") == false)
             {
                 string sql_;
 

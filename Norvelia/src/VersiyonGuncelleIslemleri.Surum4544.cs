@@ -361,8 +361,8 @@ namespace Norvelia
                 // compares against that company's own currency. Every occurrence of the text is
                 // replaced, so the placeholder must not appear anywhere else in the script.
                 script4544 = script4544.Replace("NORVELIA2016", sirketAdi);
-                // The procedure is replaced before the version is raised, so a failed ALTER is not
-                // hidden behind a version that claims it has already been applied.
+                // The version is stamped after the ALTER has been issued. A failed ALTER is only
+                // shown in a message box, so the version below is raised even then.
                 sqlCalistirProcedureIcinOzel(script4544, false);
                 // The version is written only for the company row whose name matches, using the
                 // same quote-escaped name that went into the script.

@@ -30,8 +30,8 @@ namespace Norvelia
             {
                 sqlCalistir("ALTER TABLE TEKLIFDETAY ADD PARTIKODU NVARCHAR(50)");
                 sqlCalistir("ALTER TABLE TEKLIFDETAY ADD LOTNO INT DEFAULT(0)");
-                // The version row is written only after the columns exist, so a failed ALTER
-                // leaves the old version in place. The step runs again on the next upgrade pass.
+                // sqlCalistir shows an SQL error and returns, so the version row is written even
+                // if an ALTER failed; the step is then not run again.
                 sqlCalistirNorvelia("UPDATE SIRKETLER SET VERSIYON='4551' WHERE SIRKETADI='" + frmGiris.dbSirket.Replace("'", "''") + "'");
                 // The update log records which table and column this step added, for the current
                 // company.
@@ -118,14 +118,14 @@ namespace Norvelia
                 sqlCalistirNorvelia("UPDATE SIRKETLER SET VERSIYON='4547' WHERE SIRKETADI='" + frmGiris.dbSirket.Replace("'", "''") + "'");
                 guncellemeTablosunaYaz("ADRESKODU EKLENDI", "DETAY TABLOLARI");
             }
-            bKolonVarmi = tabloVarmi("SAYIM_SONUCLARI");
-            if (bKolonVarmi == false)
+            bool bTabloVarmi = tabloVarmi("SAYIM_SONUCLARI");
+            if (bTabloVarmi == false)
             {
             }
             // The function is created independently of the column step above. It is therefore
             // added even on databases where SAYIM.ADRESKODU already existed.
-            bKolonVarmi = fonksiyonVarmi("AdrestekiMiktarZamanli");
-            if (bKolonVarmi == false)
+            bool bFonksiyonVarmi = fonksiyonVarmi("AdrestekiMiktarZamanli");
+            if (bFonksiyonVarmi == false)
             {
                 // The function returns the net stock of one item, at one warehouse and one address
                 // code, inside a time window. Each movement is converted to the base unit with

@@ -228,18 +228,18 @@ namespace Norvelia
                 // non-numeric line throws an exception here, after the table has already been
                 // created.
                 StreamReader oku = new StreamReader(Path.GetDirectoryName(Application.ExecutablePath) + "\\parametreler.ini");
-                int ondalik = int.Parse(oku.ReadLine().ToString().Trim());
-                float kuver = float.Parse(oku.ReadLine().ToString().Trim());
-                string sablonfirma = oku.ReadLine().ToString().Trim();
-                double yuvarlama = double.Parse(oku.ReadLine().ToString().Trim());
-                double bedelaltsinir = double.Parse(oku.ReadLine().ToString().Trim());
-                double bedelaltkalem = double.Parse(oku.ReadLine().ToString().Trim());
+                int ondalik = int.Parse(oku.ReadLine().Trim());
+                float kuver = float.Parse(oku.ReadLine().Trim());
+                string sablonfirma = oku.ReadLine().Trim();
+                double yuvarlama = double.Parse(oku.ReadLine().Trim());
+                double bedelaltsinir = double.Parse(oku.ReadLine().Trim());
+                double bedelaltkalem = double.Parse(oku.ReadLine().Trim());
                 int ondalikfiyat = 4;
                 // The seventh line, ONDALIKFIYAT, is optional. If it is missing or cannot be
                 // parsed, the value 4 is used.
                 try
                 {
-                    ondalikfiyat = int.Parse(oku.ReadLine().ToString().Trim());
+                    ondalikfiyat = int.Parse(oku.ReadLine().Trim());
                 }
                 catch
                 {
@@ -750,42 +750,42 @@ namespace Norvelia
                 SqlConnection conn2 = new SqlConnection(frmGiris.connString);
                 try
                 {
-                    string s = "";
+                    string ziyaretGunleri = "";
                     // Two connections are needed. While the reader on conn is open, that
                     // connection cannot run another command, so every insert goes through conn2.
                     conn.Open();
-                    SqlCommand c = new SqlCommand("SELECT * FROM MUSTERI", conn);
+                    SqlCommand musteriKomutu = new SqlCommand("SELECT * FROM MUSTERI", conn);
 
-                    SqlDataReader d = c.ExecuteReader();
-                    while (d.Read())
+                    SqlDataReader musteriOkuyucu = musteriKomutu.ExecuteReader();
+                    while (musteriOkuyucu.Read())
                     {
-                        s = "";
+                        ziyaretGunleri = "";
                         // A ROTAHAFTA1 value of "0", empty or NULL, means the customer has no fixed day and is
                         // visited every day, so the pattern is "1234567". Any other value n
                         // becomes a 7-character pattern with the digit n in position n and zeros
                         // elsewhere.
-                        if (d["ROTAHAFTA1"].ToString() != "0" && d["ROTAHAFTA1"].ToString().Trim() != "")
+                        if (musteriOkuyucu["ROTAHAFTA1"].ToString() != "0" && musteriOkuyucu["ROTAHAFTA1"].ToString().Trim() != "")
                         {
                             // Writes n-1 leading zeros so that the digit lands in its own
                             // position. For example, ROTAHAFTA1 = 3 gives "00".
-                            for (int k = 1; k < int.Parse(d["ROTAHAFTA1"].ToString()); k++)
+                            for (int k = 1; k < int.Parse(musteriOkuyucu["ROTAHAFTA1"].ToString()); k++)
                             {
-                                s = s + "0";
+                                ziyaretGunleri = ziyaretGunleri + "0";
                             }
                             // Continuing the example, "00" + "3" = "003".
-                            s = s + d["ROTAHAFTA1"].ToString();
-                            int l = s.Length;
+                            ziyaretGunleri = ziyaretGunleri + musteriOkuyucu["ROTAHAFTA1"].ToString();
+                            int uzunluk = ziyaretGunleri.Length;
                             // Pads with zeros up to 7 characters to match ZIYARETGUNLERI
                             // nvarchar(7). For example, "003" becomes "0030000".
-                            for (int k = 7; k > l; k--)
+                            for (int k = 7; k > uzunluk; k--)
                             {
-                                s = s + "0";
+                                ziyaretGunleri = ziyaretGunleri + "0";
                             }
                         }
                         else
                         {
                             // The pattern "1234567" marks all seven days as visit days.
-                            s = "1234567";
+                            ziyaretGunleri = "1234567";
                         }
 
 
@@ -795,19 +795,19 @@ namespace Norvelia
                         // conn2 is opened and closed for each customer row, so only one insert is
                         // ever pending on it.
                         conn2.Open();
-                        SqlCommand c2 = new SqlCommand(sorgu, conn2);
-                        c2.Parameters.AddWithValue("@MUSTERIKODU", d["MUSTERIKODU"].ToString());
-                        c2.Parameters.AddWithValue("@PLASIYERKODU", d["PLASIYERKODU"].ToString());
-                        c2.Parameters.AddWithValue("@ZIYARETGUNLERI", s);
-                        c2.Parameters.AddWithValue("@SIRANO", d["ROTASIRA1"].ToString());
+                        SqlCommand rotaKomutu = new SqlCommand(sorgu, conn2);
+                        rotaKomutu.Parameters.AddWithValue("@MUSTERIKODU", musteriOkuyucu["MUSTERIKODU"].ToString());
+                        rotaKomutu.Parameters.AddWithValue("@PLASIYERKODU", musteriOkuyucu["PLASIYERKODU"].ToString());
+                        rotaKomutu.Parameters.AddWithValue("@ZIYARETGUNLERI", ziyaretGunleri);
+                        rotaKomutu.Parameters.AddWithValue("@SIRANO", musteriOkuyucu["ROTASIRA1"].ToString());
                         // The date is sent as a yyyy-MM-dd string, and SET DATEFORMAT ymd makes
                         // the server read it in that order.
-                        c2.Parameters.AddWithValue("@BASLANGICTARIHI", string.Format("{0:yyyy-MM-dd}", DateTime.Now));
-                        c2.ExecuteNonQuery();
+                        rotaKomutu.Parameters.AddWithValue("@BASLANGICTARIHI", string.Format("{0:yyyy-MM-dd}", DateTime.Now));
+                        rotaKomutu.ExecuteNonQuery();
                         conn2.Close();
                     }
 
-                    d.Close();
+                    musteriOkuyucu.Close();
 
                     conn.Close();
                     // This log line is written only when every customer row was migrated without
@@ -824,13 +824,12 @@ namespace Norvelia
             if (tabloVarmi("ANABIRIMLER") == false)
             {
 
-                string s = @"CREATE TABLE [dbo].[ANABIRIMLER](
+                sqlCalistir(@"CREATE TABLE [dbo].[ANABIRIMLER](
 	                                                                [ID] [int] IDENTITY(1,1) NOT NULL,
 	                                                                [BIRIMADI] [nvarchar](100) NOT NULL,
 	                                                                [BIRIMKODU] [nvarchar](50) NOT NULL,	                                                                
 	                                                                PRIMARY KEY(BIRIMKODU)
-                                                                )";
-                sqlCalistir(s, false);
+                                                                )", false);
                 // BIRIMKODU is the primary key, so every seeded unit code must be distinct.
                 sqlCalistir("SET DATEFORMAT ymd INSERT INTO  ANABIRIMLER (BIRIMKODU,BIRIMADI) VALUES ('ADET','ADET')", false);
                 sqlCalistir("SET DATEFORMAT ymd INSERT INTO  ANABIRIMLER (BIRIMKODU,BIRIMADI) VALUES ('AD','AD')", false);

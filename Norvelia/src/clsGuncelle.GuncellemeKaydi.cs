@@ -6,7 +6,7 @@ namespace Norvelia
     partial class clsGuncelle
     {
         clsDiger clsDiger;
-        private void kulllaniciTablosunuSifrele()
+        private void kullaniciTablosunuSifrele()
         {
             SqlConnection sqlCon = new SqlConnection(frmGiris.connStringNorvelia);
             sqlCon.Open();
@@ -28,8 +28,7 @@ namespace Norvelia
         public void guncellemeTablosunaYaz(string aciklama,string modulAdi)
         {
             string sorgu;
-            bool b = tabloVarmi("SISTEMGUNCELLEME");
-            if (!b) 
+            if (!tabloVarmi("SISTEMGUNCELLEME")) 
             {
                  sorgu = "CREATE TABLE [dbo].[SISTEMGUNCELLEME]([ID] [int] IDENTITY(1,1) NOT NULL, [PARAMETREADI] [nvarchar](100) NOT NULL, [DEGER] [int] NULL, PRIMARY KEY(PARAMETREADI))";
                  sqlCalistir(sorgu, false);

@@ -23,7 +23,7 @@ namespace Norvelia
         public static Boolean tabloVarmi(string TabloAdi, string baglanti)
         {
             SqlConnection myConnection = new SqlConnection(baglanti);
-            Boolean instance = false;
+            Boolean varmi = false;
             try
             {
                 myConnection.Open();
@@ -37,7 +37,7 @@ namespace Norvelia
                     sayi = int.Parse(myReader["SAYI"].ToString());
                     if (sayi > 0)
                     {
-                        instance = true;
+                        varmi = true;
                     }
                 }
 
@@ -49,7 +49,7 @@ namespace Norvelia
             {
                 myConnection.Close();
             }
-            return instance;
+            return varmi;
         }
 
         public Boolean kolonVarmi(string TabloAdi, string KolonAdi)
@@ -60,7 +60,7 @@ namespace Norvelia
         public static Boolean kolonVarmi(string TabloAdi, string KolonAdi, string baglanti)
         {
             SqlConnection myConnection = new SqlConnection(baglanti);
-            Boolean instance = false;
+            Boolean varmi = false;
             try
             {
                 myConnection.Open();
@@ -75,7 +75,7 @@ namespace Norvelia
                     sayi = int.Parse(myReader["SAYI"].ToString());
                     if (sayi > 0)
                     {
-                        instance = true;
+                        varmi = true;
                     }
                 }
 
@@ -87,12 +87,12 @@ namespace Norvelia
             {
                 myConnection.Close();
             }
-            return instance;
+            return varmi;
         }
 
-        public Boolean fonksiyonVarmi(string fonsiyonAdi)
+        public Boolean fonksiyonVarmi(string fonksiyonAdi)
         {
-            return rutinVarmi(fonsiyonAdi, "FUNCTION", frmGiris.connString);
+            return rutinVarmi(fonksiyonAdi, "FUNCTION", frmGiris.connString);
         }
 
         public Boolean procedureVarmi(string procedureAdi)
@@ -136,7 +136,7 @@ namespace Norvelia
             }
         }
 
-        public Boolean triggerVarmi(string triggderAdi)
+        public Boolean triggerVarmi(string triggerAdi)
         {
             SqlConnection myConnection = new SqlConnection(frmGiris.connString);
             try
@@ -144,7 +144,7 @@ namespace Norvelia
                 myConnection.Open();
                 string sql = "SELECT * FROM dbo.sysobjects WHERE Name = @Name AND type = 'TR'";
                 SqlCommand myCommand = new SqlCommand(sql, myConnection);
-                myCommand.Parameters.AddWithValue("@Name", triggderAdi ?? "");
+                myCommand.Parameters.AddWithValue("@Name", triggerAdi ?? "");
                 SqlDataReader myReader = myCommand.ExecuteReader();
                 Boolean ret = false;
                 if (myReader.Read())
@@ -231,7 +231,7 @@ namespace Norvelia
         /// </summary>
         public string sistemGuncellemeParametreOku(string parametreAdi, string varsayilan)
         {
-            string instance = "";
+            string deger = "";
             SqlConnection myConnection = new SqlConnection(frmGiris.connString);
             try
             {
@@ -241,7 +241,7 @@ namespace Norvelia
                 SqlDataReader myReader = myCommand.ExecuteReader();
                 if (myReader.Read())
                 {
-                    instance = myReader["DEGER"] == DBNull.Value ? varsayilan : myReader["DEGER"].ToString();
+                    deger = myReader["DEGER"] == DBNull.Value ? varsayilan : myReader["DEGER"].ToString();
                 }
                 myReader.Close();
                 myConnection.Close();
@@ -250,7 +250,7 @@ namespace Norvelia
             {
                 myConnection.Close();
             }
-            return instance;
+            return deger;
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Norvelia
                 // as written. It expects a numeric @FicheType of '101', '22', '61' or '62'. Any
                 // other value leaves the series, type and portfolio variables null, and the row is
                 // still inserted with those nulls.
-                string ssqlPorSMN = @"ALTER PROCEDURE [dbo].[sp_SMN_SaveClientFiche]
+                string prosedurMetni = @"ALTER PROCEDURE [dbo].[sp_SMN_SaveClientFiche]
 	(
 		@FICHENO NVARCHAR(16),
 		@DocumentNumber NVARCHAR(16),
@@ -292,11 +292,11 @@ END";
 				// The NORVELIA2016 placeholder inside the script becomes the logged-in company
 				// name before the script is run. Quotes are doubled so a name like O'Neil stays a
 				// valid T-SQL literal, and a null name becomes an empty string.
-				ssqlPorSMN = ssqlPorSMN.Replace("NORVELIA2016", (frmGiris.dbSirket ?? "").Replace("'", "''"));
+				prosedurMetni = prosedurMetni.Replace("NORVELIA2016", (frmGiris.dbSirket ?? "").Replace("'", "''"));
 
 				// The ALTER runs only when the procedure already exists, so a database without it
 				// gets no procedure and no version stamp from this step.
-				sqlCalistirProcedureIcinOzel(ssqlPorSMN, false);
+				sqlCalistirProcedureIcinOzel(prosedurMetni, false);
 				// The version is written only after the procedure has been replaced, and only
 				// inside the existence check, so a skipped step leaves the version unchanged.
 				sqlCalistirNorvelia("UPDATE SIRKETLER SET VERSIYON='4543' WHERE SIRKETADI='" + (frmGiris.dbSirket ?? "").Replace("'", "''") + "'", false);

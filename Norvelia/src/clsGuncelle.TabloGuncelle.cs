@@ -14,8 +14,8 @@ namespace Norvelia
         /// every start: on a complete database it only performs the existence checks. The other
         /// side of this is that editing a CREATE statement here changes nothing on a database where
         /// that table already exists. An existing table changes only through an explicit ALTER, a
-        /// DROP and re-create, or a rename, as the EVRAKBAGLAMA, TEKLIFMASTER, TEKLIFDETAY and
-        /// YEMEKMENULERI steps do. Steps run top to bottom on the calling thread. Several show a
+        /// DROP and re-create, or a rename, as the TEKLIFMASTER, TEKLIFDETAY and YEMEKMENULERI
+        /// steps do. Steps run top to bottom on the calling thread. Several show a
         /// MessageBox, so startup waits until each one is dismissed. Exceptions raised by this
         /// method's own code, such as the ini file reads, are caught only in the ROTA conversion
         /// and for the seventh parametreler.ini line. Anywhere else they leave the method at that
@@ -523,7 +523,7 @@ namespace Norvelia
                     // seven lines still yields one complete row. Doubled apostrophes keep text
                     // such as "Don't" inside its SQL literal. Each column holds 40 characters, and
                     // SQL Server rejects the whole INSERT if any line is longer.
-                    string sqlll = "SET DATEFORMAT ymd INSERT INTO  MESAJLAR (" +
+                    string sql = "SET DATEFORMAT ymd INSERT INTO  MESAJLAR (" +
                         "MESAJ1," +
                             "MESAJ2," +
                             "MESAJ3," +
@@ -539,7 +539,7 @@ namespace Norvelia
                         "'" + (m5 ?? "").Replace("'", "''") + "'," +
                         "'" + (m6 ?? "").Replace("'", "''") + "'," +
                         "'" + (m7 ?? "").Replace("'", "''") + "')";
-                    SQLCalistir(sqlll, 0);
+                    SQLCalistir(sql, 0);
 
                 }
 
@@ -605,7 +605,7 @@ namespace Norvelia
                     // it, the comma would split one value into two VALUES items and the count
                     // would no longer match the seven listed columns. firma is the only text
                     // value, and its apostrophes are doubled to stay inside the quoted literal.
-                    string sqlll = "SET DATEFORMAT ymd INSERT INTO  PARAMETRELERIMIZ (ONDALIK,KUVER,SABLONFIRMA,YUVARLAMA,BEDELALTSINIR,BEDELALTKALEM,ONDALIKFIYAT) VALUES(" +
+                    string sql = "SET DATEFORMAT ymd INSERT INTO  PARAMETRELERIMIZ (ONDALIK,KUVER,SABLONFIRMA,YUVARLAMA,BEDELALTSINIR,BEDELALTKALEM,ONDALIKFIYAT) VALUES(" +
                         ondalik.ToString() + "," +
                         kuver.ToString().Replace(",",".") + ",'" +
                         firma.Replace("'", "''") + "'," +
@@ -613,7 +613,7 @@ namespace Norvelia
                         bedelaltsnr.ToString().Replace(",",".") + "," +
                         bedelaltklm.ToString().Replace(",",".") + "," +
                         opondalikfiyat.ToString().Replace(",",".") + ")";
-                    SQLCalistir(sqlll, 0);
+                    SQLCalistir(sql, 0);
                 }
 
 
@@ -696,7 +696,7 @@ namespace Norvelia
                     guncellemeTablosunaYaz("EVRAKBAGLAMA TABLOSU YARATILDI", "EVRAKBAGLAMA");
 
                     // These ALTERs sit inside the creation branch, so they run only right after
-                    // the CREATE above. Together they leave the new table with eight columns.
+                    // the CREATE above. Together they leave the new table with nine columns.
                     sqlCalistir("ALTER TABLE EVRAKBAGLAMA ADD BAGLANANEVRAKTIPI NVARCHAR (50) NULL", false);
                     sqlCalistir("ALTER TABLE EVRAKBAGLAMA ADD NORMALIADE NVARCHAR (50) NULL", false);
                 }
@@ -1344,13 +1344,12 @@ namespace Norvelia
 
                     // BIRIMKODU is the primary key. The eleven codes seeded below are all
                     // different, and adding a code that is already present fails.
-                    string sqlComm10 = "CREATE TABLE [dbo].[ANABIRIMLER](" +
+                    sqlCalistir("CREATE TABLE [dbo].[ANABIRIMLER](" +
                                                                     "[ID] [int] IDENTITY(1,1) NOT NULL," +
                                                                     "[BIRIMADI] [nvarchar](100) NOT NULL," +
                                                                     "[BIRIMKODU] [nvarchar](50) NOT NULL," +
                                                                     "PRIMARY KEY(BIRIMKODU)" +
-                                                                ")";
-                    sqlCalistir(sqlComm10, false);
+                                                                ")", false);
                     // These seed rows are written only on the start that creates ANABIRIMLER.
                     // Codes removed by users later are not added back.
                     sqlCalistir("SET DATEFORMAT ymd INSERT INTO  ANABIRIMLER (BIRIMKODU,BIRIMADI) VALUES ('ADET','ADET')", false);

@@ -146,11 +146,11 @@ namespace Norvelia
         {
             string komut;
 
-            // The result is negated, so the block runs only when the procedure already exists.
-            // ALTER PROCEDURE fails on a missing procedure.
-            bool varmi = !this.procedureVarmi("sp_SMN_SaveClientFiche");
+            // ALTER PROCEDURE fails on a missing procedure, so the block runs only when the
+            // procedure already exists.
+            bool varmi = this.procedureVarmi("sp_SMN_SaveClientFiche");
 
-            if (!varmi)
+            if (varmi)
             {
 
                 komut = @"ALTER PROCEDURE [dbo].[sp_SMN_SaveClientFiche]
