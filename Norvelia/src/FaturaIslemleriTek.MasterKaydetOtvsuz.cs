@@ -58,7 +58,8 @@ namespace Norvelia
                     // decimal separator follows the current culture, so the column conversion
                     // depends on the machine's settings.
                     dr["MALFAZLASIKDV"] = String.Format("{0:0.00000000000000}", malfazlasıKdv);
-                    // These two columns are always reset to 0, whatever the caller's totals are.
+                    // MUSTERIISKONTOTOPLAMI (and OTVTOPLAMI below) are always 0, whatever the
+                    // caller's totals are.
                     dr["MUSTERIISKONTOTOPLAMI"] = 0;
                     dr["EVRAKISKONTOTOPLAMI"] = String.Format("{0:0.00000000000000}", Math.Round(faturaiskontoToplam, 10));
                     dr["URUNISKONTOSUTOPLAMI"] = String.Format("{0:0.00000000000000}", Math.Round(uruniskontoToplam, 10));

@@ -165,15 +165,13 @@ namespace Norvelia
 
         public static string Sifrele(string data)
         {
-            string instance = data;
-            return instance;
+            return data;
         }
 
         public static string SifreCoz(string data)
         {
 
-            string instance = data;
-            return instance;
+            return data;
         }
 
         public void sqlCalistirAnaDataBase(string sql, Boolean mesajCiksinmi)
@@ -471,9 +469,7 @@ namespace Norvelia
 
         public static string sagdanOku(string param, int length)
         {
-            string temp = param.Substring(param.Length - length, length);
-            string returnValue = temp;
-            return returnValue;
+            return param.Substring(param.Length - length, length);
         }
 
         public static string soldanOku(string param, int length)
@@ -481,17 +477,14 @@ namespace Norvelia
             string temp;
             if (param.Length < length) temp = param.Substring(0, param.Length);
             else temp = param.Substring(0, length);
-            string returnValue = temp;
 
-            return returnValue;
+            return temp;
         }
 
         public static string sagdanOkuSagaDayali(string param, int length)
         {
             param = "                                                                                 " + param;
-            string temp = param.Substring(param.Length - length, length);
-            string returnValue = temp;
-            return returnValue;
+            return param.Substring(param.Length - length, length);
         }
 
         public static string soldanOkuSolaDayali(string param, int length)
@@ -500,9 +493,8 @@ namespace Norvelia
             string temp;
             if (param.Length < length) temp = param.Substring(0, param.Length);
             else temp = param.Substring(0, length);
-            string returnValue = temp;
 
-            return returnValue;
+            return temp;
         }
 
         public void EkAlanlariEkle()

@@ -152,14 +152,14 @@ namespace Norvelia
                 // Selecting with a condition that is never true loads the table's columns but no
                 // rows, so NewRow gets the column types and the table stays empty except for the
                 // row added below.
-                SqlDataAdapter ACIKLAMAMalzemeAdapter = new SqlDataAdapter("SELECT * FROM PROJETAKIP WHERE 1=0", frmGiris.connString);
-                DataSet fGuncellenecekTablo = new DataSet("Norvelia");
+                SqlDataAdapter daProjeTakip = new SqlDataAdapter("SELECT * FROM PROJETAKIP WHERE 1=0", frmGiris.connString);
+                DataSet dsNorvelia = new DataSet("Norvelia");
                 // FillSchema also loads the primary key. SqlCommandBuilder needs that key to build
                 // the commands Update sends.
-                ACIKLAMAMalzemeAdapter.FillSchema(fGuncellenecekTablo, SchemaType.Source, "PROJETAKIP");
-                ACIKLAMAMalzemeAdapter.Fill(fGuncellenecekTablo, "PROJETAKIP");
-                DataTable SatirYeri = fGuncellenecekTablo.Tables["PROJETAKIP"];
-                DataRow Satir = SatirYeri.NewRow();
+                daProjeTakip.FillSchema(dsNorvelia, SchemaType.Source, "PROJETAKIP");
+                daProjeTakip.Fill(dsNorvelia, "PROJETAKIP");
+                DataTable dtProjeTakip = dsNorvelia.Tables["PROJETAKIP"];
+                DataRow Satir = dtProjeTakip.NewRow();
 
                 Satir["SIRANO"] = SIRANO;
                 Satir["STOKKODU"] = STOKKODU;
@@ -185,26 +185,26 @@ namespace Norvelia
                 Satir["PROJEKODU"] = PROJEKODU;
                 Satir["TIPI"] = TIPI;
                 Satir["SERITAKIP"] = SERITAKIP;
-                SatirYeri.Rows.Add(Satir);
+                dtProjeTakip.Rows.Add(Satir);
                 // The builder must exist before Update runs. It generates the INSERT from the
                 // SELECT text above.
-                SqlCommandBuilder _GonderenBuilder = new SqlCommandBuilder(ACIKLAMAMalzemeAdapter);
+                SqlCommandBuilder projeTakipCmd = new SqlCommandBuilder(daProjeTakip);
                 // The new row's identity is not copied back into ID. ID stays 0, so a second
                 // Kaydet call on this object inserts another row.
-                ACIKLAMAMalzemeAdapter.Update(fGuncellenecekTablo, "PROJETAKIP");
+                daProjeTakip.Update(dsNorvelia, "PROJETAKIP");
                 Baglanti.Close();
             }
             else
             {
                 Baglanti.Open();
-                SqlDataAdapter ACIKLAMAMalzemeAdapter = new SqlDataAdapter("SELECT * FROM PROJETAKIP WHERE ID='" + ID + "'", frmGiris.connString);
-                DataSet fGuncellenecekTablo = new DataSet("Norvelia");
-                ACIKLAMAMalzemeAdapter.FillSchema(fGuncellenecekTablo, SchemaType.Source, "PROJETAKIP");
-                ACIKLAMAMalzemeAdapter.Fill(fGuncellenecekTablo, "PROJETAKIP");
-                DataTable SatirYeri = fGuncellenecekTablo.Tables["PROJETAKIP"];
+                SqlDataAdapter daProjeTakip = new SqlDataAdapter("SELECT * FROM PROJETAKIP WHERE ID='" + ID + "'", frmGiris.connString);
+                DataSet dsNorvelia = new DataSet("Norvelia");
+                daProjeTakip.FillSchema(dsNorvelia, SchemaType.Source, "PROJETAKIP");
+                daProjeTakip.Fill(dsNorvelia, "PROJETAKIP");
+                DataTable dtProjeTakip = dsNorvelia.Tables["PROJETAKIP"];
                 // Find searches by the primary key that FillSchema loaded. If no row has this ID,
                 // it returns null and the next assignment throws.
-                DataRow Satir = SatirYeri.Rows.Find(ID);
+                DataRow Satir = dtProjeTakip.Rows.Find(ID);
                 Satir["SIRANO"] = SIRANO;
                 Satir["STOKKODU"] = STOKKODU;
                 Satir["STOKADI"] = STOKADI;
@@ -229,10 +229,10 @@ namespace Norvelia
                 Satir["PROJEKODU"] = PROJEKODU;
                 Satir["TIPI"] = TIPI;
                 Satir["SERITAKIP"] = SERITAKIP;
-                SqlCommandBuilder _GonderenBuilder = new SqlCommandBuilder(ACIKLAMAMalzemeAdapter);
+                SqlCommandBuilder projeTakipCmd = new SqlCommandBuilder(daProjeTakip);
                 // Only the columns assigned above are sent, in a single UPDATE. A SqlException
                 // here is not caught and reaches the caller.
-                ACIKLAMAMalzemeAdapter.Update(fGuncellenecekTablo, "PROJETAKIP");
+                daProjeTakip.Update(dsNorvelia, "PROJETAKIP");
                 Baglanti.Close();
             }
         }
@@ -248,12 +248,12 @@ namespace Norvelia
             if (ID == 0)
             {
                 Baglanti.Open();
-                SqlDataAdapter ACIKLAMAMalzemeAdapter = new SqlDataAdapter("SELECT * FROM PROJETAKIP WHERE 1=0", frmGiris.connString);
-                DataSet fGuncellenecekTablo = new DataSet("Norvelia");
-                ACIKLAMAMalzemeAdapter.FillSchema(fGuncellenecekTablo, SchemaType.Source, "PROJETAKIP");
-                ACIKLAMAMalzemeAdapter.Fill(fGuncellenecekTablo, "PROJETAKIP");
-                DataTable SatirYeri = fGuncellenecekTablo.Tables["PROJETAKIP"];
-                DataRow Satir = SatirYeri.NewRow();
+                SqlDataAdapter daProjeTakip = new SqlDataAdapter("SELECT * FROM PROJETAKIP WHERE 1=0", frmGiris.connString);
+                DataSet dsNorvelia = new DataSet("Norvelia");
+                daProjeTakip.FillSchema(dsNorvelia, SchemaType.Source, "PROJETAKIP");
+                daProjeTakip.Fill(dsNorvelia, "PROJETAKIP");
+                DataTable dtProjeTakip = dsNorvelia.Tables["PROJETAKIP"];
+                DataRow Satir = dtProjeTakip.NewRow();
                 Satir["SIRANO"] = "999";
                 Satir["STOKKODU"] = "0";
                 Satir["STOKADI"] = "STOK ADI GİRİNİZ";
@@ -278,9 +278,9 @@ namespace Norvelia
                 Satir["PROJEKODU"] = PROJEKODU;
                 Satir["TIPI"] = "SATINALMA";
                 Satir["SERITAKIP"] = 0;
-                SatirYeri.Rows.Add(Satir);
-                SqlCommandBuilder _GonderenBuilder = new SqlCommandBuilder(ACIKLAMAMalzemeAdapter);
-                ACIKLAMAMalzemeAdapter.Update(fGuncellenecekTablo, "PROJETAKIP");
+                dtProjeTakip.Rows.Add(Satir);
+                SqlCommandBuilder projeTakipCmd = new SqlCommandBuilder(daProjeTakip);
+                daProjeTakip.Update(dsNorvelia, "PROJETAKIP");
                 Baglanti.Close();
             }
         }
@@ -340,7 +340,7 @@ namespace Norvelia
                 Baglanti.Open();
                 string SQLString = "SET DATEFORMAT ymd SELECT COUNT(*) AS SAYI FROM PROJETAKIP WHERE SIRANO=@SIRANO";
                 SqlCommand SQLCmd = new SqlCommand(SQLString, Baglanti);
-                SQLCmd.Parameters.AddWithValue("@SIRANO", (object)SIRANO ?? "");
+                SQLCmd.Parameters.AddWithValue("@SIRANO", SIRANO ?? "");
                 SqlDataReader Alan = SQLCmd.ExecuteReader();
                 if (Alan.Read())
                 {
@@ -382,9 +382,9 @@ namespace Norvelia
                 SqlCommand SQLCmd = new SqlCommand(SQLString, Baglanti);
                 // A null property is sent as an empty string, so it matches rows holding an empty
                 // string, not rows whose column is NULL.
-                SQLCmd.Parameters.AddWithValue("@SIRANO", (object)SIRANO ?? "");
-                SQLCmd.Parameters.AddWithValue("@STOKKODU", (object)STOKKODU ?? "");
-                SQLCmd.Parameters.AddWithValue("@PROJEKODU", (object)PROJEKODU ?? "");
+                SQLCmd.Parameters.AddWithValue("@SIRANO", SIRANO ?? "");
+                SQLCmd.Parameters.AddWithValue("@STOKKODU", STOKKODU ?? "");
+                SQLCmd.Parameters.AddWithValue("@PROJEKODU", PROJEKODU ?? "");
                 SqlDataReader Alan = SQLCmd.ExecuteReader();
                 if (Alan.Read())
                 {

@@ -638,7 +638,7 @@ namespace Norvelia
                 SqlCommand myCommand = new SqlCommand(s, myConnection);
                 // A null type is sent as an empty string, because a parameter added with a null
                 // value counts as not supplied and the command would fail.
-                myCommand.Parameters.AddWithValue("@tahsilatTipi", (object)tahsilatTipi ?? "");
+                myCommand.Parameters.AddWithValue("@tahsilatTipi", tahsilatTipi ?? "");
                 SqlDataReader myReader = myCommand.ExecuteReader();
 
 

@@ -17,7 +17,7 @@ namespace Norvelia
             try
             {
 
-                string barkodServerAdresi = System.Configuration.ConfigurationManager.AppSettings["SmsSunucusu"];
+                string smsSunucuAdresi = System.Configuration.ConfigurationManager.AppSettings["SmsSunucusu"];
                 // Null arguments become empty strings, since Uri.EscapeDataString throws on null;
                 // escaping turns "a b&c" into "a%20b%26c" so values cannot split the query.
                 string gonderilenDegerler = "?kullanici=" + Uri.EscapeDataString(WebSahibiKullaniciAdi ?? string.Empty) +
@@ -26,27 +26,27 @@ namespace Norvelia
                           "&kime=" + Uri.EscapeDataString(cepTelefonu ?? string.Empty) +
                           "&mesaj=" + Uri.EscapeDataString(mesaj ?? string.Empty);
 
-                HttpWebRequest oWReblerest = (HttpWebRequest)WebRequest.Create(barkodServerAdresi + gonderilenDegerler);
+                HttpWebRequest oWebRequest = (HttpWebRequest)WebRequest.Create(smsSunucuAdresi + gonderilenDegerler);
 
                 // Set POST method 
-                oWReblerest.Method = "POST";
+                oWebRequest.Method = "POST";
 
-                byte[] oRequestParamsAsBytes = ASCIIEncoding.UTF8.GetBytes(gonderilenDegerler.Substring(1));
+                byte[] oRequestParamsAsBytes = Encoding.UTF8.GetBytes(gonderilenDegerler.Substring(1));
 
                 // Set ContentType property of WebRequest 
-                oWReblerest.ContentType = "application/x-www-form-urlencoded";
+                oWebRequest.ContentType = "application/x-www-form-urlencoded";
 
                 // Set ContentLength property of WebRequest 
-                oWReblerest.ContentLength = oRequestParamsAsBytes.Length;
+                oWebRequest.ContentLength = oRequestParamsAsBytes.Length;
 
                 // Get StreamWriter object. Write data to stream 
-                Stream requestWriter = oWReblerest.GetRequestStream();
+                Stream requestWriter = oWebRequest.GetRequestStream();
                 requestWriter.Write(oRequestParamsAsBytes, 0, oRequestParamsAsBytes.Length);
                 requestWriter.Close();
 
                 // GetResponse throws a WebException for an HTTP error status, so such replies
                 // reach the catch.
-                WebResponse oWebResponse = oWReblerest.GetResponse();
+                WebResponse oWebResponse = oWebRequest.GetResponse();
                 String sc = ((HttpWebResponse)oWebResponse).StatusDescription;
 
                 // Get Stream object 
@@ -58,8 +58,6 @@ namespace Norvelia
                 // Call Read method of StreamReader 
                 // to read data from stream. 
                 string sResult = oStreamReader.ReadToEnd();
-
-                string oResponse = sResult;
 
                 // Close all stream objects 
                 oStreamReader.Close();

@@ -50,11 +50,11 @@ namespace VallaRo
                     depolistesi.RemoveRange(0, depolistesi.Count);
                     while (sdrDepoOku.Read())
                     {
-                        Depolar lst = new Depolar();
-                        lst.dep_no = sdrDepoOku["DEPO_KODU"].ToString();
-                        lst.dep_adi = sdrDepoOku["DEPO_ISMI"].ToString();
-                        lst.dep_dizi = sdrDepoOku["DEPO_KODU"].ToString() + ";" + sdrDepoOku["DEPO_ISMI"].ToString();
-                        depolistesi.Add(lst);
+                        Depolar depo = new Depolar();
+                        depo.dep_no = sdrDepoOku["DEPO_KODU"].ToString();
+                        depo.dep_adi = sdrDepoOku["DEPO_ISMI"].ToString();
+                        depo.dep_dizi = sdrDepoOku["DEPO_KODU"].ToString() + ";" + sdrDepoOku["DEPO_ISMI"].ToString();
+                        depolistesi.Add(depo);
                     }
                 }
             }
@@ -72,10 +72,9 @@ namespace VallaRo
             string sonuc = "";
             for (int i = 0; i < depolistesi.Count; i++)
             {
-                string depoas = depolistesi[i].dep_no;
                 // Codes are compared exactly, so case or padding differences give no match; the
                 // first matching entry wins if codes repeat.
-                if (depoas == depoID)
+                if (depolistesi[i].dep_no == depoID)
                 {
                     sonuc = depolistesi[i].dep_adi;
                     break;

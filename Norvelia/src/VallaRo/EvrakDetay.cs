@@ -435,15 +435,15 @@ namespace VallaRo
         }
 
         /// <summary>
-        /// DovizTipi is backed by dovizipi and DovizKuru by doviz. Binding by name uses the
+        /// DovizTipi is backed by doviztipi and DovizKuru by doviz. Binding by name uses the
         /// property names, so a rename of either property breaks that binding even though the field
         /// names stay the same.
         /// </summary>
-        private string dovizipi;
+        private string doviztipi;
         public string DovizTipi
         {
-            get { return dovizipi; }
-            set { dovizipi = value; }
+            get { return doviztipi; }
+            set { doviztipi = value; }
         }
 
         private string doviz;
@@ -806,11 +806,11 @@ namespace VallaRo
         /// PlasiyerKodu and PlasiyerAdi. Setting one never updates the other, so a line can carry a
         /// different value from its header.
         /// </summary>
-        private string dovizipiSatir;
+        private string doviztipiSatir;
         public string DovizTipiSatir
         {
-            get { return dovizipiSatir; }
-            set { dovizipiSatir = value; }
+            get { return doviztipiSatir; }
+            set { doviztipiSatir = value; }
         }
 
         private string depokoduSatir;

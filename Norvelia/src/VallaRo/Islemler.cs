@@ -133,7 +133,6 @@ namespace VallaRo
         public static bool EmailKontrol(string sEmail)
         {
             Int32 iFirst1, iFirst2;
-            bool bMatch;
             if (sEmail==null)
             {
                 return false;
@@ -144,8 +143,7 @@ namespace VallaRo
                 iFirst2 = sEmail.LastIndexOf('@');
                 if ((iFirst1 > 0 & iFirst2 == iFirst1) && (iFirst1 < (sEmail.Length - 1)))
                 {
-                    bMatch = Regex.IsMatch(sEmail, @"(\w+)@(\w+)\.(\w+)");
-                    return bMatch;
+                    return Regex.IsMatch(sEmail, @"(\w+)@(\w+)\.(\w+)");
                 }
                 else
                 {
@@ -706,8 +704,7 @@ namespace VallaRo
         public static string Sifrele(string data)
         {
             byte[] encData_byte = System.Text.Encoding.ASCII.GetBytes(data);
-            string encodedData = Convert.ToBase64String(encData_byte);
-            return encodedData;
+            return Convert.ToBase64String(encData_byte);
         }
         public static string SifreCoz(string data)
         {
@@ -715,8 +712,7 @@ namespace VallaRo
             try
             {
                 byte[] encData_byte = Convert.FromBase64String(data);
-                string decodedData = System.Text.Encoding.ASCII.GetString(encData_byte);
-                return decodedData;
+                return System.Text.Encoding.ASCII.GetString(encData_byte);
             }
             catch
             {
@@ -749,7 +745,7 @@ namespace VallaRo
         #endregion
 
 
-        //Deðeri Sýfýr Olanlarý Display Eder
+        // Değer boşsa verilen yedek değeri döndürür
         #region "->Bo?DeðerÝseDonecekDeger"
         public static string degerSifirIse(string deger,string degerBosIseDonecekDeger)
         {

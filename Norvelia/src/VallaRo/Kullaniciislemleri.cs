@@ -15,28 +15,28 @@ namespace VallaRo
 
         public static bool KullaniciVarmi(string kullaniciAdi)
         {
-            bool yetkiBilgi = false;
+            bool kullaniciVar = false;
             SqlConnection con = new SqlConnection(frmGiris.connString);
             try
             {
                 con.Open();
-                string yetkiQuery = "SELECT * FROM MBTKULLANICILAR WHERE KULLANICIADI=@kullaniciAdi";
-                SqlCommand yetkiCommand = new SqlCommand(yetkiQuery, con);
-                yetkiCommand.Parameters.AddWithValue("@kullaniciAdi", kullaniciAdi ?? "");
-                SqlDataReader yetkiReader = yetkiCommand.ExecuteReader();
-                if (yetkiReader.Read())
+                string sorgu = "SELECT * FROM MBTKULLANICILAR WHERE KULLANICIADI=@kullaniciAdi";
+                SqlCommand cmd = new SqlCommand(sorgu, con);
+                cmd.Parameters.AddWithValue("@kullaniciAdi", kullaniciAdi ?? "");
+                SqlDataReader dr = cmd.ExecuteReader();
+                if (dr.Read())
                 {
-                    yetkiBilgi = true;
+                    kullaniciVar = true;
                 }
-                yetkiReader.Close();
+                dr.Close();
                 con.Close();
             }
             catch (SqlException)
             {
                 con.Close();
-                yetkiBilgi = false;
+                kullaniciVar = false;
             }
-            return yetkiBilgi;
+            return kullaniciVar;
         }
 
         public static bool KullaniciKaydet(string kullaniciAdi,string sifre,int depo,string reyonKodu, int aktif) 

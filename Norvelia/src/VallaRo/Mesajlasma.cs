@@ -8,36 +8,36 @@ namespace VallaRo
     {
         public static string MesajOzetBilgi(string gonderen, string alici)
         {
-            string okunmazBilgi = "";
+            string ozetBilgi = "";
             SqlConnection con = new SqlConnection(Norvelia.frmGiris.connString);
             try
             {
                 con.Open();
-                string yetkiQuery = "SELECT TOP 1 * FROM MBTMESAJLASMA WHERE GONDEREN=@gonderen AND ALICI=@alici ORDER BY ID DESC";
-                SqlCommand yetkiCommand = new SqlCommand(yetkiQuery, con);
-                yetkiCommand.Parameters.AddWithValue("@gonderen", gonderen ?? "");
-                yetkiCommand.Parameters.AddWithValue("@alici", alici ?? "");
-                SqlDataReader yetkiReader = yetkiCommand.ExecuteReader();
-                if (yetkiReader.Read())
+                string sonMesajSorgusu = "SELECT TOP 1 * FROM MBTMESAJLASMA WHERE GONDEREN=@gonderen AND ALICI=@alici ORDER BY ID DESC";
+                SqlCommand sonMesajKomutu = new SqlCommand(sonMesajSorgusu, con);
+                sonMesajKomutu.Parameters.AddWithValue("@gonderen", gonderen ?? "");
+                sonMesajKomutu.Parameters.AddWithValue("@alici", alici ?? "");
+                SqlDataReader sonMesajOkuyucu = sonMesajKomutu.ExecuteReader();
+                if (sonMesajOkuyucu.Read())
                 {
-                    if (yetkiReader["OKUNMAZAMANI"].ToString() != "")
+                    if (sonMesajOkuyucu["OKUNMAZAMANI"].ToString() != "")
 	                {
-                        okunmazBilgi = yetkiReader["MESAJ"].ToString().PadRight(25).Substring(0, 25) + "...";
+                        ozetBilgi = sonMesajOkuyucu["MESAJ"].ToString().PadRight(25).Substring(0, 25) + "...";
                     }
                     else
                     {
-                        okunmazBilgi = yetkiReader["MESAJ"].ToString().PadRight(25).Substring(0, 25) + "...OKUNMADI";
+                        ozetBilgi = sonMesajOkuyucu["MESAJ"].ToString().PadRight(25).Substring(0, 25) + "...OKUNMADI";
                     }	                 
                 }
-                yetkiReader.Close();
+                sonMesajOkuyucu.Close();
                 con.Close();
             }
             catch (SqlException)
             {
                 con.Close();
-                okunmazBilgi = "Hata";
+                ozetBilgi = "Hata";
             }
-            return okunmazBilgi;
+            return ozetBilgi;
         }
     }
 }

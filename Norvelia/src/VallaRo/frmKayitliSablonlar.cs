@@ -41,19 +41,19 @@ namespace VallaRo
         public DataSet DataSetDondur(string sql)
         {
             System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(Norvelia.frmGiris.connString);
-            DataSet DsGnlSiparis = new DataSet();
+            DataSet ds = new DataSet();
             try
             {
                 conn.Open();
                 System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter(sql, conn);
-                da.Fill(DsGnlSiparis, "Dt");
+                da.Fill(ds, "Dt");
                 conn.Close();
-                return DsGnlSiparis;
+                return ds;
             }
             catch
             {
                 conn.Close();
-                return DsGnlSiparis;
+                return ds;
             }
         }
 
