@@ -698,7 +698,7 @@ namespace Norvelia
         }
 
          /// <summary>
-         /// Same sum as faturaMusteriIndirimiFatura's counterpart faturaMusteriIndirimiToplami, but
+         /// Same sum as faturaMusteriIndirimiToplami, but
          /// with no TIPI filter, so rows of any TIPI are summed.
          /// </summary>
          public float MusteriIndirimiFatura(string musteriKodu, string evrakSeri, string evrakSira

@@ -46,9 +46,10 @@ namespace Norvelia
             try
             {
 
-                // The key is series, sequence, customer, tipi, normal/return flag and document
-                // type. A row with the same series and sequence but a different customer or flag
-                // counts as a separate document.
+                // The key is series, sequence, tipi, normal/return flag and document type; the
+                // customer is not part of it. A row with the same series and sequence but a
+                // different customer counts as the same document, one with a different flag as a
+                // separate document.
                 bool normal = irsaliyeMasterVarmi(evrakSeri, evrakSira, musteriKodu, tipi, normalIade, evrakTipi);
 
                 if (normal == false)
