@@ -113,7 +113,7 @@ namespace QuasaVan.Tools
 		}
 
 		/// <summary>
-		/// Add an item to the collection by copying item
+		/// Add an item (the same instance, not a copy) to the collection and set its Parent to this collection
 		/// </summary>
 		/// <param name="item">An item to add</param>
 		/// <returns>The index of the new item</returns>

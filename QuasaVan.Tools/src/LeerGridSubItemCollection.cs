@@ -170,8 +170,7 @@ namespace QuasaVan.Tools
 		{
 			// This collection goes to the sub-item constructor instead of assigning Parent
 			// afterwards.
-			LeerGridSubItem subItem = new LeerGridSubItem(this, strText);
-			return base.Add(subItem);
+			return base.Add(new LeerGridSubItem(this, strText));
 		}
 
 		/// <summary>
@@ -179,8 +178,7 @@ namespace QuasaVan.Tools
 		/// </summary>
 		public int Add(object o)
 		{
-			LeerGridSubItem subItem = new LeerGridSubItem(this, o);
-			return base.Add(subItem);
+			return base.Add(new LeerGridSubItem(this, o));
 		}
 
 

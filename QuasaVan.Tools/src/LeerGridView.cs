@@ -702,8 +702,7 @@ namespace QuasaVan.Tools
         this.Columns[ e.Column.Index ].Width = nAllowableWidth;
       }
 
-      ColumnWidthChangedEventArgs new_e = new ColumnWidthChangedEventArgs( e.Column.Index );
-      this.OnColumnWidthChanged( this, new_e );
+      this.OnColumnWidthChanged( this, new ColumnWidthChangedEventArgs( e.Column.Index ) );
     }
     /// <summary>
     /// Called internally.
@@ -864,11 +863,11 @@ namespace QuasaVan.Tools
             break;
         }
       }
-      // cWidth is the running column index for placing headers below; gWidth is the sum of the
+      // nColumn is the running column index for placing headers below; gWidth is the sum of the
       // configured column widths.
-      int cWidth;
+      int nColumn;
       int gWidth;
-      cWidth = 0;
+      nColumn = 0;
       gWidth = 0;
       foreach ( LeerGridColumn lgc in Columns )
       {
@@ -962,7 +961,7 @@ namespace QuasaVan.Tools
             ch.Model.RemoveModel( iSortableHdr );
           }
         }
-        this[ 0, cWidth++ ] = ch;
+        this[ 0, nColumn++ ] = ch;
         // The width is applied after the header cell is placed, because the cell's column exists
         // only once it is in the grid.
         ch.Column.Width = column.Width;

@@ -38,8 +38,8 @@ namespace QuasaVan.Tools
 		{
 			get
 			{
-				// Unlike the owning collection's indexer, an index past the end is not turned into
-				// null here.
+				// Like the owning collection's indexer, an index past the end gives null (the base
+				// indexer returns null); a negative index throws.
 				return (LeerGridColumn)base[nItemIndex];
 			}
 		}
