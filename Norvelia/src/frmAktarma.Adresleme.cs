@@ -39,7 +39,7 @@ namespace Norvelia
             }
             if (int.Parse(txtSSIPARISAktarilmayan.Text) > 0)
             {
-                mob_.NetsisSIPARISAktar("G", 7); //SATICI SIPARISI
+                mob_.NetsisSIPARISAktar("G", 7); //STOK SIPARISI
             }
             if (int.Parse(txtMSIPARISAktarilmayan.Text) > 0)
             {
