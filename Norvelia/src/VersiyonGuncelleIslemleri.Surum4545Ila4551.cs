@@ -118,14 +118,12 @@ namespace Norvelia
                 sqlCalistirNorvelia("UPDATE SIRKETLER SET VERSIYON='4547' WHERE SIRKETADI='" + frmGiris.dbSirket.Replace("'", "''") + "'");
                 guncellemeTablosunaYaz("ADRESKODU EKLENDI", "DETAY TABLOLARI");
             }
-            bool bTabloVarmi = tabloVarmi("SAYIM_SONUCLARI");
-            if (bTabloVarmi == false)
+            if (tabloVarmi("SAYIM_SONUCLARI") == false)
             {
             }
             // The function is created independently of the column step above. It is therefore
             // added even on databases where SAYIM.ADRESKODU already existed.
-            bool bFonksiyonVarmi = fonksiyonVarmi("AdrestekiMiktarZamanli");
-            if (bFonksiyonVarmi == false)
+            if (fonksiyonVarmi("AdrestekiMiktarZamanli") == false)
             {
                 // The function returns the net stock of one item, at one warehouse and one address
                 // code, inside a time window. Each movement is converted to the base unit with
