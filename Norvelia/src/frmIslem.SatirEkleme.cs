@@ -194,13 +194,10 @@ namespace Norvelia
 		{
 			if(ekle(txtBarkod.Text))
 			{
-				string sorgu="SELECT * FROM NORVELIA WHERE TIPI='"+
-					         tipi+"' AND EVRAKSERINO='"+
-							 txtEvrakSeri.Text+"' AND EVRAKSIRANO="+
-							 txtEvrakSira.Text+" AND SILINDI="+
+				string sorgu="SELECT * FROM NORVELIA WHERE TIPI=@tipi AND EVRAKSERINO=@seri AND EVRAKSIRANO=@sira AND SILINDI="+
 							 silindi+" ORDER BY ID DESC";
 
-				dataGridDoldur("NORVELIA",sorgu);
+				dataGridDoldur("NORVELIA",sorgu,new System.Data.SqlServerCe.SqlCeParameter("@tipi",tipi==null ? "" : tipi),new System.Data.SqlServerCe.SqlCeParameter("@seri",txtEvrakSeri.Text),new System.Data.SqlServerCe.SqlCeParameter("@sira",txtEvrakSira.Text));
 
 				this.Text=caption+"->"+kacTaneVar().ToString()+"<- Adet Ürün";
 				
@@ -236,13 +233,10 @@ namespace Norvelia
 			{
 				ekle(txtBarkod.Text);
 
-				string sorgu="SELECT * FROM NORVELIA WHERE TIPI='"+
-					tipi+"' AND EVRAKSERINO='"+
-					txtEvrakSeri.Text+"' AND EVRAKSIRANO="+
-					txtEvrakSira.Text+" AND SILINDI="+
+				string sorgu="SELECT * FROM NORVELIA WHERE TIPI=@tipi AND EVRAKSERINO=@seri AND EVRAKSIRANO=@sira AND SILINDI="+
 					silindi+" ORDER BY ID DESC";					
 									
-				dataGridDoldur("NORVELIA",sorgu);
+				dataGridDoldur("NORVELIA",sorgu,new System.Data.SqlServerCe.SqlCeParameter("@tipi",tipi==null ? "" : tipi),new System.Data.SqlServerCe.SqlCeParameter("@seri",txtEvrakSeri.Text),new System.Data.SqlServerCe.SqlCeParameter("@sira",txtEvrakSira.Text));
 
 				this.Text=caption+"->"+kacTaneVar().ToString()+"<- Adet Urun";
 

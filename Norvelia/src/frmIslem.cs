@@ -220,12 +220,14 @@ namespace Norvelia
         /// The table name only labels the DataSet table. The grid always binds Tables[0], so the
         /// name passed in has no effect on what is shown.
         /// </summary>
-        public void dataGridDoldur(string tabloAdi, string stringSql)
+        public void dataGridDoldur(string tabloAdi, string stringSql, params SqlCeParameter[] parametreler)
         {
             try
             {
                 this.mbt.Baglan();
-                SqlCeDataAdapter sqlCeDataAdapter = new SqlCeDataAdapter(stringSql, this.mbt.baglanti);
+                SqlCeCommand sqlCeCommand = new SqlCeCommand(stringSql, this.mbt.baglanti);
+                foreach (SqlCeParameter parametre in parametreler) sqlCeCommand.Parameters.Add(parametre);
+                SqlCeDataAdapter sqlCeDataAdapter = new SqlCeDataAdapter(sqlCeCommand);
                 DataSet dataSet = new DataSet();
                 sqlCeDataAdapter.Fill(dataSet, tabloAdi);
                 this.dgListe.DataSource = dataSet.Tables[0];

@@ -125,6 +125,24 @@ namespace Norvelia.Tests
         }
 
         [Fact]
+        public void TirnakliSeriyeOkunanSatirListelenir()
+        {
+            List<string> mesaj = null;
+            int satir = 0;
+            Ekranda(() =>
+            {
+                Kur();
+                frmIslem f = SiparisAc();
+                Bul<CheckBox>(f, "chkStokTablosunuKullan").Checked = true;
+                Bul<TextBox>(f, "txtEvrakSeri").Text = "D'1";
+                mesaj = Mesajlar(() => Oku(f, elma, "1"));
+                satir = ((DataTable)Bul<DataGrid>(f, "dgListe").DataSource).Rows.Count;
+            });
+            Assert.Empty(mesaj);
+            Assert.Equal(1, satir);
+        }
+
+        [Fact]
         public void BilinmeyenBarkodUyarirVeSatirEklenmez()
         {
             List<string> mesaj = null;
