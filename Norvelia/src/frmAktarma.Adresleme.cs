@@ -567,7 +567,7 @@ namespace Norvelia
             btnAdresSorgula_Click(sender, e);
             DialogResult result = MessageBox.Show("Dikkat Listedeki Tüm Veriler Silinecek \nDevam Etmek İstiyormusnuz?", "...:::Uyarı:::...",
                         MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
-            int dd2 = DateTime.Now.Day + 3;
+            int dd2 = DateTime.Now.Day + Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings["AdresListesiSilmeGunEki"]);
             if (dd2.ToString() == txtSifre.Text)
             {
                 if (result == DialogResult.OK)

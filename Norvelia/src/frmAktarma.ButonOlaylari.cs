@@ -174,7 +174,7 @@ namespace Norvelia
 		}
 		private void btnAdresSil_Click(object sender, EventArgs e)
 		{
-			string pass = "535353";
+			string pass = System.Configuration.ConfigurationManager.AppSettings["AdresSilmeSifresi"];
 			if(pass == txtSifre.Text)
 			{
 				frmAdresSil frmAdresSil = new frmAdresSil();
