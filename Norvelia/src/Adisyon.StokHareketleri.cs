@@ -574,10 +574,10 @@ namespace Norvelia
                     // with iskonto1 10 gives 10. Each later step works on the price left after the
                     // earlier amounts.
                     XIskonto1Tutar = stokFiyat - (stokFiyat * (100 - iskonto1) / 100);
-                    XIskonto2Tutar = (stokFiyat - XIskonto1Tutar) * (100 - iskonto2) / 100;
-                    XIskonto3Tutar = (stokFiyat - XIskonto1Tutar - XIskonto2Tutar) * (100 - iskonto3) / 100;
-                    XIskonto4Tutar = (stokFiyat - XIskonto1Tutar - XIskonto2Tutar - XIskonto3Tutar) * (100 - iskonto4) / 100;
-                    XIskontoMTutar = (stokFiyat - XIskonto1Tutar - XIskonto2Tutar - XIskonto3Tutar - XIskonto4Tutar) * (100 - musteriIskontosu) / 100;
+                    XIskonto2Tutar = (stokFiyat - XIskonto1Tutar) * iskonto2 / 100;
+                    XIskonto3Tutar = (stokFiyat - XIskonto1Tutar - XIskonto2Tutar) * iskonto3 / 100;
+                    XIskonto4Tutar = (stokFiyat - XIskonto1Tutar - XIskonto2Tutar - XIskonto3Tutar) * iskonto4 / 100;
+                    XIskontoMTutar = (stokFiyat - XIskonto1Tutar - XIskonto2Tutar - XIskonto3Tutar - XIskonto4Tutar) * musteriIskontosu / 100;
 
                     XIskontoToplami = XIskonto1Tutar + XIskonto2Tutar + XIskonto3Tutar + XIskonto4Tutar + XIskontoMTutar;
 
@@ -647,10 +647,10 @@ namespace Norvelia
                     // The first discount amount is the share taken off the price: 100 with
                     // iskonto1 10 gives 10; later steps work on what is left.
                     XIskonto1Tutar = stokFiyat - (stokFiyat * (100 - iskonto1) / 100);
-                    XIskonto2Tutar = (stokFiyat - XIskonto1Tutar) * (100 - iskonto2) / 100;
-                    XIskonto3Tutar = (stokFiyat - XIskonto1Tutar - XIskonto2Tutar) * (100 - iskonto3) / 100;
-                    XIskonto4Tutar = (stokFiyat - XIskonto1Tutar - XIskonto2Tutar - XIskonto3Tutar) * (100 - iskonto4) / 100;
-                    XIskontoMTutar = (stokFiyat - XIskonto1Tutar - XIskonto2Tutar - XIskonto3Tutar - XIskonto4Tutar) * (100 - musteriIskontosu) / 100;
+                    XIskonto2Tutar = (stokFiyat - XIskonto1Tutar) * iskonto2 / 100;
+                    XIskonto3Tutar = (stokFiyat - XIskonto1Tutar - XIskonto2Tutar) * iskonto3 / 100;
+                    XIskonto4Tutar = (stokFiyat - XIskonto1Tutar - XIskonto2Tutar - XIskonto3Tutar) * iskonto4 / 100;
+                    XIskontoMTutar = (stokFiyat - XIskonto1Tutar - XIskonto2Tutar - XIskonto3Tutar - XIskonto4Tutar) * musteriIskontosu / 100;
 
                     XIskontoToplami = XIskonto1Tutar + XIskonto2Tutar + XIskonto3Tutar + XIskonto4Tutar + XIskontoMTutar;
 

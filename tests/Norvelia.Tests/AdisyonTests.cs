@@ -136,7 +136,7 @@ namespace Norvelia.Tests
 
             Assert.Equal(un - 0.2f, stok.stokMiktariTumDepolar("UN", bugun), 3);
             Assert.Equal(sut - 0.5f, stok.stokMiktariTumDepolar("SUT", bugun), 3);
-            Assert.Equal("MUTFAK|KG|4|0.8", deger("SELECT DEPOKODU+'|'+BIRIMKODU+'|'+CAST(FIYAT AS nvarchar)+'|'+CAST(ARATOPLAM AS nvarchar) FROM STOKHAR WHERE EVRAKSERI='MASA2' AND EVRAKTIPI='URETIM' AND STOKKODU='UN'"));
+            Assert.Equal("MUTFAK|KG|4|0.8|0", deger("SELECT DEPOKODU+'|'+BIRIMKODU+'|'+CAST(FIYAT AS nvarchar)+'|'+CAST(ARATOPLAM AS nvarchar)+'|'+CAST(ISKONTOTOPLAMI AS nvarchar) FROM STOKHAR WHERE EVRAKSERI='MASA2' AND EVRAKTIPI='URETIM' AND STOKKODU='UN'"));
 
             // KDV dahil fiyatla: KDV, fiyatın KDV'siz kısmından (fiyat/(1+oran)) hesaplanır.
             Assert.Null(calistir(() => new Adisyon().uretimSonuKaydi("", "MANTI", "M1", bugun, bugun, 1, 50, 50, 0, 0, 0, 0, 0, "ADET", "SALON", "", "P1", "TL", 1, 0, 8, "",
