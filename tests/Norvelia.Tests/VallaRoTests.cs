@@ -137,6 +137,8 @@ namespace Norvelia.Tests
             Assert.False(YetkilendirmeIslemleri.YetkiVarmi("AHMET", "SAYIM"));
             // Olmayan kullanıcı silinmez.
             Assert.False(KullaniciIslemleri.KullaniciSil("AHMET"));
+            // Terminal tablosu kurulmamışken (aktarım ekranı hiç açılmamış) kayıt yapılamaz, başarı da dönmez.
+            Assert.False(Islemler.terminalKaydet("T1", "L1", "1", 1, DateTime.Today));
         }
 
         [Fact]

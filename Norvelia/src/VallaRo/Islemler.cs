@@ -689,6 +689,7 @@ namespace VallaRo
             catch (System.Data.SqlClient.SqlException)
             {
                 conn.Close();
+                throw;
             }
         }
 
