@@ -599,16 +599,16 @@ namespace Norvelia
 
         /// <summary>
         /// Saves through fiyatListesiKaydetOrjinal, then shows the confirmation only when
-        /// mesajCiksinmi is true.
+        /// mesajCiksinmi is true and no SQL error occurred.
         /// </summary>
         public void fiyatListesiKaydet(string stokKodu, float fiyat, string birimAdi, string subeKodu, int kdvDahilmi, string ozelKod,
                 string musteriKodu, DateTime baslangicTarihi, DateTime bitisTarihi, string odemeTipi, int tipi,
                 string dovizTipi, string sflid, int siraNo, bool mesajCiksinmi, string kayitEden)
         {
-            fiyatListesiKaydetOrjinal(stokKodu, fiyat, birimAdi, subeKodu, kdvDahilmi, ozelKod, musteriKodu, baslangicTarihi,
+            bool kaydedildi = fiyatListesiKaydetOrjinal(stokKodu, fiyat, birimAdi, subeKodu, kdvDahilmi, ozelKod, musteriKodu, baslangicTarihi,
                 bitisTarihi, odemeTipi, tipi, dovizTipi, sflid, siraNo, kayitEden);
 
-            if (mesajCiksinmi == true)
+            if (kaydedildi && mesajCiksinmi == true)
             {
                 MyMessageBox.ShowBoxOkCancel(("Kayıt Tamamlandı."), "...:::Bilgilendirme:::...", 1);
             }
@@ -616,7 +616,7 @@ namespace Norvelia
         }
 
         //OROJİNAL Fiyat listesi kaydetme
-        public void fiyatListesiKaydetOrjinal(string stokKodu, float fiyat, string birimAdi, string subeKodu, int kdvDahilmi, string ozelKod,
+        public bool fiyatListesiKaydetOrjinal(string stokKodu, float fiyat, string birimAdi, string subeKodu, int kdvDahilmi, string ozelKod,
                 string musteriKodu, DateTime baslangicTarihi, DateTime bitisTarihi, string odemeTipi, int tipi,
                 string dovizTipi, string sflid, int siraNo, string kayitEden)
         {
@@ -705,10 +705,13 @@ namespace Norvelia
                     }
                 }
             }
-            catch (SqlException)
+            catch (SqlException ex)
             {
                 connCls.Close();
+                clsDiger.sqlExceptionGoster(ex, "", "STOK_FIYAT_LISTELERI kaydet", "clsStok");
+                return false;
             }
+            return true;
         }
 
 

@@ -299,7 +299,7 @@ namespace Norvelia
                 // Only list entries flagged KDVDAHIL=1 are read here. The query has no ORDER BY,
                 // so when general and customer-specific rows both match, the order gives neither
                 // one priority.
-                string sorgu = "SET DATEFORMAT ymd SELECT B.BIRIMADI,B.BIRIMKODU,SFL.FIYAT,S.SATISKDV FROM STOK_FIYAT_LISTELERI SFL,STOK S,BIRIMLER B WHERE SFL.STOKKODU=S.STOKKODU AND SFL.BIRIMLER=B.BIRIMADI AND (SFL.MUSTERIKODU='0' OR SFL.MUSTERIKODU=@MUSTERIKODU) AND SFL.TIPI='" + tipi + "' AND SFL.STOKKODU=@STOKKODU AND SFL.BIRIMLER=@BIRIMKODU AND B.STOKKODU=SFL.STOKKODU AND SFL.KDVDAHIL=1";
+                string sorgu = "SET DATEFORMAT ymd SELECT B.BIRIMADI,B.BIRIMKODU,SFL.FIYAT,S.SATISKDV FROM STOK_FIYAT_LISTELERI SFL,STOK S,BIRIMLER B WHERE SFL.STOKKODU=S.STOKKODU AND SFL.BIRIMLER=B.BIRIMKODU AND (SFL.MUSTERIKODU='0' OR SFL.MUSTERIKODU=@MUSTERIKODU) AND SFL.TIPI='" + tipi + "' AND SFL.STOKKODU=@STOKKODU AND SFL.BIRIMLER=@BIRIMKODU AND B.STOKKODU=SFL.STOKKODU AND SFL.KDVDAHIL=1";
                 SqlCommand komut = new SqlCommand(sorgu, connCls);
                 komut.Parameters.AddWithValue("@MUSTERIKODU", musteriKodu ?? "");
                 komut.Parameters.AddWithValue("@STOKKODU", stokKodu ?? "");
@@ -377,7 +377,7 @@ namespace Norvelia
                 connCls.Open();
                 // This is the KDVDAHIL=0 counterpart of stokFiyatiKDVDahil, with the same zero
                 // result when nothing matches.
-                string sorgu = "SET DATEFORMAT ymd SELECT B.BIRIMADI,B.BIRIMKODU,SFL.FIYAT,S.SATISKDV FROM STOK_FIYAT_LISTELERI SFL,STOK S,BIRIMLER B WHERE SFL.STOKKODU=S.STOKKODU AND SFL.BIRIMLER=B.BIRIMADI AND (SFL.MUSTERIKODU='0' OR SFL.MUSTERIKODU=@MUSTERIKODU) AND SFL.TIPI='" + tipi + "' AND SFL.STOKKODU=@STOKKODU AND SFL.BIRIMLER=@BIRIMKODU AND B.STOKKODU=SFL.STOKKODU AND SFL.KDVDAHIL=0";
+                string sorgu = "SET DATEFORMAT ymd SELECT B.BIRIMADI,B.BIRIMKODU,SFL.FIYAT,S.SATISKDV FROM STOK_FIYAT_LISTELERI SFL,STOK S,BIRIMLER B WHERE SFL.STOKKODU=S.STOKKODU AND SFL.BIRIMLER=B.BIRIMKODU AND (SFL.MUSTERIKODU='0' OR SFL.MUSTERIKODU=@MUSTERIKODU) AND SFL.TIPI='" + tipi + "' AND SFL.STOKKODU=@STOKKODU AND SFL.BIRIMLER=@BIRIMKODU AND B.STOKKODU=SFL.STOKKODU AND SFL.KDVDAHIL=0";
                 SqlCommand komut = new SqlCommand(sorgu, connCls);
                 komut.Parameters.AddWithValue("@MUSTERIKODU", musteriKodu ?? "");
                 komut.Parameters.AddWithValue("@STOKKODU", stokKodu ?? "");
@@ -410,7 +410,7 @@ namespace Norvelia
                     tipi = "1";
                 connCls.Open();
                 // This is the same as the four-argument overload with an added OZELKOD condition.
-                string sorgu = "SET DATEFORMAT ymd SELECT B.BIRIMADI,B.BIRIMKODU,SFL.FIYAT,S.SATISKDV FROM STOK_FIYAT_LISTELERI SFL,STOK S,BIRIMLER B WHERE SFL.STOKKODU=S.STOKKODU AND SFL.BIRIMLER=B.BIRIMADI AND (SFL.MUSTERIKODU='0' OR SFL.MUSTERIKODU=@MUSTERIKODU) AND SFL.TIPI='" + tipi + "' AND SFL.STOKKODU=@STOKKODU AND SFL.BIRIMLER=@BIRIMKODU AND B.STOKKODU=SFL.STOKKODU AND SFL.OZELKOD=@OZELKOD AND SFL.KDVDAHIL=0";
+                string sorgu = "SET DATEFORMAT ymd SELECT B.BIRIMADI,B.BIRIMKODU,SFL.FIYAT,S.SATISKDV FROM STOK_FIYAT_LISTELERI SFL,STOK S,BIRIMLER B WHERE SFL.STOKKODU=S.STOKKODU AND SFL.BIRIMLER=B.BIRIMKODU AND (SFL.MUSTERIKODU='0' OR SFL.MUSTERIKODU=@MUSTERIKODU) AND SFL.TIPI='" + tipi + "' AND SFL.STOKKODU=@STOKKODU AND SFL.BIRIMLER=@BIRIMKODU AND B.STOKKODU=SFL.STOKKODU AND SFL.OZELKOD=@OZELKOD AND SFL.KDVDAHIL=0";
                 SqlCommand komut = new SqlCommand(sorgu, connCls);
                 komut.Parameters.AddWithValue("@MUSTERIKODU", musteriKodu ?? "");
                 komut.Parameters.AddWithValue("@STOKKODU", stokKodu ?? "");

@@ -13,7 +13,7 @@ namespace Norvelia
         /// updates it. When eticaretGuncellemesi is true, the web-shop group (description, store
         /// flags, order, counts, label, extra category, B2B/B2C code) is not written, so on update
         /// those columns keep their values. Only SqlException is caught: the connection is closed
-        /// and nothing is shown or returned. Any other exception reaches the caller.
+        /// and the error is shown through sqlExceptionGoster. Any other exception reaches the caller.
         /// </summary>
         public void stokKaydet(string stokKodu, string stokKodu2, string stokAdi, string anaKatagoriKodu, string altKatagoriKodu1, string altKatagoriKodu2, string markaKodu, string ureticiKodu,
             string aciklama, int yorum, string kResim, string bResim, string karsiKodu, string yaziciKodu, string stokSeviyesiBirim, float pKdv,
@@ -322,9 +322,10 @@ namespace Norvelia
                     }
                 }
             }
-            catch (SqlException)
+            catch (SqlException ex)
             {
                 connCls.Close();
+                clsDiger.sqlExceptionGoster(ex, "", "STOK kaydet", "clsStok");
             }
         }
 
@@ -610,9 +611,10 @@ namespace Norvelia
                     }
                 }
             }
-            catch (SqlException)
+            catch (SqlException ex)
             {
                 connCls.Close();
+                clsDiger.sqlExceptionGoster(ex, "", "STOK kaydet", "clsStok");
             }
         }
 

@@ -477,7 +477,7 @@ namespace Norvelia
                 cmd.Parameters.AddWithValue("@stokKodu", stokKodu ?? "");
                 cmd.Parameters.AddWithValue("@depoKodu", depoKodu ?? "");
                 cmd.Parameters.AddWithValue("@baslangicTarihi", String.Format("{0:yyyy-MM-dd 00:00:00}", baslangicTarihi));
-                cmd.Parameters.AddWithValue("@bitisTarihi", String.Format("{0:yyyy-MM-dd 23:59:29}", bitisTarihi));
+                cmd.Parameters.AddWithValue("@bitisTarihi", String.Format("{0:yyyy-MM-dd 23:59:29}", DateTime.Parse(bitisTarihi)));
                 SqlDataReader reader = cmd.ExecuteReader();
 
                 float miktar = 0.0f;
@@ -520,7 +520,7 @@ namespace Norvelia
                 cmd.Parameters.AddWithValue("@stokKodu", stokKodu ?? "");
                 cmd.Parameters.AddWithValue("@depoKodu", depoKodu ?? "");
                 cmd.Parameters.AddWithValue("@baslangicTarihi", String.Format("{0:yyyy-MM-dd 00:00:00}", baslangicTarihi));
-                cmd.Parameters.AddWithValue("@bitisTarihi", String.Format("{0:yyyy-MM-dd 23:59:29}", bitisTarihi));
+                cmd.Parameters.AddWithValue("@bitisTarihi", String.Format("{0:yyyy-MM-dd 23:59:29}", DateTime.Parse(bitisTarihi)));
                 cmd.Parameters.AddWithValue("@adresKodu", adresKodu ?? "");
                 SqlDataReader reader = cmd.ExecuteReader();
 
