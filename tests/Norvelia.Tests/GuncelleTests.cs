@@ -141,6 +141,11 @@ namespace Norvelia.Tests
                     ",0,0,0,0,0,0,18,0,'','',1,'TL','',0,'TL',1,1,1,'',0,0,0");
             Assert.Equal("F1|1|2|0|1;F2|2|1|0|0", SirketKurulumu.Satirlar("SELECT M.FISNO,M.EVRAKSIRA,COUNT(S.ID),MIN(S.SIRANO),MAX(S.SIRANO) " +
                 "FROM IRSALIYEMASTER2 M JOIN STOKHAR2 S ON S.FISNO=M.FISNO GROUP BY M.FISNO,M.EVRAKSIRA ORDER BY M.FISNO", sirket));
+
+            // Adrese giren miktar: üretim tarihinden sonra yerleştirilen parti de bulunur.
+            calistir(sirket, "INSERT INTO ADRESYERLESIM (ADRESKODU,STOKKODU,PARTINO,URETIMTARIHI,BIRIMKODU,MIKTAR,YERLESTIRMETARIHI,GIRISCIKISTIPI,SUBEKODU,DEPOKODU) " +
+                "VALUES ('A1','S1','P1','2024-01-01','AD',5,'2024-03-01','G','0','1')");
+            Assert.Equal(5.0, Convert.ToDouble(deger("SELECT dbo.adresGirenMiktar('A1','S1','P1','2024-01-01','AD',1,0,'2024-03-01','G')")));
         }
 
         [Fact]
