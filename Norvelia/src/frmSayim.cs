@@ -1222,7 +1222,7 @@ namespace Norvelia
                         {
                             if (chkel.Checked == true)
                             {
-                                BilgiKontrol(barkodOku["STOK_KODU"].ToString(), 0);
+                                BilgiKontrol(barkodOku["STOK_KODU"].ToString(), islemTip);
                             }
                             else
                             {
@@ -1269,7 +1269,7 @@ namespace Norvelia
         {
             string Data;
             Data = txtBarkod.Text;
-            if ((Data == "") || (long.Parse(txtBarkod.Text) > 5))
+            if ((Data == "") || (txtMiktar.Text.Length > 5))
             {
 
                 MessageBox.Show("Barkod Okutma İşlemi Yapınız Hatalı Okuma Yaptınız");

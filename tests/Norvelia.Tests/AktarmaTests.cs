@@ -181,12 +181,29 @@ namespace Norvelia.Tests
                 barkod.Text = "999";
                 tanimsiz = Ekran.MesajKutusunuKapat(() => tikla(sayim, "txtBarkod_KeyPress", new KeyPressEventArgs('\r')));
                 sayim.Dispose();
+
+                // Elle miktar girişi: okutulan ürünün miktarı yazılıp Enter'la kaydedilir (S2 yalnız ikinci barkod tablosunda).
+                SirketKurulumu.Calistir("INSERT INTO TBLSTOKBAR (STOK_KODU,BARKOD) VALUES ('S2','8690000000035')", sirket);
+                frmAktarma.elGirisIzni = 1;
+                kontrol<Button>(f, "btnSayim").PerformClick();
+                sayim = Application.OpenForms.Cast<Form>().Single(o => o is frmSayim);
+                barkod = kontrol<TextBox>(sayim, "txtBarkod");
+                foreach (string[] okunan in new[] { new[] { "8690000000011", "3" }, new[] { "8690000000035", "2" } })
+                {
+                    barkod.Text = okunan[0];
+                    tikla(sayim, "txtBarkod_KeyPress", new KeyPressEventArgs('\r'));
+                    kontrol<TextBox>(sayim, "txtMiktar").Text = okunan[1];
+                    Ekran.MesajKutusunuKapat(() => tikla(sayim, "txtMiktar_KeyPress", new KeyPressEventArgs('\r')));
+                }
+                frmAktarma.elGirisIzni = 0;
+                sayim.Dispose();
                 f.Dispose();
             });
 
-            // Bir okutma bir koli: PAYDA2/PAY2 = 12 adet.
-            Assert.Equal(24.0, Convert.ToDouble(deger("SELECT MIKTAR FROM ZZZ_TABLOSAYIM WHERE STOK_KODU='S1' AND AKTARILDI=0")));
-            Assert.Equal(1, sayi("SELECT COUNT(*) FROM ZZZ_TABLOSAYIM"));
+            // Bir okutma bir koli: PAYDA2/PAY2 = 12 adet; elle 3 koli daha. İkinci barkodla 2 koli S2 (6 adet).
+            Assert.Equal(60.0, Convert.ToDouble(deger("SELECT MIKTAR FROM ZZZ_TABLOSAYIM WHERE STOK_KODU='S1' AND AKTARILDI=0")));
+            Assert.Equal(12.0, Convert.ToDouble(deger("SELECT MIKTAR FROM ZZZ_TABLOSAYIM WHERE STOK_KODU='S2' AND AKTARILDI=0")));
+            Assert.Equal(2, sayi("SELECT COUNT(*) FROM ZZZ_TABLOSAYIM"));
             Assert.Contains("999 Kodlu ürün sistemde kayitli degildir", tanimsiz);
         }
 
