@@ -46,9 +46,9 @@ namespace QuasaVan.Tools
 		private string[]		_astrCbxItems			= new string[0];
 		private string			_strDateFormat			= "MM/dd/yyyy";
 		/// <summary>
-		/// "hh" is the 12-hour clock with no AM/PM part, so 14:05:09 shows as 02:05:09.
+		/// "HH" is the 24-hour clock, so 14:05:09 shows as 14:05:09.
 		/// </summary>
-		private string			_strTimeFormat			= "hh:mm:ss";
+		private string			_strTimeFormat			= "HH:mm:ss";
 		private string			_strName				= "Column";
 		private ContentAlignment _align					= ContentAlignment.MiddleLeft;
 		private ColumnType		_colType				= ColumnType.Text;
@@ -456,7 +456,7 @@ namespace QuasaVan.Tools
 		/// <summary>
 		/// Column's Time format if ColumnType is Time.
 		/// </summary>
-		[DefaultValue("hh:mm:ss")]
+		[DefaultValue("HH:mm:ss")]
 		[Browsable(true), Category("DateTime")]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[Description("Column's Time format if ColumnType is Time.")]

@@ -70,6 +70,8 @@ namespace QuasaVan.Tools.Tests
                 Assert.Equal("Tarih", grid.Grid[0, 1].Value);
                 Assert.Equal("Süt", grid.Grid[2, 0].Value);
                 Assert.Equal(6m, grid.Items[1].SubItems[3].Value);
+                // öğleden sonraki saat 24 saatlik gösterilir
+                Assert.Equal("14:00:00", grid.Grid[2, 2].Editor.ValueToDisplayString(grid.Grid[2, 2].Value));
                 // sütunlar ızgaranın genişliğine yayılır (dikey kaydırma çubuğunun yeri ayrılır)
                 int toplam = 0;
                 for (int i = 0; i < 5; i++) toplam += grid.Grid.Columns[i].Width;
