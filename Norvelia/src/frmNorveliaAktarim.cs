@@ -25,6 +25,7 @@ namespace Norvelia
         {
             SqlConnection baglantim = new SqlConnection(frmGiris.connString);
             baglantim.Open();
+            SqlTransaction ciftIslem = null;
             try
             {
                 // The WHERE 1=0 filter returns no rows. The adapter only loads the STLINE column
@@ -384,15 +385,18 @@ namespace Norvelia
                     // The builder generates the INSERT command from the adapter's SELECT and the
                     // loaded schema. Update then runs that INSERT for the single added row.
                     SqlCommandBuilder builder = new SqlCommandBuilder(da);
-                    // Each Update commits on its own, and no transaction covers the two lines. If
-                    // the second insert fails after the first succeeds, a one-sided line is left
-                    // in STLINE, and the records already processed stay written.
+                    // One transaction covers the two lines of a record: if the second insert
+                    // fails, the first is rolled back too. The records already processed stay
+                    // written, and sending the document again skips them.
+                    ciftIslem = baglanti.BeginTransaction();
+                    da.SelectCommand.Transaction = ciftIslem;
                     da.Update(dt, frmGiris.sirketDonemi + frmGiris.calismaDonemi + "STLINE");
                     #endregion            
                     #region ikinci kaydı ekle nesneyi oluştur, aktar insert cümlesini hazırla ve ardından çalıştır
                     // This repeats the first insert with source and destination swapped and IOCODE
                     // 2. Its fields should stay in step with the first line.
                     SqlDataAdapter da2 = new SqlDataAdapter(stlineSemaSorgusu, baglanti);
+                    da2.SelectCommand.Transaction = ciftIslem;
                     DataSet dt2 = new DataSet("STOKHAR2_2");
                     da2.FillSchema(dt2, SchemaType.Source, frmGiris.sirketDonemi + frmGiris.calismaDonemi + "STLINE");
                     da2.Fill(dt2, frmGiris.sirketDonemi + frmGiris.calismaDonemi + "STLINE");
@@ -676,6 +680,7 @@ namespace Norvelia
                     tbl2.Rows.Add(row2);
                     SqlCommandBuilder builder2 = new SqlCommandBuilder(da2);
                     da2.Update(dt2, frmGiris.sirketDonemi + frmGiris.calismaDonemi + "STLINE");
+                    ciftIslem.Commit();
                     #endregion
                 }
                 // These closes run only when the loop finishes without an exception. On any
@@ -686,9 +691,11 @@ namespace Norvelia
             }
             catch (SqlException X) // Insert cümlesinde sorun varsa
             {
-                // On a SqlException only baglantim is closed. The second connection and the reader
-                // are left open, and any lines already written stay in place. Exceptions of other
+                // On a SqlException a pair left half written is rolled back (a committed pair is
+                // not touched) and baglantim is closed. The second connection and the reader are
+                // left open, and the pairs already written stay in place. Exceptions of other
                 // types leave the method without reaching this handler.
+                if (ciftIslem != null) ciftIslem.Dispose();
                 baglantim.Close();
                 MessageBox.Show(X.Message);
             }
