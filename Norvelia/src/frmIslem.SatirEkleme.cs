@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 
@@ -29,15 +30,15 @@ namespace Norvelia
 						kayitBarkodu = barkod.Substring(ilk,son);
 							
 					#region Toplamlar Hesaplanıyor
-					fiyat=float.Parse(txtFiyat.Text);
-					kdvOrani=float.Parse(txtKdvOrani.Text);
+					fiyat=float.Parse(txtFiyat.Text.Replace(",","."),CultureInfo.InvariantCulture);
+					kdvOrani=float.Parse(txtKdvOrani.Text.Replace(",","."),CultureInfo.InvariantCulture);
 
-					iskonto1Toplam = (fiyat * float.Parse(txtMiktar.Text)*float.Parse(txtIsk1.Text))/100;
-					iskonto2Toplam = (((fiyat * float.Parse(txtMiktar.Text)) - iskonto1Toplam) * float.Parse(txtIsk2.Text))/100;
-					iskonto3Toplam = (((fiyat * float.Parse(txtMiktar.Text)) - iskonto1Toplam - iskonto2Toplam) * float.Parse(txtIsk3.Text))/100;
+					iskonto1Toplam = (fiyat * float.Parse(txtMiktar.Text.Replace(",","."),CultureInfo.InvariantCulture)*float.Parse(txtIsk1.Text.Replace(",","."),CultureInfo.InvariantCulture))/100;
+					iskonto2Toplam = (((fiyat * float.Parse(txtMiktar.Text.Replace(",","."),CultureInfo.InvariantCulture)) - iskonto1Toplam) * float.Parse(txtIsk2.Text.Replace(",","."),CultureInfo.InvariantCulture))/100;
+					iskonto3Toplam = (((fiyat * float.Parse(txtMiktar.Text.Replace(",","."),CultureInfo.InvariantCulture)) - iskonto1Toplam - iskonto2Toplam) * float.Parse(txtIsk3.Text.Replace(",","."),CultureInfo.InvariantCulture))/100;
 					iskontoToplami = iskonto1Toplam + iskonto2Toplam + iskonto3Toplam;
 
-					araToplam = (fiyat * float.Parse(txtMiktar.Text)) - iskontoToplami;
+					araToplam = (fiyat * float.Parse(txtMiktar.Text.Replace(",","."),CultureInfo.InvariantCulture)) - iskontoToplami;
 					kdvToplami = (araToplam * kdvOrani)/100;
 					genelToplam = araToplam + kdvToplami;
 					#endregion
@@ -64,7 +65,7 @@ namespace Norvelia
 								"KOD1=@KOD1,KOD1MIKTAR=@KOD1MIKTAR,KOD2=@KOD2,KOD2MIKTAR=@KOD2MIKTAR,KOD3=@KOD3,KOD3MIKTAR=@KOD3MIKTAR,KOD4=@KOD4,KOD4MIKTAR=@KOD4MIKTAR,KOD5=@KOD5,KOD5MIKTAR=@KOD5MIKTAR,"+
 								"KOD6=@KOD6,KOD6MIKTAR=@KOD6MIKTAR,KOD7=@KOD7,KOD7MIKTAR=@KOD7MIKTAR,KOD8=@KOD8,KOD8MIKTAR=@KOD8MIKTAR,KOD9=@KOD9,KOD9MIKTAR=@KOD9MIKTAR,KOD10=@KOD10,KOD10MIKTAR=@KOD10MIKTAR"+
 								" WHERE TIPI=@TIPI AND BARKOD=@BARKOD AND EVRAKSERINO=@EVRAKSERINO AND EVRAKSIRANO=@EVRAKSIRANO";
-							cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@MIKTAR",float.Parse(txtMiktar.Text.Replace(",","."))));
+							cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@MIKTAR",float.Parse(txtMiktar.Text.Replace(",","."),CultureInfo.InvariantCulture)));
 							renkParametreleri(cmd);
 							cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@TIPI",tipi==null ? "" : tipi));
 							cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@BARKOD",kayitBarkodu));
@@ -88,7 +89,7 @@ namespace Norvelia
 					}
 					#endregion
 
-					float miktarKontrol=float.Parse(txtMiktar.Text);
+					float miktarKontrol=float.Parse(txtMiktar.Text.Replace(",","."),CultureInfo.InvariantCulture);
 					int okkontrol=2;
 					if(miktarKontrol>99999)
 					{
@@ -118,6 +119,10 @@ namespace Norvelia
 						mbt.Kapat();
 						ekleme=false;
 					}
+					catch(FormatException)
+					{
+						ekleme=false;
+					}
 
 					
 				}
@@ -145,12 +150,12 @@ namespace Norvelia
 			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@MUSTERIKODU",txtMusteriKodu.Text.Replace(",",".")));
 			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@UNVAN",txtUnvan.Text.Replace(",",".")));
 			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@STOKADI",txtStokAdi.Text.Replace(",",".")));
-			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@MIKTAR",float.Parse(txtMiktar.Text.Replace(",","."))));
-			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@FIYAT",float.Parse(txtFiyat.Text.Replace(",","."))));
-			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KDVORANI",float.Parse(txtKdvOrani.Text.Replace(",","."))));
-			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@ISKONTO1",float.Parse(txtIsk1.Text.Replace(",","."))));
-			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@ISKONTO2",float.Parse(txtIsk2.Text.Replace(",","."))));
-			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@ISKONTO3",float.Parse(txtIsk3.Text.Replace(",","."))));
+			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@MIKTAR",float.Parse(txtMiktar.Text.Replace(",","."),CultureInfo.InvariantCulture)));
+			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@FIYAT",float.Parse(txtFiyat.Text.Replace(",","."),CultureInfo.InvariantCulture)));
+			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KDVORANI",float.Parse(txtKdvOrani.Text.Replace(",","."),CultureInfo.InvariantCulture)));
+			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@ISKONTO1",float.Parse(txtIsk1.Text.Replace(",","."),CultureInfo.InvariantCulture)));
+			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@ISKONTO2",float.Parse(txtIsk2.Text.Replace(",","."),CultureInfo.InvariantCulture)));
+			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@ISKONTO3",float.Parse(txtIsk3.Text.Replace(",","."),CultureInfo.InvariantCulture)));
 			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@ISKONTO1TOPLAM",iskonto1Toplam.ToString().Replace(",",".")));
 			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@ISKONTO2TOPLAM",iskonto2Toplam.ToString().Replace(",",".")));
 			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@ISKONTO3TOPLAM",iskonto3Toplam.ToString().Replace(",",".")));
@@ -168,25 +173,25 @@ namespace Norvelia
 		private void renkParametreleri(System.Data.SqlServerCe.SqlCeCommand cmd)
 		{
 			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD1",lblRenk1.Text));
-			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD1MIKTAR",float.Parse(txtRenkMiktar1.Text.Replace(",","."))));
+			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD1MIKTAR",float.Parse(txtRenkMiktar1.Text.Replace(",","."),CultureInfo.InvariantCulture)));
 			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD2",lblRenk2.Text));
-			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD2MIKTAR",float.Parse(txtRenkMiktar2.Text.Replace(",","."))));
+			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD2MIKTAR",float.Parse(txtRenkMiktar2.Text.Replace(",","."),CultureInfo.InvariantCulture)));
 			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD3",lblRenk3.Text));
-			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD3MIKTAR",float.Parse(txtRenkMiktar3.Text.Replace(",","."))));
+			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD3MIKTAR",float.Parse(txtRenkMiktar3.Text.Replace(",","."),CultureInfo.InvariantCulture)));
 			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD4",lblRenk4.Text));
-			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD4MIKTAR",float.Parse(txtRenkMiktar4.Text.Replace(",","."))));
+			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD4MIKTAR",float.Parse(txtRenkMiktar4.Text.Replace(",","."),CultureInfo.InvariantCulture)));
 			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD5",lblRenk5.Text));
-			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD5MIKTAR",float.Parse(txtRenkMiktar5.Text.Replace(",","."))));
+			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD5MIKTAR",float.Parse(txtRenkMiktar5.Text.Replace(",","."),CultureInfo.InvariantCulture)));
 			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD6",lblRenk6.Text));
-			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD6MIKTAR",float.Parse(txtRenkMiktar6.Text.Replace(",","."))));
+			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD6MIKTAR",float.Parse(txtRenkMiktar6.Text.Replace(",","."),CultureInfo.InvariantCulture)));
 			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD7",lblRenk7.Text));
-			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD7MIKTAR",float.Parse(txtRenkMiktar7.Text.Replace(",","."))));
+			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD7MIKTAR",float.Parse(txtRenkMiktar7.Text.Replace(",","."),CultureInfo.InvariantCulture)));
 			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD8",lblRenk8.Text));
-			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD8MIKTAR",float.Parse(txtRenkMiktar8.Text.Replace(",","."))));
+			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD8MIKTAR",float.Parse(txtRenkMiktar8.Text.Replace(",","."),CultureInfo.InvariantCulture)));
 			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD9",lblRenk9.Text));
-			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD9MIKTAR",float.Parse(txtRenkMiktar9.Text.Replace(",","."))));
+			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD9MIKTAR",float.Parse(txtRenkMiktar9.Text.Replace(",","."),CultureInfo.InvariantCulture)));
 			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD10",lblRenk10.Text));
-			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD10MIKTAR",float.Parse(txtRenkMiktar10.Text.Replace(",","."))));
+			cmd.Parameters.Add(new System.Data.SqlServerCe.SqlCeParameter("@KOD10MIKTAR",float.Parse(txtRenkMiktar10.Text.Replace(",","."),CultureInfo.InvariantCulture)));
 		}
 
 
@@ -231,7 +236,8 @@ namespace Norvelia
 		{
 			if (e.KeyChar == (char)Keys.Enter)
 			{
-				ekle(txtBarkod.Text);
+				if(!ekle(txtBarkod.Text))
+					return;
 
 				string sorgu="SELECT * FROM NORVELIA WHERE TIPI=@tipi AND EVRAKSERINO=@seri AND EVRAKSIRANO=@sira AND SILINDI="+
 					silindi+" ORDER BY ID DESC";					

@@ -143,6 +143,35 @@ namespace Norvelia.Tests
         }
 
         [Fact]
+        public void VirgulluMiktarOlduguGibiKaydedilirOkunamayanMiktarGirisiSilmez()
+        {
+            DataTable liste = null;
+            string barkod = null, miktar = null;
+            Ekranda(() =>
+            {
+                System.Globalization.CultureInfo kultur = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("tr-TR");
+                try
+                {
+                    Kur();
+                    frmIslem f = SiparisAc();
+                    Bul<CheckBox>(f, "chkStokTablosunuKullan").Checked = true;
+                    Oku(f, elma, "1,5");
+                    Oku(f, armut, "1a2");
+                    liste = (DataTable)Bul<DataGrid>(f, "dgListe").DataSource;
+                    barkod = Bul<TextBox>(f, "txtBarkod").Text;
+                    miktar = Bul<TextBox>(f, "txtMiktar").Text;
+                }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = kultur; }
+            });
+            DataRow satir = liste.Rows.Cast<DataRow>().Single();
+            Assert.Equal(1.5, Convert.ToDouble(satir["MIKTAR"]), 3);
+            Assert.Equal(17.7, Convert.ToDouble(satir["GENELTOPLAM"]), 3);
+            Assert.Equal(armut, barkod);
+            Assert.Equal("1a2", miktar);
+        }
+
+        [Fact]
         public void BilinmeyenBarkodUyarirVeSatirEklenmez()
         {
             List<string> mesaj = null;
