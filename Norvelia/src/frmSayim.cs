@@ -1090,13 +1090,13 @@ namespace Norvelia
                 yAy = sagdanOku(yAy, 2);
                 yYil = yYil + cmbYil.Text;
                 yYil = sagdanOku(yYil, 4);
-                // Built as MM/dd/yyyy; day 7, month 3, year 2024 gives 03/07/2024. DateTime.Parse
-                // follows the current culture's date order. Any date it rejects, such as
+                // Built as MM/dd/yyyy; day 7, month 3, year 2024 gives 03/07/2024, and read in
+                // that order whatever the device's culture. Any date it rejects, such as
                 // 02/31/2024, becomes today.
                 tarihMetni = yAy + "/" + yGun + "/" + yYil;
                 try
                 {
-                    sayimTarihi = DateTime.Parse(tarihMetni);
+                    sayimTarihi = DateTime.ParseExact(tarihMetni, "MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -1208,7 +1208,7 @@ namespace Norvelia
                 {
                     // Not in TBLSTSABIT: look the barcode up in TBLSTOKBAR and rerun with the
                     // stock code found, which then matches STOK_KODU above (Oku is closed first:
-                    // the rerun reads on the same connection). Errors in this lookup are swallowed.
+                    // the rerun reads on the same connection). An error in this lookup is shown.
                     Oku.Close();
                     DbConnection barkodBaglantisi = new DbConnection();
                     try
@@ -1240,8 +1240,10 @@ namespace Norvelia
                         barkodOku.Close();
                         barkodBaglantisi.Kapat();
                     }
-                    catch
+                    catch (Exception barkodHatasi)
                     {
+                        barkodBaglantisi.Kapat();
+                        MessageBox.Show(barkodHatasi.Message);
                     }
                 }
                 Oku.Close();

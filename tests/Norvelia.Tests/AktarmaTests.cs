@@ -182,12 +182,18 @@ namespace Norvelia.Tests
                 tanimsiz = Ekran.MesajKutusunuKapat(() => tikla(sayim, "txtBarkod_KeyPress", new KeyPressEventArgs('\r')));
                 sayim.Dispose();
 
-                // Elle miktar girişi: okutulan ürünün miktarı yazılıp Enter'la kaydedilir (S2 yalnız ikinci barkod tablosunda).
+                // Elle miktar girişi: okutulan ürünün miktarı yazılıp Enter'la kaydedilir (S2 yalnız ikinci barkod tablosunda),
+                // gün önce gelen kültürlü cihazda seçilen sayım tarihiyle (13 Ocak 2025).
                 SirketKurulumu.Calistir("INSERT INTO TBLSTOKBAR (STOK_KODU,BARKOD) VALUES ('S2','8690000000035')", sirket);
                 frmAktarma.elGirisIzni = 1;
                 kontrol<Button>(f, "btnSayim").PerformClick();
                 sayim = Application.OpenForms.Cast<Form>().Single(o => o is frmSayim);
                 barkod = kontrol<TextBox>(sayim, "txtBarkod");
+                kontrol<ComboBox>(sayim, "cmbGun").SelectedIndex = 12;
+                kontrol<ComboBox>(sayim, "cmbAy").SelectedIndex = 0;
+                kontrol<ComboBox>(sayim, "cmbYil").SelectedIndex = 20;
+                System.Globalization.CultureInfo kultur = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("tr-TR");
                 foreach (string[] okunan in new[] { new[] { "8690000000011", "3" }, new[] { "8690000000035", "2" } })
                 {
                     barkod.Text = okunan[0];
@@ -195,6 +201,7 @@ namespace Norvelia.Tests
                     kontrol<TextBox>(sayim, "txtMiktar").Text = okunan[1];
                     Ekran.MesajKutusunuKapat(() => tikla(sayim, "txtMiktar_KeyPress", new KeyPressEventArgs('\r')));
                 }
+                System.Threading.Thread.CurrentThread.CurrentCulture = kultur;
                 frmAktarma.elGirisIzni = 0;
                 sayim.Dispose();
                 f.Dispose();
@@ -204,6 +211,7 @@ namespace Norvelia.Tests
             Assert.Equal(60.0, Convert.ToDouble(deger("SELECT MIKTAR FROM ZZZ_TABLOSAYIM WHERE STOK_KODU='S1' AND AKTARILDI=0")));
             Assert.Equal(12.0, Convert.ToDouble(deger("SELECT MIKTAR FROM ZZZ_TABLOSAYIM WHERE STOK_KODU='S2' AND AKTARILDI=0")));
             Assert.Equal(2, sayi("SELECT COUNT(*) FROM ZZZ_TABLOSAYIM"));
+            Assert.Equal(new DateTime(2025, 1, 13), deger("SELECT TARIH FROM ZZZ_TABLOSAYIM WHERE STOK_KODU='S2'"));
             Assert.Contains("999 Kodlu ürün sistemde kayitli degildir", tanimsiz);
         }
 
