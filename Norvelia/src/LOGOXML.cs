@@ -247,11 +247,10 @@ namespace Norvelia
                                 // holds baglanti open, and a connection cannot run another command
                                 // while its reader is open unless MARS is enabled.
                                 baglanti1.Open();
-                                // These rows are not grouped or filtered by serial, so every count
-                                // row of the item that day becomes one serial line, including rows
-                                // with an empty SERINO.
+                                // These rows are not grouped by serial, so every count row of the
+                                // item that day with a SERINO becomes one serial line.
                                 string sqlString1 = "SET DATEFORMAT ymd SELECT SERINO,LOTNO FROM SAYIM WHERE STOKKODU=@stokKodu AND DEPOKODU=@depoKodu "
-                                                                                         + "AND TARIH BETWEEN '" + string.Format("{0:yyyy-MM-dd 00:00:00}", baslangicTarihi) + "' AND '" + string.Format("{0:yyyy-MM-dd 23:59:29}", baslangicTarihi) + "' AND AKTARILDI=0";
+                                                                                         + "AND TARIH BETWEEN '" + string.Format("{0:yyyy-MM-dd 00:00:00}", baslangicTarihi) + "' AND '" + string.Format("{0:yyyy-MM-dd 23:59:29}", baslangicTarihi) + "' AND AKTARILDI=0 AND SERINO<>''";
                                 SqlCommand komut1 = new SqlCommand(sqlString1, baglanti1);
                                 komut1.Parameters.AddWithValue("@stokKodu", reader["STOKKODU"].ToString());
                                 komut1.Parameters.AddWithValue("@depoKodu", depoKodu ?? "");
