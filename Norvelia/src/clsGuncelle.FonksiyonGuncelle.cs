@@ -174,6 +174,7 @@ namespace Norvelia
                             "BARKODLAR.BIRIMADI=BIRIMLER.BIRIMADI AND \r\n" +
                             "BARKODLAR.STOKKODU=STOKHAR.STOKKODU AND \r\n" +
                             "BIRIMLER.BIRIMKODU=STOKHAR.BIRIMKODU AND \r\n" +
+                            "STOK.STOKKODU=BIRIMLER.STOKKODU AND \r\n" +
                             "STOKHAR.TARIH>=@ilktarih AND STOKHAR.TARIH<=@sontarih AND\r\n" +
                             "STOKHAR.DEPOKODU IN (@depo) \r\n" +
                             "AND IPTAL=0 AND (ADSSTOKIPTAL IS NULL OR ADSSTOKIPTAL=0)\r\n" +
@@ -217,6 +218,7 @@ namespace Norvelia
                             "BARKODLAR.BIRIMADI=BIRIMLER.BIRIMADI AND \r\n" +
                             "BARKODLAR.STOKKODU=STOKHAR.STOKKODU AND \r\n" +
                             "BIRIMLER.BIRIMKODU=STOKHAR.BIRIMKODU AND \r\n" +
+                            "STOK.STOKKODU=BIRIMLER.STOKKODU AND \r\n" +
                             "STOKHAR.TARIH>=@ilktarih AND STOKHAR.TARIH<=@sontarih AND\r\n" +
                             "STOKHAR.DEPOKODU IN (@depo) \r\n" +
                             "AND IPTAL=0 AND (ADSSTOKIPTAL IS NULL OR ADSSTOKIPTAL=0)\r\n" +
@@ -274,6 +276,7 @@ namespace Norvelia
                             "BARKODLAR.BIRIMADI=BIRIMLER.BIRIMADI AND \r\n" +
                             "BARKODLAR.STOKKODU=STOKHAR.STOKKODU AND \r\n" +
                             "BIRIMLER.BIRIMKODU=STOKHAR.BIRIMKODU AND \r\n" +
+                            "STOK.STOKKODU=BIRIMLER.STOKKODU AND \r\n" +
                             "STOKHAR.TARIH>=@ilktarih AND STOKHAR.TARIH<=@sontarih AND\r\n" +
                             "STOKHAR.DEPOKODU IN (@depo) \r\n" +
                             "AND IPTAL=0 AND (ADSSTOKIPTAL IS NULL OR ADSSTOKIPTAL=0)\r\n" +
@@ -317,6 +320,7 @@ namespace Norvelia
                             "BARKODLAR.BIRIMADI=BIRIMLER.BIRIMADI AND \r\n" +
                             "BARKODLAR.STOKKODU=STOKHAR.STOKKODU AND \r\n" +
                             "BIRIMLER.BIRIMKODU=STOKHAR.BIRIMKODU AND \r\n" +
+                            "STOK.STOKKODU=BIRIMLER.STOKKODU AND \r\n" +
                             "STOKHAR.TARIH>=@ilktarih AND STOKHAR.TARIH<=@sontarih AND\r\n" +
                             "STOKHAR.DEPOKODU IN (@depo) \r\n" +
                             "AND IPTAL=0 AND (ADSSTOKIPTAL IS NULL OR ADSSTOKIPTAL=0)\r\n" +
@@ -334,7 +338,7 @@ namespace Norvelia
             if (sonuc == false)
             {
 
-                sqlCalistir("CREATE FUNCTION [dbo].[DepodakiMiktarZamanli]" + "(@stokkodu nvarchar(50), " + "@depo nvarchar (50), " + "@ilkZaman int," + "@sonZaman int)" + "\r\n" + "    RETURNS float\r\n" + "    AS\r\n" + "    BEGIN\r\n" + "      DECLARE @VAL As Float\r\n" + "      SELECT @VAL=CAST(SUM(" + "\r\n" + "      CASE              \r\n" + "\t                    WHEN (STOKHAR.GIRISCIKISTIPI='GIRIS')   THEN STOKHAR.MIKTAR*BIRIMLER.PAYDA/BIRIMLER.PAY\t        \r\n" + "                        WHEN (STOKHAR.GIRISCIKISTIPI='CIKIS')  THEN (-1) * STOKHAR.MIKTAR*BIRIMLER.PAYDA/BIRIMLER.PAY\r\n" + "                        ELSE 0\r\n" + "                      END\r\n" + "                      ) AS DECIMAL(10,2)) \r\n" + "    FROM STOKHAR,BIRIMLER,BARKODLAR,STOK " + "\r\n" + "" + "WHERE STOK.STOKKODU=@stokkodu AND STOK.STOKKODU=STOKHAR.STOKKODU AND BARKODLAR.BIRIMADI=BIRIMLER.BIRIMADI AND BARKODLAR.STOKKODU=STOKHAR.STOKKODU AND BIRIMLER.BIRIMKODU=STOKHAR.BIRIMKODU AND STOKHAR.ZAMAN BETWEEN @ilkZaman AND @sonZaman AND STOKHAR.DEPOKODU IN (@depo) AND IPTAL=0 AND (ADSSTOKIPTAL IS NULL OR ADSSTOKIPTAL=0) IF @VAL is NULL SET @VAL=0 \r\n                    RETURN @VAL\r\n                    END");
+                sqlCalistir("CREATE FUNCTION [dbo].[DepodakiMiktarZamanli]" + "(@stokkodu nvarchar(50), " + "@depo nvarchar (50), " + "@ilkZaman int," + "@sonZaman int)" + "\r\n" + "    RETURNS float\r\n" + "    AS\r\n" + "    BEGIN\r\n" + "      DECLARE @VAL As Float\r\n" + "      SELECT @VAL=CAST(SUM(" + "\r\n" + "      CASE              \r\n" + "\t                    WHEN (STOKHAR.GIRISCIKISTIPI='GIRIS')   THEN STOKHAR.MIKTAR*BIRIMLER.PAYDA/BIRIMLER.PAY\t        \r\n" + "                        WHEN (STOKHAR.GIRISCIKISTIPI='CIKIS')  THEN (-1) * STOKHAR.MIKTAR*BIRIMLER.PAYDA/BIRIMLER.PAY\r\n" + "                        ELSE 0\r\n" + "                      END\r\n" + "                      ) AS DECIMAL(10,2)) \r\n" + "    FROM STOKHAR,BIRIMLER,BARKODLAR,STOK " + "\r\n" + "" + "WHERE STOK.STOKKODU=@stokkodu AND STOK.STOKKODU=STOKHAR.STOKKODU AND BARKODLAR.BIRIMADI=BIRIMLER.BIRIMADI AND BARKODLAR.STOKKODU=STOKHAR.STOKKODU AND BIRIMLER.BIRIMKODU=STOKHAR.BIRIMKODU AND STOK.STOKKODU=BIRIMLER.STOKKODU AND STOKHAR.ZAMAN BETWEEN @ilkZaman AND @sonZaman AND STOKHAR.DEPOKODU IN (@depo) AND IPTAL=0 AND (ADSSTOKIPTAL IS NULL OR ADSSTOKIPTAL=0) IF @VAL is NULL SET @VAL=0 \r\n                    RETURN @VAL\r\n                    END");
             }
 
 
@@ -558,7 +562,7 @@ namespace Norvelia
                     "END\r\n" +
                     "\tFETCH NEXT FROM ovHesapla INTO @ID\r\n" +
                     "END\r\n" +
-                    "\tSET @ortVadeGun = (@chMaxToplam / @BORCTOPLAM)\r\n" +
+                    "\tSET @ortVadeGun = (@chMaxToplam / NULLIF(@BORCTOPLAM,0))\r\n" +
                     "\tSELECT DATEADD(DAY,CEILING(@ortVadeGun),@chKapanmayanIlkFaturaTarih) AS ORTALAMAVADE\r\n" +
                     "END\r\n" +
                     "CLOSE ovHesapla\r\n" +

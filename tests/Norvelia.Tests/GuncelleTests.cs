@@ -146,6 +146,9 @@ namespace Norvelia.Tests
             calistir(sirket, "INSERT INTO ADRESYERLESIM (ADRESKODU,STOKKODU,PARTINO,URETIMTARIHI,BIRIMKODU,MIKTAR,YERLESTIRMETARIHI,GIRISCIKISTIPI,SUBEKODU,DEPOKODU) " +
                 "VALUES ('A1','S1','P1','2024-01-01','AD',5,'2024-03-01','G','0','1')");
             Assert.Equal(5.0, Convert.ToDouble(deger("SELECT dbo.adresGirenMiktar('A1','S1','P1','2024-01-01','AD',1,0,'2024-03-01','G')")));
+
+            // Hareketi olmayan müşterinin ortalama vadesi boş döner.
+            Assert.Equal(DBNull.Value, deger("EXEC ORTALAMAVADEHESAPLA 'YOK'"));
         }
 
         [Fact]
@@ -175,7 +178,7 @@ namespace Norvelia.Tests
 
             Assert.Equal(1, deger("SELECT COUNT(*) FROM MBTVERSIYON"));
             Assert.Equal(1016, deger("SELECT VERSIYON FROM MBTVERSIYON"));
-            Assert.Equal(3, deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME IN ('MBTSISTEMPARAMETRELERI','MBTACIKOTURUMLAR','MBTDOVIZKURLARI')"));
+            Assert.Equal(4, deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME IN ('MBTSISTEMPARAMETRELERI','MBTACIKOTURUMLAR','MBTDOVIZKURLARI','PARTILOT')"));
             Assert.Equal(1, deger("SELECT COUNT(*) FROM INFORMATION_SCHEMA.ROUTINES WHERE ROUTINE_NAME='mbt_adrestekiSiparisMiktari'"));
         }
     }
