@@ -194,14 +194,17 @@ namespace Norvelia.Tests
                 kontrol<ComboBox>(sayim, "cmbYil").SelectedIndex = 20;
                 System.Globalization.CultureInfo kultur = System.Threading.Thread.CurrentThread.CurrentCulture;
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("tr-TR");
-                foreach (string[] okunan in new[] { new[] { "8690000000011", "3" }, new[] { "8690000000035", "2" } })
+                try
                 {
-                    barkod.Text = okunan[0];
-                    tikla(sayim, "txtBarkod_KeyPress", new KeyPressEventArgs('\r'));
-                    kontrol<TextBox>(sayim, "txtMiktar").Text = okunan[1];
-                    Ekran.MesajKutusunuKapat(() => tikla(sayim, "txtMiktar_KeyPress", new KeyPressEventArgs('\r')));
+                    foreach (string[] okunan in new[] { new[] { "8690000000011", "3" }, new[] { "8690000000035", "2" } })
+                    {
+                        barkod.Text = okunan[0];
+                        tikla(sayim, "txtBarkod_KeyPress", new KeyPressEventArgs('\r'));
+                        kontrol<TextBox>(sayim, "txtMiktar").Text = okunan[1];
+                        Ekran.MesajKutusunuKapat(() => tikla(sayim, "txtMiktar_KeyPress", new KeyPressEventArgs('\r')));
+                    }
                 }
-                System.Threading.Thread.CurrentThread.CurrentCulture = kultur;
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = kultur; }
                 frmAktarma.elGirisIzni = 0;
                 sayim.Dispose();
                 f.Dispose();
